@@ -1,0 +1,1081 @@
+using System;
+using System.Collections.Generic;
+using torneTec.Common.BusData.Model.Interfaces;
+using torneTec.Common.BusData.Checker.Interfaces;
+
+namespace torneTec.Common.BusData.Checker
+{
+    /// <summary>
+    /// Public class that is used to check bus data objects in a customization.
+    /// A check gateway implements all interfaces to be compatible with both
+    /// model interface and data model interface.
+    /// 
+    /// If some element needs to be checked, the corresponding event should be
+    /// registered. The handlers are called before the element is created; if
+    /// any of them returns false, the element is not created.
+    /// </summary>
+    public partial class CheckGateway : ICheckGateway, IModelCreate
+    {
+        #region IModelCreate Member
+        /// <summary>
+        /// Creates an IPDU instance only when the shared check and the IPDU-instance handlers both
+        /// let it pass. The checks run in that fixed order and stop at the first refusal.
+        /// </summary>
+        public bool CreateIPDUInstance(string id, IPDUInstanceParams iPDUInstanceParams)
+        {
+            // The check starts as true, so that with no handlers registered the creation goes
+            // straight through to the target model.
+            bool check = true;
+
+            // The shared call comes first and gets only the entity kind and the parameters, never
+            // the id. If it returns false, the type-specific handlers below are never invoked.
+            if (p != null)
+            {
+                check = p(EEntity.IPDUInstance, iPDUInstanceParams);
+            }
+            // The type-specific handlers run only after the shared call has passed. When several
+            // handlers are combined in ca, the delegate call returns only the value of the last
+            // handler in its invocation list, so that last value alone decides the outcome.
+            if (check && ca != null)
+            {
+                check = ca(id, iPDUInstanceParams);
+            }
+            // A refusal returns false without touching the target model. A caller cannot tell this
+            // refusal apart from a false returned by the target model itself.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                // The target model is reached only when every check present has passed, or when no
+                // check is registered at all. If a handler throws, the exception propagates and
+                // this line is never reached.
+                return targetModel.CreateIPDUInstance(id, iPDUInstanceParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a signal instance is about to be created.
+        /// </summary>
+        public event SignalInstanceCreateEvent_Handler SignalInstanceCreateEvent
+        {
+            // Subscription uses a compare-and-swap loop instead of a lock, so concurrent add and
+            // remove calls on the same event never lose a handler.
+            add
+            {
+                SignalInstanceCreateEvent_Handler prevHandler;
+                SignalInstanceCreateEvent_Handler newHandler;
+                // The loop retries until no other thread has replaced cb between the read and the
+                // swap. Each pass rebuilds the combined delegate from the latest value.
+                do
+                {
+                    prevHandler = cb;
+                    // Delegate.Combine never changes prevHandler, because delegates are immutable
+                    // and it returns a new list. Combining with a null prevHandler simply yields
+                    // value, so the first subscriber needs no special case.
+                    newHandler = (SignalInstanceCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cb, newHandler, prevHandler) != prevHandler);
+            }
+            // Removal mirrors the add loop, with the same retry-until-unchanged rule.
+            remove
+            {
+                SignalInstanceCreateEvent_Handler prevHandler;
+                SignalInstanceCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cb;
+                    // Delegate.Remove drops the last occurrence of value only. Removing a handler
+                    // that is not registered leaves the list unchanged. Removing the only handler
+                    // yields null, which the Create method treats as "no check registered".
+                    newHandler = (SignalInstanceCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cb, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a signal instance if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="signalInstanceParams">The signal instance parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateSignalInstance(string id, SignalInstanceParams signalInstanceParams)
+        {
+            // Starting at true makes an absent shared check and an absent signal-instance handler
+            // both count as a pass.
+            bool check = true;
+
+            // The shared check runs before the type-specific one and receives the entity kind
+            // instead of the id.
+            if (p != null)
+            {
+                check = p(EEntity.SignalInstance, signalInstanceParams);
+            }
+            // Runs only if the shared check passed. With several handlers subscribed, only the
+            // last handler's return value is kept.
+            if (check && cb != null)
+            {
+                check = cb(id, signalInstanceParams);
+            }
+            // A refusal skips the target model entirely, so nothing is created.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                // The result of the target model is passed through unchanged, so false here may
+                // also come from the model itself.
+                return targetModel.CreateSignalInstance(id, signalInstanceParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a I-Signal is about to be created.
+        /// </summary>
+        public event ISignalCreateEvent_Handler ISignalCreateEvent
+        {
+            // Uses the same lock-free compare-and-swap subscription as the other events, here on
+            // cc.
+            add
+            {
+                ISignalCreateEvent_Handler prevHandler;
+                ISignalCreateEvent_Handler newHandler;
+                // Retries whenever cc changed between the read and the exchange.
+                do
+                {
+                    prevHandler = cc;
+                    newHandler = (ISignalCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cc, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                ISignalCreateEvent_Handler prevHandler;
+                ISignalCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cc;
+                    newHandler = (ISignalCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cc, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a I-Signal if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="iSignalParams">The I-Signal parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateISignal(string id, ISignalParams iSignalParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.ISignal, iSignalParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cc != null)
+            {
+                check = cc(id, iSignalParams);
+            }
+            // A refusal returns false before the target model is called.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateISignal(id, iSignalParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a signal group is about to be created.
+        /// </summary>
+        public event ISignalGroupCreateEvent_Handler ISignalGroupCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cd.
+            add
+            {
+                ISignalGroupCreateEvent_Handler prevHandler;
+                ISignalGroupCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cd value it started from.
+                do
+                {
+                    prevHandler = cd;
+                    newHandler = (ISignalGroupCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cd, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                ISignalGroupCreateEvent_Handler prevHandler;
+                ISignalGroupCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cd;
+                    newHandler = (ISignalGroupCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cd, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a I-Signal group if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="iSignalGroupParams">The I-Signal group parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateISignalGroup(string id, ISignalGroupParams iSignalGroupParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.ISignalGroup, iSignalGroupParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cd != null)
+            {
+                check = cd(id, iSignalGroupParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateISignalGroup(id, iSignalGroupParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a system signal is about to be created.
+        /// </summary>
+        public event SystemSignalCreateEvent_Handler SystemSignalCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on ce.
+            add
+            {
+                SystemSignalCreateEvent_Handler prevHandler;
+                SystemSignalCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the ce value it started from.
+                do
+                {
+                    prevHandler = ce;
+                    newHandler = (SystemSignalCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ce, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                SystemSignalCreateEvent_Handler prevHandler;
+                SystemSignalCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = ce;
+                    newHandler = (SystemSignalCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ce, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a system signal if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="systemSignalParams">The system signal parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateSystemSignal(string id, SystemSignalParams systemSignalParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.SystemSignal, systemSignalParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && ce != null)
+            {
+                check = ce(id, systemSignalParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateSystemSignal(id, systemSignalParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a system signal group is about to be created.
+        /// </summary>
+        public event SystemSignalGroupCreateEvent_Handler SystemSignalGroupCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cf.
+            add
+            {
+                SystemSignalGroupCreateEvent_Handler prevHandler;
+                SystemSignalGroupCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cf value it started from.
+                do
+                {
+                    prevHandler = cf;
+                    newHandler = (SystemSignalGroupCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cf, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                SystemSignalGroupCreateEvent_Handler prevHandler;
+                SystemSignalGroupCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cf;
+                    newHandler = (SystemSignalGroupCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cf, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a system signal group if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="systemSignalGroupParams">The system signal group parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateSystemSignalGroup(string id, SystemSignalGroupParams systemSignalGroupParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.SystemSignalGroup, systemSignalGroupParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cf != null)
+            {
+                check = cf(id, systemSignalGroupParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateSystemSignalGroup(id, systemSignalGroupParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when signal group requirements are about to be created.
+        /// </summary>
+        public event SignalGroupRequirementCreateEvent_Handler SignalGroupRequirementCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cg.
+            add
+            {
+                SignalGroupRequirementCreateEvent_Handler prevHandler;
+                SignalGroupRequirementCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cg value it started from.
+                do
+                {
+                    prevHandler = cg;
+                    newHandler = (SignalGroupRequirementCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cg, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                SignalGroupRequirementCreateEvent_Handler prevHandler;
+                SignalGroupRequirementCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cg;
+                    newHandler = (SignalGroupRequirementCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cg, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a signal group requirement if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="signalGroupRequirementParams">The signal group requirement parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateSignalGroupRequirement(string id, SignalGroupRequirementParams signalGroupRequirementParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.SignalGroupRequirement, signalGroupRequirementParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cg != null)
+            {
+                check = cg(id, signalGroupRequirementParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateSignalGroupRequirement(id, signalGroupRequirementParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when an ordered signal is about to be created.
+        /// </summary>
+        public event OrderedSignalCreateEvent_Handler OrderedSignalCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on ch.
+            add
+            {
+                OrderedSignalCreateEvent_Handler prevHandler;
+                OrderedSignalCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the ch value it started from.
+                do
+                {
+                    prevHandler = ch;
+                    newHandler = (OrderedSignalCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ch, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                OrderedSignalCreateEvent_Handler prevHandler;
+                OrderedSignalCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = ch;
+                    newHandler = (OrderedSignalCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ch, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates an ordered signal if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="orderedSignalParams">The ordered signal parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateOrderedSignal(string id, OrderedSignalParams orderedSignalParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.OrderedSignal, orderedSignalParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && ch != null)
+            {
+                check = ch(id, orderedSignalParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateOrderedSignal(id, orderedSignalParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a coding is about to be created.
+        /// </summary>
+        public event CodingCreateEvent_Handler CodingCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on ci.
+            add
+            {
+                CodingCreateEvent_Handler prevHandler;
+                CodingCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the ci value it started from.
+                do
+                {
+                    prevHandler = ci;
+                    newHandler = (CodingCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ci, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                CodingCreateEvent_Handler prevHandler;
+                CodingCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = ci;
+                    newHandler = (CodingCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ci, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates an coding if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="codingParams">The coding parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateCoding(string id, CodingParams codingParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.Coding, codingParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && ci != null)
+            {
+                check = ci(id, codingParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateCoding(id, codingParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a compu method is about to be created.
+        /// </summary>
+        public event CompuMethodCreateEvent_Handler CompuMethodCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cj.
+            add
+            {
+                CompuMethodCreateEvent_Handler prevHandler;
+                CompuMethodCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cj value it started from.
+                do
+                {
+                    prevHandler = cj;
+                    newHandler = (CompuMethodCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cj, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                CompuMethodCreateEvent_Handler prevHandler;
+                CompuMethodCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cj;
+                    newHandler = (CompuMethodCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cj, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a compu method if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="compuMethodParams">The compu method parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateCompuMethod(string id, CompuMethodParams compuMethodParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.CompuMethod, compuMethodParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cj != null)
+            {
+                check = cj(id, compuMethodParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateCompuMethod(id, compuMethodParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a unit is about to be created.
+        /// </summary>
+        public event UnitCreateEvent_Handler UnitCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on ck.
+            add
+            {
+                UnitCreateEvent_Handler prevHandler;
+                UnitCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the ck value it started from.
+                do
+                {
+                    prevHandler = ck;
+                    newHandler = (UnitCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ck, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                UnitCreateEvent_Handler prevHandler;
+                UnitCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = ck;
+                    newHandler = (UnitCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref ck, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a unit if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="unitParams">The unit parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateUnit(string id, UnitParams unitParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.Unit, unitParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && ck != null)
+            {
+                check = ck(id, unitParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateUnit(id, unitParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a unit spec is about to be created.
+        /// </summary>
+        public event UnitSpecCreateEvent_Handler UnitSpecCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cl.
+            add
+            {
+                UnitSpecCreateEvent_Handler prevHandler;
+                UnitSpecCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cl value it started from.
+                do
+                {
+                    prevHandler = cl;
+                    newHandler = (UnitSpecCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cl, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                UnitSpecCreateEvent_Handler prevHandler;
+                UnitSpecCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cl;
+                    newHandler = (UnitSpecCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cl, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a unit spec if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="unitSpecParams">The unit spec parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateUnitSpec(string id, UnitSpecParams unitSpecParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.UnitSpec, unitSpecParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cl != null)
+            {
+                check = cl(id, unitSpecParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateUnitSpec(id, unitSpecParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a unit group is about to be created.
+        /// </summary>
+        public event UnitGroupCreateEvent_Handler UnitGroupCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cm.
+            add
+            {
+                UnitGroupCreateEvent_Handler prevHandler;
+                UnitGroupCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cm value it started from.
+                do
+                {
+                    prevHandler = cm;
+                    newHandler = (UnitGroupCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cm, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                UnitGroupCreateEvent_Handler prevHandler;
+                UnitGroupCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cm;
+                    newHandler = (UnitGroupCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cm, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a unit group if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="unitGroupParams">The unit group parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateUnitGroup(string id, UnitGroupParams unitGroupParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.UnitGroup, unitGroupParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cm != null)
+            {
+                check = cm(id, unitGroupParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateUnitGroup(id, unitGroupParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a physical dimension is about to be created.
+        /// </summary>
+        public event PhysicalDimensionCreateEvent_Handler PhysicalDimensionCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cn.
+            add
+            {
+                PhysicalDimensionCreateEvent_Handler prevHandler;
+                PhysicalDimensionCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cn value it started from.
+                do
+                {
+                    prevHandler = cn;
+                    newHandler = (PhysicalDimensionCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cn, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                PhysicalDimensionCreateEvent_Handler prevHandler;
+                PhysicalDimensionCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cn;
+                    newHandler = (PhysicalDimensionCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cn, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a physical dimension if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="physicalDimensionParams">The physical dimension parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreatePhysicalDimension(string id, PhysicalDimensionParams physicalDimensionParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.PhysicalDimension, physicalDimensionParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cn != null)
+            {
+                check = cn(id, physicalDimensionParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreatePhysicalDimension(id, physicalDimensionParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a scale constraint is about to be created.
+        /// </summary>
+        public event ScaleConstraintCreateEvent_Handler ScaleConstraintCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on co.
+            add
+            {
+                ScaleConstraintCreateEvent_Handler prevHandler;
+                ScaleConstraintCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the co value it started from.
+                do
+                {
+                    prevHandler = co;
+                    newHandler = (ScaleConstraintCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref co, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                ScaleConstraintCreateEvent_Handler prevHandler;
+                ScaleConstraintCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = co;
+                    newHandler = (ScaleConstraintCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref co, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a scale constraint if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="scaleConstraintParams">The scale constraint parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateScaleConstraint(string id, ScaleConstraintParams scaleConstraintParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.ScaleConstraint, scaleConstraintParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && co != null)
+            {
+                check = co(id, scaleConstraintParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateScaleConstraint(id, scaleConstraintParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a compu scale is about to be created.
+        /// </summary>
+        public event CompuScaleCreateEvent_Handler CompuScaleCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cp.
+            add
+            {
+                CompuScaleCreateEvent_Handler prevHandler;
+                CompuScaleCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cp value it started from.
+                do
+                {
+                    prevHandler = cp;
+                    newHandler = (CompuScaleCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cp, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                CompuScaleCreateEvent_Handler prevHandler;
+                CompuScaleCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cp;
+                    newHandler = (CompuScaleCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cp, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a compu scale if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="compuScaleParams">The compu scale parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateCompuScale(string id, CompuScaleParams compuScaleParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.CompuScale, compuScaleParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cp != null)
+            {
+                check = cp(id, compuScaleParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateCompuScale(id, compuScaleParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a system is about to be created.
+        /// </summary>
+        public event SystemCreateEvent_Handler SystemCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cq.
+            add
+            {
+                SystemCreateEvent_Handler prevHandler;
+                SystemCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cq value it started from.
+                do
+                {
+                    prevHandler = cq;
+                    newHandler = (SystemCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cq, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                SystemCreateEvent_Handler prevHandler;
+                SystemCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cq;
+                    newHandler = (SystemCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cq, newHandler, prevHandler) != prevHandler);
+            }
+        }
+
+        /// <summary>
+        /// Creates a system if neither the common event nor the related event returns false.
+        /// </summary>
+        /// <param name="id">The element identifier.</param>
+        /// <param name="systemParams">The system parameters.</param>
+        /// <returns>Whether the checks were successful and the target model created the element</returns>
+        public bool CreateSystem(string id, SystemParams systemParams)
+        {
+            // True by default, so creation proceeds when no check is registered.
+            bool check = true;
+
+            if (p != null)
+            {
+                check = p(EEntity.System, systemParams);
+            }
+            // Skipped when the shared check refused. Only the last subscribed handler's result
+            // counts.
+            if (check && cq != null)
+            {
+                check = cq(id, systemParams);
+            }
+            // Nothing is created in the target model on refusal.
+            if (!check)
+            {
+                return false;
+            }
+            else
+            {
+                return targetModel.CreateSystem(id, systemParams);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when a Pnc Mapping is about to be created.
+        /// </summary>
+        public event PncMappingCreateEvent_Handler PncMappingCreateEvent
+        {
+            // Uses the same lock-free subscription pattern on cr.
+            add
+            {
+                PncMappingCreateEvent_Handler prevHandler;
+                PncMappingCreateEvent_Handler newHandler;
+                // Retries until the exchange sees the cr value it started from.
+                do
+                {
+                    prevHandler = cr;
+                    newHandler = (PncMappingCreateEvent_Handler)Delegate.Combine(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cr, newHandler, prevHandler) != prevHandler);
+            }
+            remove
+            {
+                PncMappingCreateEvent_Handler prevHandler;
+                PncMappingCreateEvent_Handler newHandler;
+                do
+                {
+                    prevHandler = cr;
+                    // Removing the only handler leaves cr null. Removing a handler that was never
+                    // added leaves it unchanged.
+                    newHandler = (PncMappingCreateEvent_Handler)Delegate.Remove(prevHandler, value);
+                } while (System.Threading.Interlocked.CompareExchange(ref cr, newHandler, prevHandler) != prevHandler);
+            }
+        }
+        #endregion
+    }
+}
