@@ -8,6 +8,23 @@ namespace torneTec.Common.BusData.Checker
     /// </summary>
     public partial class CheckGateway : torneTec.Common.BusData.Checker.Interfaces.ICheckGateway, IModelCreate
     {
+        // Handlers of the explicit create events of this part, one field per event.
+        private AssignNadEntryCreateEvent_Handler ae;
+        private AssignFrameIDEntryCreateEvent_Handler af;
+        private UnAssignFrameIDEntryCreateEvent_Handler ag;
+        private SaveConfigurationEntryCreateEvent_Handler ah;
+        private DataDumpEntryCreateEvent_Handler ai;
+        private ConditionalChangeNadEntryCreateEvent_Handler aj;
+        private AssignFrameIdRangeEntryCreateEvent_Handler ak;
+        private ECUCreateEvent_Handler al;
+        private FlexRayCommunicationControllerCreateEvent_Handler am;
+        private CANCommunicationControllerCreateEvent_Handler an;
+        private LINMasterCreateEvent_Handler ao;
+        private LINSlaveCreateEvent_Handler ap;
+        private LINSlaveConfigurationCreateEvent_Handler aq;
+        private LINErrorResponseCreateEvent_Handler ar;
+        private FlexRayECUConnectorCreateEvent_Handler at;
+
         #region Create Events
 
         #region Create FreeFormatEntry
@@ -20,24 +37,24 @@ namespace torneTec.Common.BusData.Checker
         public bool CreateFreeFormatEntry(string id, FreeFormatEntryParams freeFormatEntryParams)
         {
             // The default of true means creation goes through when no listener is registered at
-            // all. With neither p nor ad set, the request reaches the model unchanged.
+            // all. With neither ElementCreateEvent nor FreeFormatEntryCreateEvent set, the request reaches the model unchanged.
             bool result = true;
-            // p is the check shared by every entity type. It runs before the handler for the
+            // ElementCreateEvent is the check shared by every entity type. It runs before the handler for the
             // specific type, so it can veto any creation in one place.
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                // p gets only the entity kind and the params, not the id. A general check
+                // ElementCreateEvent gets only the entity kind and the params, not the id. A general check
                 // therefore cannot tell two requests for the same kind apart by id.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.FreeFormatEntry, freeFormatEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FreeFormatEntry, freeFormatEntryParams);
             }
-            // The specific handler runs only when the general check passed. Once p has returned
-            // false, ad is never invoked for this request.
-            if((result) && (ad != null))
+            // The specific handler runs only when the general check passed. Once ElementCreateEvent has returned
+            // false, FreeFormatEntryCreateEvent is never invoked for this request.
+            if((result) && (FreeFormatEntryCreateEvent != null))
             {
                 // Invoking a multicast delegate that returns a value yields only the last
                 // subscriber's return value. With several subscribers, an earlier false is
                 // overwritten by a later true.
-                result = ad(id, freeFormatEntryParams);
+                result = FreeFormatEntryCreateEvent(id, freeFormatEntryParams);
             }
             // A false from either stage stops the request here. The model is never asked, so
             // nothing is created for this id.
@@ -65,9 +82,9 @@ namespace torneTec.Common.BusData.Checker
             // With no listener registered, creation is allowed by default.
             bool result = true;
             // The general check runs first and receives EEntity.AssignNadEntry.
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignNadEntry, assignNadEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignNadEntry, assignNadEntryParams);
             }
             // ae is skipped when the general check has already vetoed the request.
             if((result) && (ae != null))
@@ -107,11 +124,11 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed unless a listener returns false.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The general check sees EEntity.AssignFrameIDEntry and the params, but not the
                 // id.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIDEntry, assignFrameIDEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIDEntry, assignFrameIDEntryParams);
             }
             // af runs only after the general check has passed.
             if((result) && (af != null))
@@ -151,10 +168,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed when no listener is attached.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check runs first, with EEntity.UnAssignFrameIDEntry.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.UnAssignFrameIDEntry, unAssignFrameIDEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.UnAssignFrameIDEntry, unAssignFrameIDEntryParams);
             }
             // ag is skipped once the shared check has vetoed.
             if((result) && (ag != null))
@@ -194,10 +211,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed by default when no listener exists.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.SaveConfigurationEntry.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.SaveConfigurationEntry, saveConfigurationEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.SaveConfigurationEntry, saveConfigurationEntryParams);
             }
             // ah runs only if the shared check allowed the request.
             if((result) && (ah != null))
@@ -237,10 +254,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed unless a check says otherwise.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.DataDumpEntry.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.DataDumpEntry, dataDumpEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.DataDumpEntry, dataDumpEntryParams);
             }
             // ai is not called after a veto by the shared check.
             if((result) && (ai != null))
@@ -280,10 +297,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed when no listener is registered.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.ConditionalChangeNadEntry.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.ConditionalChangeNadEntry, conditionalChangeNadEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.ConditionalChangeNadEntry, conditionalChangeNadEntryParams);
             }
             // aj runs only after the shared check has passed.
             if((result) && (aj != null))
@@ -323,10 +340,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed when no listener is registered.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.AssignFrameIdRangeEntry.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIdRangeEntry, assignFrameIdRangeEntryParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIdRangeEntry, assignFrameIdRangeEntryParams);
             }
             // ak is skipped once the shared check has vetoed.
             if((result) && (ak != null))
@@ -366,10 +383,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed by default.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.ECU.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.ECU, eCUParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.ECU, eCUParams);
             }
             // al runs only if the shared check allowed the request.
             if((result) && (al != null))
@@ -409,10 +426,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed when no listener is registered.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.FlexRayCommunicationController.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayCommunicationController, flexRayCommunicationControllerParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayCommunicationController, flexRayCommunicationControllerParams);
             }
             // am is skipped after a veto by the shared check.
             if((result) && (am != null))
@@ -452,10 +469,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed unless a listener objects.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.CANCommunicationController.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.CANCommunicationController, cANCommunicationControllerParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.CANCommunicationController, cANCommunicationControllerParams);
             }
             // an runs only after the shared check has passed.
             if((result) && (an != null))
@@ -495,10 +512,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed when no listener is registered.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINMaster.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.LINMaster, lINMasterParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINMaster, lINMasterParams);
             }
             // ao is skipped once the shared check has vetoed.
             if((result) && (ao != null))
@@ -538,10 +555,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed by default.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINSlave.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlave, lINSlaveParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlave, lINSlaveParams);
             }
             // ap runs only when the shared check allowed the request.
             if((result) && (ap != null))
@@ -581,10 +598,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed when no listener is registered.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINSlaveConfiguration.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlaveConfiguration, lINSlaveConfigurationParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlaveConfiguration, lINSlaveConfigurationParams);
             }
             // aq is skipped after a veto by the shared check.
             if((result) && (aq != null))
@@ -624,10 +641,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed unless a listener objects.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINErrorResponse.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.LINErrorResponse, lINErrorResponseParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINErrorResponse, lINErrorResponseParams);
             }
             // ar runs only after the shared check has passed.
             if((result) && (ar != null))
@@ -667,10 +684,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // Creation is allowed when no listener is registered.
             bool result = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.FlexRayECUConnector.
-                result = p(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayECUConnector, flexRayECUConnectorParams);
+                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayECUConnector, flexRayECUConnectorParams);
             }
             // at is skipped once the shared check has vetoed.
             if((result) && (at != null))

@@ -5,6 +5,24 @@ namespace torneTec.Common.BusData.Checker
 {
     public partial class CheckGateway : ICheckGateway, IModelCreate
     {
+        // Handlers of the explicit create events of this part, one field per event.
+        private CANECUConnectorCreateEvent_Handler au;
+        private LINECUConnectorCreateEvent_Handler av;
+        private LINConfigurableFrameCreateEvent_Handler aw;
+        private LINOrderedConfigurableFrameCreateEvent_Handler ax;
+        private UnspecifiedECUConnectorCreateEvent_Handler ay;
+        private InPortCreateEvent_Handler az;
+        private OutPortCreateEvent_Handler ba;
+        private FlexRayFrameTriggeringCreateEvent_Handler bb;
+        private CANFrameTriggeringCreateEvent_Handler bc;
+        private LINFrameTriggeringCreateEvent_Handler bd;
+        private IPDUTriggeringCreateEvent_Handler be;
+        private ISignalTriggeringCreateEvent_Handler bf;
+        private AbsolutelyScheduledTimingCreateEvent_Handler bg;
+        private CyclicControlledTimingCreateEvent_Handler bh;
+        private EventControlledTimingCreateEvent_Handler bi;
+        private RequestControlledTimingCreateEvent_Handler bj;
+
         #region CANECUConnector
         /// <summary>
         /// Subscribers are stored in the delegate field au, which CreateCANECUConnector calls.
@@ -29,14 +47,14 @@ namespace torneTec.Common.BusData.Checker
             // in the target model.
             var checkResult = true;
             
-            // The general check p runs first for every element type. It is told the kind through
+            // The general check ElementCreateEvent runs first for every element type. It is told the kind through
             // the EEntity value and gets the params, but not the id.
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.cANECUConnector, cANECUConnectorParams);
+                checkResult = ElementCreateEvent(EEntity.CANECUConnector, cANECUConnectorParams);
             }
 
-            // The type-specific handler runs only if p approved. When p returns false, subscribers
+            // The type-specific handler runs only if ElementCreateEvent approved. When ElementCreateEvent returns false, subscribers
             // to CANECUConnectorCreateEvent are never called for this request.
             if (checkResult && au != null)
             {
@@ -76,14 +94,14 @@ namespace torneTec.Common.BusData.Checker
             // With no handlers attached, the element is created.
             var checkResult = true;
             
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                // The general check receives EEntity.lINECUConnector. It must match this method's
-                // type, or p would judge the params as the wrong kind.
-                checkResult = p(EEntity.lINECUConnector, lINECUConnectorParams);
+                // The general check receives EEntity.LINECUConnector. It must match this method's
+                // type, or ElementCreateEvent would judge the params as the wrong kind.
+                checkResult = ElementCreateEvent(EEntity.LINECUConnector, lINECUConnectorParams);
             }
 
-            // Only reached when p approved, or when p is null.
+            // Only reached when ElementCreateEvent approved, or when ElementCreateEvent is null.
             if (checkResult && av != null)
             {
                 checkResult = av(id, lINECUConnectorParams);
@@ -115,11 +133,11 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
             
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
                 // The order is the same in every create method here. The general check runs first,
                 // then the per-type handler, then the model.
-                checkResult = p(EEntity.lINConfigurableFrame, lINConfigurableFrameParams);
+                checkResult = ElementCreateEvent(EEntity.LINConfigurableFrame, lINConfigurableFrameParams);
             }
 
             if (checkResult && aw != null)
@@ -154,11 +172,11 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
             
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                // The ordered frame has its own EEntity value, so p can treat it apart from a
+                // The ordered frame has its own EEntity value, so ElementCreateEvent can treat it apart from a
                 // plain configurable frame.
-                checkResult = p(EEntity.lINOrderedConfigurableFrame, lINOrderedConfigurableFrameParams);
+                checkResult = ElementCreateEvent(EEntity.LINOrderedConfigurableFrame, lINOrderedConfigurableFrameParams);
             }
 
             if (checkResult && ax != null)
@@ -192,11 +210,11 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
             
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                // p gets the params but not the id. Checks that need the id belong in the per-type
+                // ElementCreateEvent gets the params but not the id. Checks that need the id belong in the per-type
                 // handler.
-                checkResult = p(EEntity.unspecifiedECUConnector, unspecifiedECUConnectorParams);
+                checkResult = ElementCreateEvent(EEntity.UnspecifiedECUConnector, unspecifiedECUConnectorParams);
             }
 
             if (checkResult && ay != null)
@@ -230,9 +248,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
             
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.inPort, inPortParams);
+                checkResult = ElementCreateEvent(EEntity.InPort, inPortParams);
             }
 
             // The per-type handler gets both the id and the params. It is skipped after a general
@@ -268,12 +286,12 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
             
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.outPort, outPortParams);
+                checkResult = ElementCreateEvent(EEntity.OutPort, outPortParams);
             }
 
-            // Because of the short circuit, a handler attached here never sees requests that p
+            // Because of the short circuit, a handler attached here never sees requests that ElementCreateEvent
             // rejects.
             if (checkResult && ba != null)
             {
@@ -305,9 +323,9 @@ namespace torneTec.Common.BusData.Checker
         public bool CreateFlexRayFrameTriggering(string id,FlexRayFrameTriggeringParams flexRayFrameTriggeringParams)
         {
             var checkResult = true;
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.flexRayFrameTriggering, flexRayFrameTriggeringParams);
+                checkResult = ElementCreateEvent(EEntity.FlexRayFrameTriggering, flexRayFrameTriggeringParams);
             }
 
             if (checkResult && bb != null)
@@ -342,9 +360,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.cANFrameTriggering, cANFrameTriggeringParams);
+                checkResult = ElementCreateEvent(EEntity.CANFrameTriggering, cANFrameTriggeringParams);
             }
 
             if (checkResult && bc != null)
@@ -378,9 +396,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.lINFrameTriggering, lINFrameTriggeringParams);
+                checkResult = ElementCreateEvent(EEntity.LINFrameTriggering, lINFrameTriggeringParams);
             }
 
             if (checkResult && bd != null)
@@ -414,9 +432,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.iPDUTriggering, iPDUTriggeringParams);
+                checkResult = ElementCreateEvent(EEntity.IPDUTriggering, iPDUTriggeringParams);
             }
 
             if (checkResult && be != null)
@@ -450,9 +468,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.iSignalTriggering, iSignalTriggeringParams);
+                checkResult = ElementCreateEvent(EEntity.ISignalTriggering, iSignalTriggeringParams);
             }
 
             if (checkResult && bf != null)
@@ -486,9 +504,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.absolutelyScheduledTiming, absolutelyScheduledTimingParams);
+                checkResult = ElementCreateEvent(EEntity.AbsolutelyScheduledTiming, absolutelyScheduledTimingParams);
             }
 
             if (checkResult && bg != null)
@@ -522,9 +540,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.cyclicControlledTiming, cyclicControlledTimingParams);
+                checkResult = ElementCreateEvent(EEntity.CyclicControlledTiming, cyclicControlledTimingParams);
             }
 
             if (checkResult && bh != null)
@@ -558,9 +576,9 @@ namespace torneTec.Common.BusData.Checker
         {
             var checkResult = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                checkResult = p(EEntity.eventControlledTiming, eventControlledTimingParams);
+                checkResult = ElementCreateEvent(EEntity.EventControlledTiming, eventControlledTimingParams);
             }
 
             // As elsewhere, with two handlers that return false then true, the result is true and

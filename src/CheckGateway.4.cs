@@ -16,6 +16,25 @@ namespace torneTec.Common.BusData.Checker
     /// </summary>
     public partial class CheckGateway : ICheckGateway, IModelCreate
     {
+        // Handlers of the explicit create events of this part, one field per event.
+        private SignalInstanceCreateEvent_Handler cb;
+        private ISignalCreateEvent_Handler cc;
+        private ISignalGroupCreateEvent_Handler cd;
+        private SystemSignalCreateEvent_Handler ce;
+        private SystemSignalGroupCreateEvent_Handler cf;
+        private SignalGroupRequirementCreateEvent_Handler cg;
+        private OrderedSignalCreateEvent_Handler ch;
+        private CodingCreateEvent_Handler ci;
+        private CompuMethodCreateEvent_Handler cj;
+        private UnitCreateEvent_Handler ck;
+        private UnitSpecCreateEvent_Handler cl;
+        private UnitGroupCreateEvent_Handler cm;
+        private PhysicalDimensionCreateEvent_Handler cn;
+        private ScaleConstraintCreateEvent_Handler co;
+        private CompuScaleCreateEvent_Handler cp;
+        private SystemCreateEvent_Handler cq;
+        private PncMappingCreateEvent_Handler cr;
+
         #region IModelCreate Member
         /// <summary>
         /// Creates an IPDU instance only when the shared check and the IPDU-instance handlers both
@@ -29,16 +48,16 @@ namespace torneTec.Common.BusData.Checker
 
             // The shared call comes first and gets only the entity kind and the parameters, never
             // the id. If it returns false, the type-specific handlers below are never invoked.
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.IPDUInstance, iPDUInstanceParams);
+                check = ElementCreateEvent(EEntity.IPDUInstance, iPDUInstanceParams);
             }
             // The type-specific handlers run only after the shared call has passed. When several
-            // handlers are combined in ca, the delegate call returns only the value of the last
+            // handlers are combined in IPDUInstanceCreateEvent, the delegate call returns only the value of the last
             // handler in its invocation list, so that last value alone decides the outcome.
-            if (check && ca != null)
+            if (check && IPDUInstanceCreateEvent != null)
             {
-                check = ca(id, iPDUInstanceParams);
+                check = IPDUInstanceCreateEvent(id, iPDUInstanceParams);
             }
             // A refusal returns false without touching the target model. A caller cannot tell this
             // refusal apart from a false returned by the target model itself.
@@ -107,9 +126,9 @@ namespace torneTec.Common.BusData.Checker
 
             // The shared check runs before the type-specific one and receives the entity kind
             // instead of the id.
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.SignalInstance, signalInstanceParams);
+                check = ElementCreateEvent(EEntity.SignalInstance, signalInstanceParams);
             }
             // Runs only if the shared check passed. With several handlers subscribed, only the
             // last handler's return value is kept.
@@ -171,9 +190,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.ISignal, iSignalParams);
+                check = ElementCreateEvent(EEntity.ISignal, iSignalParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -232,9 +251,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.ISignalGroup, iSignalGroupParams);
+                check = ElementCreateEvent(EEntity.ISignalGroup, iSignalGroupParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -293,9 +312,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.SystemSignal, systemSignalParams);
+                check = ElementCreateEvent(EEntity.SystemSignal, systemSignalParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -354,9 +373,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.SystemSignalGroup, systemSignalGroupParams);
+                check = ElementCreateEvent(EEntity.SystemSignalGroup, systemSignalGroupParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -415,9 +434,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.SignalGroupRequirement, signalGroupRequirementParams);
+                check = ElementCreateEvent(EEntity.SignalGroupRequirement, signalGroupRequirementParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -476,9 +495,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.OrderedSignal, orderedSignalParams);
+                check = ElementCreateEvent(EEntity.OrderedSignal, orderedSignalParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -537,9 +556,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.Coding, codingParams);
+                check = ElementCreateEvent(EEntity.Coding, codingParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -598,9 +617,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.CompuMethod, compuMethodParams);
+                check = ElementCreateEvent(EEntity.CompuMethod, compuMethodParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -659,9 +678,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.Unit, unitParams);
+                check = ElementCreateEvent(EEntity.Unit, unitParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -720,9 +739,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.UnitSpec, unitSpecParams);
+                check = ElementCreateEvent(EEntity.UnitSpec, unitSpecParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -781,9 +800,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.UnitGroup, unitGroupParams);
+                check = ElementCreateEvent(EEntity.UnitGroup, unitGroupParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -842,9 +861,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.PhysicalDimension, physicalDimensionParams);
+                check = ElementCreateEvent(EEntity.PhysicalDimension, physicalDimensionParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -903,9 +922,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.ScaleConstraint, scaleConstraintParams);
+                check = ElementCreateEvent(EEntity.ScaleConstraint, scaleConstraintParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -964,9 +983,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.CompuScale, compuScaleParams);
+                check = ElementCreateEvent(EEntity.CompuScale, compuScaleParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
@@ -1025,9 +1044,9 @@ namespace torneTec.Common.BusData.Checker
             // True by default, so creation proceeds when no check is registered.
             bool check = true;
 
-            if (p != null)
+            if (ElementCreateEvent != null)
             {
-                check = p(EEntity.System, systemParams);
+                check = ElementCreateEvent(EEntity.System, systemParams);
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.

@@ -10,18 +10,18 @@ namespace torneTec.Common.BusData.Checker
     /// <summary>
     /// Every Connect method here follows one pattern. The check runs first, and the target model is
     /// called only if it passes. A refused link returns false and leaves the model untouched. When
-    /// cw is null, every link goes straight to the model. The return value is then whatever the
+    /// ElementConnectEvent is null, every link goes straight to the model. The return value is then whatever the
     /// model reports.
     /// </summary>
     public bool ConnectOutPortAndFrameTriggering(string outPortId, string frameTriggeringId)
     {
-      // Starts as true so that a missing cw lets the link through instead of blocking it.
+      // Starts as true so that a missing ElementConnectEvent lets the link through instead of blocking it.
       bool result = true;
 
       // Arguments are passed as source id, source kind, target id, target kind. Swapping either
       // pair would ask about a different link than the one being made.
-      if (cw != null)
-        result = cw(outPortId, EEntity.T_ECU_CL_FR, frameTriggeringId, EAbstractEntity.T_FRM_TF);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(outPortId, EEntity.OutPort, frameTriggeringId, EAbstractEntity.FrameTriggering);
 
       // Stops here on a refused check, so the model is never asked to make a link the check
       // rejected.
@@ -37,10 +37,10 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      // An out port is always passed as EEntity.T_ECU_CL_FR here, whatever element it is linked
+      // An out port is always passed as EEntity.OutPort here, whatever element it is linked
       // to.
-      if (cw != null)
-        result = cw(outPortId, EEntity.T_ECU_CL_FR, iPDUTriggeringId, EEntity.T_ECU_CL_FR_PDU);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(outPortId, EEntity.OutPort, iPDUTriggeringId, EEntity.IPDUTriggering);
 
       if (result == false)
         return false;
@@ -52,8 +52,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(outPortId, EEntity.T_ECU_CL_FR, iSignalTriggeringId, EEntity.T_ECU_CL_FR_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(outPortId, EEntity.OutPort, iSignalTriggeringId, EEntity.ISignalTriggering);
 
       if (result == false)
         return false;
@@ -67,8 +67,8 @@ namespace torneTec.Common.BusData.Checker
 
       // The signal instance kind matches the one used when a standard IPDU links a signal
       // instance, so a rule keyed only on the target kind applies to both.
-      if (cw != null)
-        result = cw(outPortId, EEntity.T_ECU_CL_FR, signalInstanceId, EEntity.T_FRM_FRM_PDU_INST_SGNL_INST);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(outPortId, EEntity.OutPort, signalInstanceId, EEntity.SignalInstance);
 
       if (result == false)
         return false;
@@ -79,10 +79,10 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      // The frame triggering is passed with the abstract kind EAbstractEntity.T_FRM_TF, while the
+      // The frame triggering is passed with the abstract kind EAbstractEntity.FrameTriggering, while the
       // frame uses a concrete EEntity kind. The check receives values from both enums in one call.
-      if (cw != null)
-        result = cw(frameTriggeringId, EAbstractEntity.T_FRM_TF, frameId, EEntity.T_FRM_FRM);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(frameTriggeringId, EAbstractEntity.FrameTriggering, frameId, EEntity.Frame);
 
       if (result == false)
         return false;
@@ -94,8 +94,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(frameTriggeringId, EAbstractEntity.T_FRM_TF, iPDUTriggeringId, EEntity.T_ECU_CL_FR_PDU);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(frameTriggeringId, EAbstractEntity.FrameTriggering, iPDUTriggeringId, EEntity.IPDUTriggering);
       if (result == false)
         return false;
 
@@ -106,11 +106,11 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      // This link uses the FlexRay-specific triggering kind EEntity.T_ECU_FR_FRM_TF rather than
+      // This link uses the FlexRay-specific triggering kind EEntity.FlexRayFrameTriggering rather than
       // the abstract frame triggering kind. A check written only for the abstract kind will not
       // match it.
-      if (cw != null)
-        result = cw(flexRayFrameTriggeringId, EEntity.T_ECU_FR_FRM_TF, absolutelyScheduledTimingId, EEntity.T_FRM_FRM_AST);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(flexRayFrameTriggeringId, EEntity.FlexRayFrameTriggering, absolutelyScheduledTimingId, EEntity.AbsolutelyScheduledTiming);
       if (result == false)
         return false;
 
@@ -123,8 +123,8 @@ namespace torneTec.Common.BusData.Checker
 
       // The target PDU is given the abstract kind EAbstractEntity.T_FRM_PDU, so one rule covers
       // every PDU variant that may be linked.
-      if (cw != null)
-        result = cw(iPDUTriggeringId, EEntity.T_ECU_CL_FR_PDU, iPDUId, EAbstractEntity.T_FRM_PDU);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUTriggeringId, EEntity.IPDUTriggering, iPDUId, EAbstractEntity.T_FRM_PDU);
 
       if (result == false)
         return false;
@@ -136,8 +136,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iPDUTriggeringId, EEntity.T_ECU_CL_FR_PDU, cyclicControlledTimingId, EEntity.T_FRM_PDU_CCT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUTriggeringId, EEntity.IPDUTriggering, cyclicControlledTimingId, EEntity.CyclicControlledTiming);
 
       if (result == false)
         return false;
@@ -149,8 +149,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iPDUTriggeringId, EEntity.T_ECU_CL_FR_PDU, eventControlledTimingId, EEntity.T_FRM_PDU_ECT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUTriggeringId, EEntity.IPDUTriggering, eventControlledTimingId, EEntity.EventControlledTiming);
 
       if (result == false)
         return false;
@@ -161,8 +161,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iPDUTriggeringId, EEntity.T_ECU_CL_FR_PDU, requestControlledTimingId, EEntity.T_FRM_PDU_RCT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUTriggeringId, EEntity.IPDUTriggering, requestControlledTimingId, EEntity.RequestControlledTiming);
 
       if (result == false)
         return false;
@@ -174,8 +174,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iPDUTriggeringId, EEntity.T_ECU_CL_FR_PDU, iSignalTriggeringId, EEntity.T_ECU_CL_FR_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUTriggeringId, EEntity.IPDUTriggering, iSignalTriggeringId, EEntity.ISignalTriggering);
 
       if (result == false)
         return false;
@@ -189,8 +189,8 @@ namespace torneTec.Common.BusData.Checker
 
       // The signal base is passed with the abstract EAbstractEntity.T_FRM_SGNL, as for a signal
       // instance linking to its base below.
-      if (cw != null)
-        result = cw(iSignalTriggeringId, EEntity.T_ECU_CL_FR_SGNL, iSignalBaseId, EAbstractEntity.T_FRM_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalTriggeringId, EEntity.ISignalTriggering, iSignalBaseId, EAbstractEntity.T_FRM_SGNL);
 
       if (result == false)
         return false;
@@ -204,8 +204,8 @@ namespace torneTec.Common.BusData.Checker
 
       // A signal triggering reuses the PDU timing kinds (CCT, ECT). The check sees the same target
       // kinds as for a PDU triggering, and only the source kind separates the two cases.
-      if (cw != null)
-        result = cw(iSignalTriggeringId, EEntity.T_ECU_CL_FR_SGNL, cyclicControlledTimingId, EEntity.T_FRM_PDU_CCT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalTriggeringId, EEntity.ISignalTriggering, cyclicControlledTimingId, EEntity.CyclicControlledTiming);
 
       if (result == false)
         return false;
@@ -217,8 +217,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iSignalTriggeringId, EEntity.T_ECU_CL_FR_SGNL, eventControlledTimingId, EEntity.T_FRM_PDU_ECT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalTriggeringId, EEntity.ISignalTriggering, eventControlledTimingId, EEntity.EventControlledTiming);
 
       if (result == false)
         return false;
@@ -231,8 +231,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(frameId, EEntity.T_FRM_FRM, iPDUInstanceId, EEntity.T_FRM_FRM_PDU_INST);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(frameId, EEntity.Frame, iPDUInstanceId, EEntity.IPDUInstance);
 
       if (result == false)
         return false;
@@ -245,10 +245,10 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      // The custom attribute is described with EEntity.T_ALL rather than a specific kind. A check
+      // The custom attribute is described with EEntity.CustomAttribute rather than a specific kind. A check
       // that switches on the target kind must handle T_ALL for this link.
-      if (cw != null)
-        result = cw(frameId, EEntity.T_FRM_FRM, customAttributeId, EEntity.T_ALL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(frameId, EEntity.Frame, customAttributeId, EEntity.CustomAttribute);
 
       if (result == false)
         return false;
@@ -262,8 +262,8 @@ namespace torneTec.Common.BusData.Checker
 
       // Sporadic and event-triggered frames both link to unconditional frames with the same target
       // kind. Only the source kind separates them.
-      if (cw != null)
-        result = cw(sporadicFrameId, EEntity.T_BL_LDF_SFR, unconditionalFrameId, EEntity.T_BL_LDF_UFR);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(sporadicFrameId, EEntity.SporadicFrame, unconditionalFrameId, EEntity.UnconditionalFrame);
 
       if (result == false)
         return false;
@@ -275,8 +275,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(eventTriggeredFrameId, EEntity.T_BL_LDF_ETFR, unconditionalFrameId, EEntity.T_BL_LDF_UFR);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(eventTriggeredFrameId, EEntity.EventTriggeredFrame, unconditionalFrameId, EEntity.UnconditionalFrame);
 
       if (result == false)
         return false;
@@ -289,8 +289,8 @@ namespace torneTec.Common.BusData.Checker
       bool result = true;
 
       // The schedule table link shares its source kind with the unconditional frame link above.
-      if (cw != null)
-        result = cw(eventTriggeredFrameId, EEntity.T_BL_LDF_ETFR, lINScheduleTableId, EEntity.T_BL_LDF_SCHT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(eventTriggeredFrameId, EEntity.EventTriggeredFrame, lINScheduleTableId, EEntity.LINScheduleTable);
 
       if (result == false)
         return false;
@@ -302,10 +302,10 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      // Both ends of this link have the same kind, EEntity.T_FRM_PDU_GRP. The order of the two ids
+      // Both ends of this link have the same kind, EEntity.IPDUGroup. The order of the two ids
       // is the only thing that tells parent from child to the check.
-      if (cw != null)
-        result = cw(iPDUGroupId, EEntity.T_FRM_PDU_GRP, iPDUGroupId2, EEntity.T_FRM_PDU_GRP);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUGroupId, EEntity.IPDUGroup, iPDUGroupId2, EEntity.IPDUGroup);
 
       if (result == false)
         return false;
@@ -317,8 +317,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iPDUGroupId, EEntity.T_FRM_PDU_GRP, standardIPDUId, EEntity.T_FRM_PDU_STD);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUGroupId, EEntity.IPDUGroup, standardIPDUId, EEntity.StandardIPDU);
 
       if (result == false)
         return false;
@@ -330,8 +330,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(standardIPDUId, EEntity.T_FRM_PDU_STD, signalInstanceId, EEntity.T_FRM_FRM_PDU_INST_SGNL_INST);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(standardIPDUId, EEntity.StandardIPDU, signalInstanceId, EEntity.SignalInstance);
 
       if (result == false)
         return false;
@@ -343,8 +343,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(standardIPDUId, EEntity.T_FRM_PDU_STD, transmissionModeDeclarationId, EEntity.T_FRM_PDU_SGNL_TMD);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(standardIPDUId, EEntity.StandardIPDU, transmissionModeDeclarationId, EEntity.TransmissionModeDeclaration);
 
       if (result == false)
         return false;
@@ -357,9 +357,9 @@ namespace torneTec.Common.BusData.Checker
       bool result = true;
 
       // The true timing link uses the same kinds as the false timing link further down. Any rule
-      // that must differ between the two cannot be expressed through cw.
-      if (cw != null)
-        result = cw(transmissionModeDeclarationId, EEntity.T_FRM_PDU_SGNL_TMD, transmissionModeTimingId, EEntity.T_FRM_PDU_SGNL_TM);
+      // that must differ between the two cannot be expressed through ElementConnectEvent.
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(transmissionModeDeclarationId, EEntity.TransmissionModeDeclaration, transmissionModeTimingId, EEntity.TransmissionModeTiming);
 
       if (result == false)
         return false;
@@ -373,8 +373,8 @@ namespace torneTec.Common.BusData.Checker
 
       // Both the true and the false timing link pass the same pair of kinds. The check cannot tell
       // them apart, and only the model call below differs between them.
-      if (cw != null)
-        result = cw(transmissionModeDeclarationId, EEntity.T_FRM_PDU_SGNL_TMD, transmissionModeTimingId, EEntity.T_FRM_PDU_SGNL_TM);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(transmissionModeDeclarationId, EEntity.TransmissionModeDeclaration, transmissionModeTimingId, EEntity.TransmissionModeTiming);
 
       if (result == false)
         return false;
@@ -386,8 +386,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(transmissionModeTimingId, EEntity.T_FRM_PDU_SGNL_TM, cyclicControlledTimingId, EEntity.T_FRM_PDU_CCT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(transmissionModeTimingId, EEntity.TransmissionModeTiming, cyclicControlledTimingId, EEntity.CyclicControlledTiming);
 
       if (result == false)
         return false;
@@ -399,8 +399,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(transmissionModeTimingId, EEntity.T_FRM_PDU_SGNL_TM, eventControlledTimingId, EEntity.T_FRM_PDU_ECT);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(transmissionModeTimingId, EEntity.TransmissionModeTiming, eventControlledTimingId, EEntity.EventControlledTiming);
 
       if (result == false)
         return false;
@@ -413,8 +413,8 @@ namespace torneTec.Common.BusData.Checker
 
       // A multiplexed IPDU links to its mux switch and to both data segment kinds. Each link is
       // checked separately, so one may pass while another is refused.
-      if (cw != null)
-        result = cw(multiplexedIPDUId, EEntity.T_FRM_PDU_MP_SGNL, muxSwitchId, EEntity.T_FRM_PDU_MP_SGNL_SS);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(multiplexedIPDUId, EEntity.MultiplexedIPDU, muxSwitchId, EEntity.MuxSwitch);
 
       if (result == false)
         return false;
@@ -426,8 +426,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(multiplexedIPDUId, EEntity.T_FRM_PDU_MP_SGNL, dynamicDataSegmentId, EEntity.T_FRM_PDU_MP_SGNL_DDS);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(multiplexedIPDUId, EEntity.MultiplexedIPDU, dynamicDataSegmentId, EEntity.DynamicDataSegment);
 
       if (result == false)
         return false;
@@ -439,8 +439,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(multiplexedIPDUId, EEntity.T_FRM_PDU_MP_SGNL, staticDataSegmentId, EEntity.T_FRM_PDU_MP_SGNL_SDS);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(multiplexedIPDUId, EEntity.MultiplexedIPDU, staticDataSegmentId, EEntity.StaticDataSegment);
 
       if (result == false)
         return false;
@@ -453,8 +453,8 @@ namespace torneTec.Common.BusData.Checker
 
       // Switched and static instances, covered below, both point at the same abstract PDU kind.
       // Only the source kind tells the check which segment the instance belongs to.
-      if (cw != null)
-        result = cw(switchedIPDUInstanceId, EEntity.T_FRM_PDU_MP_SGNL_SS_INST, iPDUId, EAbstractEntity.T_FRM_PDU);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(switchedIPDUInstanceId, EEntity.SwitchedIPDUInstance, iPDUId, EAbstractEntity.T_FRM_PDU);
 
       if (result == false)
         return false;
@@ -465,8 +465,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(staticIPDUInstanceId, EEntity.T_FRM_PDU_MP_SGNL_SDS_INST, iPDUId, EAbstractEntity.T_FRM_PDU);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(staticIPDUInstanceId, EEntity.StaticIPDUInstance, iPDUId, EAbstractEntity.T_FRM_PDU);
 
       if (result == false)
         return false;
@@ -479,9 +479,9 @@ namespace torneTec.Common.BusData.Checker
       bool result = true;
 
       // Dynamic and static data segments both link to the same data segment position kind,
-      // EEntity.T_FRM_PDU_MP_DSP.
-      if (cw != null)
-        result = cw(dynamicDataSegmentId, EEntity.T_FRM_PDU_MP_SGNL_DDS, dataSegmentPositionId, EEntity.T_FRM_PDU_MP_DSP);
+      // EEntity.DataSegmentPosition.
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(dynamicDataSegmentId, EEntity.DynamicDataSegment, dataSegmentPositionId, EEntity.DataSegmentPosition);
 
       if (result == false)
         return false;
@@ -493,8 +493,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(dynamicDataSegmentId, EEntity.T_FRM_PDU_MP_SGNL_DDS, switchedIPDUInstanceId, EEntity.T_FRM_PDU_MP_SGNL_SS_INST);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(dynamicDataSegmentId, EEntity.DynamicDataSegment, switchedIPDUInstanceId, EEntity.SwitchedIPDUInstance);
 
       if (result == false)
         return false;
@@ -506,8 +506,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(staticDataSegmentId, EEntity.T_FRM_PDU_MP_SGNL_SDS, dataSegmentPositionId, EEntity.T_FRM_PDU_MP_DSP);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(staticDataSegmentId, EEntity.StaticDataSegment, dataSegmentPositionId, EEntity.DataSegmentPosition);
 
       if (result == false)
         return false;
@@ -519,8 +519,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(staticDataSegmentId, EEntity.T_FRM_PDU_MP_SGNL_SDS, staticIPDUInstanceId, EEntity.T_FRM_PDU_MP_SGNL_SDS_INST);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(staticDataSegmentId, EEntity.StaticDataSegment, staticIPDUInstanceId, EEntity.StaticIPDUInstance);
 
       if (result == false)
         return false;
@@ -534,8 +534,8 @@ namespace torneTec.Common.BusData.Checker
 
       // The instance-to-PDU link uses the abstract PDU kind, like the switched and static instance
       // links above.
-      if (cw != null)
-        result = cw(iPDUInstanceId, EEntity.T_FRM_FRM_PDU_INST, iPDUId, EAbstractEntity.T_FRM_PDU);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iPDUInstanceId, EEntity.IPDUInstance, iPDUId, EAbstractEntity.T_FRM_PDU);
 
       if (result == false)
         return false;
@@ -546,8 +546,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(signalInstanceId, EEntity.T_FRM_FRM_PDU_INST_SGNL_INST, iSignalBaseId, EAbstractEntity.T_FRM_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(signalInstanceId, EEntity.SignalInstance, iSignalBaseId, EAbstractEntity.T_FRM_SGNL);
 
       if (result == false)
         return false;
@@ -559,8 +559,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iSignalId, EEntity.T_SIG_SGNL, codingId, EEntity.T_SIG_SGNL_CODING);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalId, EEntity.ISignal, codingId, EEntity.Coding);
 
       if (result == false)
         return false;
@@ -572,8 +572,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iSignalId, EEntity.T_SIG_SGNL, systemSignalId, EEntity.T_SIG_SYS_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalId, EEntity.ISignal, systemSignalId, EEntity.SystemSignal);
 
       if (result == false)
         return false;
@@ -585,10 +585,10 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      // As with frames, the custom attribute side is passed as EEntity.T_ALL, so the check sees
+      // As with frames, the custom attribute side is passed as EEntity.CustomAttribute, so the check sees
       // the same target kind here.
-      if (cw != null)
-        result = cw(iSignalId, EEntity.T_SIG_SGNL, customAttributeId, EEntity.T_ALL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalId, EEntity.ISignal, customAttributeId, EEntity.CustomAttribute);
 
       if (result == false)
         return false;
@@ -600,8 +600,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iSignalGroupId, EEntity.T_SIG_SGNL_GRP, iSignalId, EEntity.T_SIG_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalGroupId, EEntity.ISignalGroup, iSignalId, EEntity.ISignal);
 
       if (result == false)
         return false;
@@ -613,8 +613,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(iSignalGroupId, EEntity.T_SIG_SGNL_GRP, systemSignalGroupId, EEntity.T_SIG_SYS_SGNL_GRP);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(iSignalGroupId, EEntity.ISignalGroup, systemSignalGroupId, EEntity.SystemSignalGroup);
 
       if (result == false)
         return false;
@@ -626,8 +626,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(systemSignalGroupId, EEntity.T_SIG_SYS_SGNL_GRP, systemSignalId, EEntity.T_SIG_SYS_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(systemSignalGroupId, EEntity.SystemSignalGroup, systemSignalId, EEntity.SystemSignal);
 
       if (result == false)
         return false;
@@ -641,8 +641,8 @@ namespace torneTec.Common.BusData.Checker
 
       // The ordered signal keeps the same kind at both ends of its two links. It is the target
       // here and the source in the next method.
-      if (cw != null)
-        result = cw(signalGroupRequirementId, EEntity.T_SIG_SYS_SGNL_GRP_RQ, orderedSignalId, EEntity.T_SIG_SYS_SGNL_GRP_RQ_OD_SGNL_REF);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(signalGroupRequirementId, EEntity.SignalGroupRequirement, orderedSignalId, EEntity.OrderedSignal);
 
       if (result == false)
         return false;
@@ -654,8 +654,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      if (cw != null)
-        result = cw(orderedSignalId, EEntity.T_SIG_SYS_SGNL_GRP_RQ_OD_SGNL_REF, iSignalId, EEntity.T_SIG_SGNL);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(orderedSignalId, EEntity.OrderedSignal, iSignalId, EEntity.ISignal);
 
       if (result == false)
         return false;
@@ -669,8 +669,8 @@ namespace torneTec.Common.BusData.Checker
 
       // The coding kind is shared by the compu method link and the physical constraint link. The
       // target kind decides which rule applies.
-      if (cw != null)
-        result = cw(codingId, EEntity.T_SIG_SGNL_CODING, compuMethodId, EEntity.T_SIG_SGNL_CODING_CMODE);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(codingId, EEntity.Coding, compuMethodId, EEntity.CompuMethod);
 
       if (result == false)
         return false;
@@ -684,8 +684,8 @@ namespace torneTec.Common.BusData.Checker
 
       // The parameter is named scaleConstraintId, but it is checked and passed on as the physical
       // constraint of the coding.
-      if (cw != null)
-        result = cw(codingId, EEntity.T_SIG_SGNL_CODING, scaleConstraintId, EEntity.T_SIG_SGNL_CODING_PSCALE_CS);
+      if (ElementConnectEvent != null)
+        result = ElementConnectEvent(codingId, EEntity.Coding, scaleConstraintId, EEntity.ScaleConstraint);
 
       if (result == false)
         return false;

@@ -619,15 +619,15 @@ namespace torneTec.Common.BusData.Checker
 		{
 			// call element checking method
 			bool checkOk = true;
-			// cw is the connect check callback; when it is null no check runs and the link goes
+			// ElementConnectEvent is the connect check callback; when it is null no check runs and the link goes
 			// straight to the target model.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// The callback gets parent ID, parent type, child ID and child type in that order;
 				// the child type here is ScaleConstraint, so the callback sees the same pair as
 				// for the compu method constraint links and cannot tell an internal constraint
 				// from a physical one by type alone.
-				checkOk = cw(codingId, Ass.EEntity.Coding, scaleConstraintId, Ass.EEntity.ScaleConstraint);
+				checkOk = ElementConnectEvent(codingId, Ass.EEntity.Coding, scaleConstraintId, Ass.EEntity.ScaleConstraint);
 				// A veto returns before the model is called, so a rejected link leaves the target
 				// model unchanged; any exception thrown by the callback also propagates before the
 				// model is touched.
@@ -655,11 +655,11 @@ namespace torneTec.Common.BusData.Checker
 			bool checkOk = true;
 			// With no callback set, every scale link is accepted here and only the target model
 			// can still refuse it.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Parent type first, then child type, matching the parameter order of the connect
 				// handler; a callback that swaps them would check the reverse relation.
-				checkOk = cw(compuMethodId, Ass.EEntity.CompuMethod, compuScaleId, Ass.EEntity.CompuScale);
+				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, compuScaleId, Ass.EEntity.CompuScale);
 				// Returning false here is indistinguishable to the caller from a refusal by the
 				// model, since both paths yield false.
 				if (!checkOk) return false;
@@ -687,11 +687,11 @@ namespace torneTec.Common.BusData.Checker
 			bool checkOk = true;
 			// No check callback means the unit is linked without any test that it matches the unit
 			// of the compu scale, which the remarks ask the caller to ensure.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Only IDs and entity types reach the callback, so a unit check has to look the
 				// elements up itself to compare units.
-				checkOk = cw(compuMethodId, Ass.EEntity.CompuMethod, unitId, Ass.EEntity.Unit);
+				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, unitId, Ass.EEntity.Unit);
 				// A vetoed unit link is never forwarded, so the compu method keeps whatever unit
 				// it had before.
 				if (!checkOk) return false;
@@ -718,11 +718,11 @@ namespace torneTec.Common.BusData.Checker
 			bool checkOk = true;
 			// Physical and internal constraint links share this null-callback path and pass
 			// through unchecked alike.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Child type is ScaleConstraint, the same as in the internal constraint variant;
 				// only the method called on the model distinguishes physical from internal.
-				checkOk = cw(compuMethodId, Ass.EEntity.CompuMethod, scaleConstraintId, Ass.EEntity.ScaleConstraint);
+				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, scaleConstraintId, Ass.EEntity.ScaleConstraint);
 				// Stop on veto before the model call so no partial link is recorded.
 				if (!checkOk) return false;
 			}
@@ -748,11 +748,11 @@ namespace torneTec.Common.BusData.Checker
 			bool checkOk = true;
 			// Same guard as the physical constraint variant; without a callback the model alone
 			// decides.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Identical arguments to the physical constraint check, so a callback that must
 				// treat the two differently cannot do so from these values.
-				checkOk = cw(compuMethodId, Ass.EEntity.CompuMethod, scaleConstraintId, Ass.EEntity.ScaleConstraint);
+				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, scaleConstraintId, Ass.EEntity.ScaleConstraint);
 				// Veto short-circuits the model call.
 				if (!checkOk) return false;
 			}
@@ -777,10 +777,10 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Without a callback every unit to dimension link is passed on.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Parent Unit, child PhysicalDimension, in the order the handler expects.
-				checkOk = cw(unitId, Ass.EEntity.Unit, physicalDimensionId, Ass.EEntity.PhysicalDimension);
+				checkOk = ElementConnectEvent(unitId, Ass.EEntity.Unit, physicalDimensionId, Ass.EEntity.PhysicalDimension);
 				// Rejected links never reach the model.
 				if (!checkOk) return false;
 			}
@@ -805,11 +805,11 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Without a callback every unit spec to dimension link is passed on.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// The parent type is UnitSpec, not Unit, so a callback can tell this link from the
 				// unit to dimension link by its parent type.
-				checkOk = cw(unitSpecId, Ass.EEntity.UnitSpec, physicalDimensionId, Ass.EEntity.PhysicalDimension);
+				checkOk = ElementConnectEvent(unitSpecId, Ass.EEntity.UnitSpec, physicalDimensionId, Ass.EEntity.PhysicalDimension);
 				// Rejected links never reach the model.
 				if (!checkOk) return false;
 			}
@@ -834,11 +834,11 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check, the link is forwarded as is.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// UnitSpec is parent and Unit child here, the same child type as the unit group
 				// link but with a different parent type.
-				checkOk = cw(unitSpecId, Ass.EEntity.UnitSpec, unitId, Ass.EEntity.Unit);
+				checkOk = ElementConnectEvent(unitSpecId, Ass.EEntity.UnitSpec, unitId, Ass.EEntity.Unit);
 				// A veto leaves the unit spec without this unit reference.
 				if (!checkOk) return false;
 			}
@@ -863,11 +863,11 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check, the link is forwarded as is.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Parent UnitGroup; a group can be checked against each unit separately because
 				// every unit link passes through here one at a time.
-				checkOk = cw(unitGroupId, Ass.EEntity.UnitGroup, unitId, Ass.EEntity.Unit);
+				checkOk = ElementConnectEvent(unitGroupId, Ass.EEntity.UnitGroup, unitId, Ass.EEntity.Unit);
 				// A vetoed unit is not added to the group while earlier accepted units stay
 				// linked.
 				if (!checkOk) return false;
@@ -893,11 +893,11 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// System is the parent of the PNC mapping, mirroring the nesting of the mapping
 				// inside the system element.
-				checkOk = cw(systemId, Ass.EEntity.System, pncMappingId, Ass.EEntity.PncMapping);
+				checkOk = ElementConnectEvent(systemId, Ass.EEntity.System, pncMappingId, Ass.EEntity.PncMapping);
 				// A vetoed mapping is never attached to the system.
 				if (!checkOk) return false;
 			}
@@ -922,10 +922,10 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Parent PncMapping, child IPDUGroup.
-				checkOk = cw(pncMappingId, Ass.EEntity.PncMapping, iPDUGroupId, Ass.EEntity.IPDUGroup);
+				checkOk = ElementConnectEvent(pncMappingId, Ass.EEntity.PncMapping, iPDUGroupId, Ass.EEntity.IPDUGroup);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -950,12 +950,12 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// The child type comes from EAbstractEntity rather than EEntity, because a frame
 				// triggering can be of several concrete kinds; a callback switching only on
 				// EEntity values will not match it, since the type parameter is an object.
-				checkOk = cw(pncMappingId, Ass.EEntity.PncMapping, frameTriggeringId, Ass.EAbstractEntity.IFrameTriggering);
+				checkOk = ElementConnectEvent(pncMappingId, Ass.EEntity.PncMapping, frameTriggeringId, Ass.EAbstractEntity.FrameTriggering);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -980,11 +980,11 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Set is the parent of each protection; every protection of a set is checked by
 				// its own call.
-				checkOk = cw(endToEndProtectionSetId, Ass.EEntity.EndToEndProtectionSet, endToEndProtectionId, Ass.EEntity.EndToEndProtection);
+				checkOk = ElementConnectEvent(endToEndProtectionSetId, Ass.EEntity.EndToEndProtectionSet, endToEndProtectionId, Ass.EEntity.EndToEndProtection);
 				// A vetoed protection is not added to the set.
 				if (!checkOk) return false;
 			}
@@ -1009,10 +1009,10 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Parent EndToEndProtection, child EndToEndDescription.
-				checkOk = cw(endToEndProtectionId, Ass.EEntity.EndToEndProtection, endToEndDescriptionId, Ass.EEntity.EndToEndDescription);
+				checkOk = ElementConnectEvent(endToEndProtectionId, Ass.EEntity.EndToEndProtection, endToEndDescriptionId, Ass.EEntity.EndToEndDescription);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -1037,10 +1037,10 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Parent EndToEndProtection, child EndToEndProtectionISignalIPDU.
-				checkOk = cw(endToEndProtectionId, Ass.EEntity.EndToEndProtection, endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU);
+				checkOk = ElementConnectEvent(endToEndProtectionId, Ass.EEntity.EndToEndProtection, endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -1066,11 +1066,11 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// The PDU link is checked against StandardIPDU only; the callback receives no
 				// other PDU type for this link.
-				checkOk = cw(endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU, standardIPDUId, Ass.EEntity.StandardIPDU);
+				checkOk = ElementConnectEvent(endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU, standardIPDUId, Ass.EEntity.StandardIPDU);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -1096,11 +1096,11 @@ namespace torneTec.Common.BusData.Checker
 			// call element checking method
 			bool checkOk = true;
 			// Null callback means no check.
-			if (cw != null)
+			if (ElementConnectEvent != null)
 			{
 				// Parent EndToEndProtectionISignalIPDU, child ISignalGroup, i.e. the protected
 				// signal group inside the protected PDU.
-				checkOk = cw(endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU, iSignalGroupId, Ass.EEntity.ISignalGroup);
+				checkOk = ElementConnectEvent(endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU, iSignalGroupId, Ass.EEntity.ISignalGroup);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}

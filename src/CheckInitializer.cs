@@ -657,6 +657,68 @@ namespace torneTec.Common.BusData.Checker
             hierarchy.Add(EAbstractEntity.InfoGlobal, new List<EEntity>());
             hierarchy[EAbstractEntity.InfoGlobal].Add(EEntity.InfoGlobalJ1939);
             hierarchy[EAbstractEntity.InfoGlobal].Add(EEntity.InfoGlobalLIN);
+
+            // The categories that the gateway's connect calls pass for an element of several kinds.
+            hierarchy.Add(EAbstractEntity.Cluster, new List<EEntity>());
+            hierarchy[EAbstractEntity.Cluster].Add(EEntity.FlexRayCluster);
+            hierarchy[EAbstractEntity.Cluster].Add(EEntity.CANCluster);
+            hierarchy[EAbstractEntity.Cluster].Add(EEntity.LINCluster);
+
+            hierarchy.Add(EAbstractEntity.Channel, new List<EEntity>());
+            hierarchy[EAbstractEntity.Channel].Add(EEntity.FlexRayChannel);
+            hierarchy[EAbstractEntity.Channel].Add(EEntity.CANChannel);
+            hierarchy[EAbstractEntity.Channel].Add(EEntity.LINChannel);
+
+            hierarchy.Add(EAbstractEntity.CommunicationController, new List<EEntity>());
+            hierarchy[EAbstractEntity.CommunicationController].Add(EEntity.FlexRayCommunicationController);
+            hierarchy[EAbstractEntity.CommunicationController].Add(EEntity.CANCommunicationController);
+            hierarchy[EAbstractEntity.CommunicationController].Add(EEntity.LINMaster);
+            hierarchy[EAbstractEntity.CommunicationController].Add(EEntity.LINSlave);
+
+            hierarchy.Add(EAbstractEntity.ECUConnector, new List<EEntity>());
+            hierarchy[EAbstractEntity.ECUConnector].Add(EEntity.FlexRayECUConnector);
+            hierarchy[EAbstractEntity.ECUConnector].Add(EEntity.CANECUConnector);
+            hierarchy[EAbstractEntity.ECUConnector].Add(EEntity.LINECUConnector);
+            hierarchy[EAbstractEntity.ECUConnector].Add(EEntity.UnspecifiedECUConnector);
+
+            hierarchy.Add(EAbstractEntity.FrameTriggering, new List<EEntity>());
+            hierarchy[EAbstractEntity.FrameTriggering].Add(EEntity.FlexRayFrameTriggering);
+            hierarchy[EAbstractEntity.FrameTriggering].Add(EEntity.CANFrameTriggering);
+            hierarchy[EAbstractEntity.FrameTriggering].Add(EEntity.LINFrameTriggering);
+
+            hierarchy.Add(EAbstractEntity.LINFrame, new List<EEntity>());
+            hierarchy[EAbstractEntity.LINFrame].Add(EEntity.UnconditionalFrame);
+            hierarchy[EAbstractEntity.LINFrame].Add(EEntity.SporadicFrame);
+            hierarchy[EAbstractEntity.LINFrame].Add(EEntity.EventTriggeredFrame);
+
+            hierarchy.Add(EAbstractEntity.LINConfigurationEntry, new List<EEntity>());
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.AssignNadEntry);
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.ConditionalChangeNadEntry);
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.AssignFrameIDEntry);
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.UnAssignFrameIDEntry);
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.AssignFrameIdRangeEntry);
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.SaveConfigurationEntry);
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.DataDumpEntry);
+            hierarchy[EAbstractEntity.LINConfigurationEntry].Add(EEntity.FreeFormatEntry);
+
+            hierarchy.Add(EAbstractEntity.LINScheduleTableEntry, new List<EEntity>());
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.ApplicationEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.AssignNadEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.ConditionalChangeNadEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.AssignFrameIDEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.UnAssignFrameIDEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.AssignFrameIdRangeEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.SaveConfigurationEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.DataDumpEntry);
+            hierarchy[EAbstractEntity.LINScheduleTableEntry].Add(EEntity.FreeFormatEntry);
+
+            hierarchy.Add(EAbstractEntity.T_FRM_PDU, new List<EEntity>());
+            hierarchy[EAbstractEntity.T_FRM_PDU].Add(EEntity.StandardIPDU);
+            hierarchy[EAbstractEntity.T_FRM_PDU].Add(EEntity.MultiplexedIPDU);
+
+            hierarchy.Add(EAbstractEntity.T_FRM_SGNL, new List<EEntity>());
+            hierarchy[EAbstractEntity.T_FRM_SGNL].Add(EEntity.ISignal);
+            hierarchy[EAbstractEntity.T_FRM_SGNL].Add(EEntity.ISignalGroup);
         }
     }
 }

@@ -21,12 +21,12 @@ namespace torneTec.Common.BusData.Checker
         /// <returns>True if the method has finished without error.</returns>
         public bool CANClusterCreateCheck(string id, CANClusterParams clusterParams)
         {
-            // Cleared only when a failure's behaviour is Undefined; the throw below happens when
+            // Cleared only when a failure's behaviour is MessageAndAbort; the throw below happens when
             // the flag is false.
             bool doException = true;
-            // Stays AllChecksDone unless this check fails, so it always names this check when the
+            // Stays None unless this check fails, so it always names this check when the
             // exception is thrown.
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
 
             // The check is skipped unless it is enabled and both physical layer and speed are set;
             // speed alone is not range-checked here.
@@ -96,9 +96,9 @@ namespace torneTec.Common.BusData.Checker
  new string[] { clusterParams.ClusterParams.Physical, id });
                     }
 
-                    // Termination happens only for the Undefined behaviour; other behaviours
+                    // Termination happens only for the MessageAndAbort behaviour; other behaviours
                     // report and continue.
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         doException = false;
                     }
@@ -107,7 +107,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!doException)
             {
-                // The flag is cleared only after a failure whose behaviour is Undefined, so this
+                // The flag is cleared only after a failure whose behaviour is MessageAndAbort, so this
                 // throw happens only then and carries the failing check; a passing or skipped
                 // check returns true.
                 throw new CheckTerminationException(exceptionCheck);
@@ -148,7 +148,7 @@ namespace torneTec.Common.BusData.Checker
  new string[] { absolutelyScheduledTimingParams.SlotId.ToString() });
                     // This check throws at once, unlike the deferred pattern used by the coding
                     // and controller checks.
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         // Break or Error execution
                         throw new CheckTerminationException(ECheck.AbsolutelyScheduledTimingCheckBaseCycle);
@@ -179,7 +179,7 @@ namespace torneTec.Common.BusData.Checker
                             failureBehaviorLevel2,
  new object[] { id },
  new string[] { absolutelyScheduledTimingParams.SlotId.ToString() });
-                        if (failureBehaviorLevel2 == ECheckFailureBehavior.Undefined)
+                        if (failureBehaviorLevel2 == ECheckFailureBehavior.MessageAndAbort)
                         {
                             // Break or Error execution
                             throw new CheckTerminationException(
@@ -200,7 +200,7 @@ namespace torneTec.Common.BusData.Checker
         /// <returns>True if the method has finished without error or no coded type was provided.</returns>
         private bool CheckCodingLength(string id, CodingParams codingParams)
         {
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
             
             // Without a coded type none of the coding checks run and the method returns true.
             if (codingParams.CodedType_isSet)
@@ -216,7 +216,7 @@ namespace torneTec.Common.BusData.Checker
                 {
                     // CheckRequested, Category is Isolated, value set AND MinBitLength>MaxBitLength so IsError
                     if (this.enabledChecks[ECheck.CodingCheckIsolatedLength] 
-                        == ECheckFailureBehavior.Undefined)
+                        == ECheckFailureBehavior.MessageAndAbort)
                     {
                         exceptionCheck = ECheck.CodingCheckIsolatedLength;
                     }
@@ -234,7 +234,7 @@ namespace torneTec.Common.BusData.Checker
                     && !codedType.BaseDataType_isSet)
                 {
                     if (this.enabledChecks[ECheck.CodingCheckBaseDataType]
-                        == ECheckFailureBehavior.Undefined)
+                        == ECheckFailureBehavior.MessageAndAbort)
                     {
                         exceptionCheck = ECheck.CodingCheckBaseDataType;
                     }
@@ -262,7 +262,7 @@ namespace torneTec.Common.BusData.Checker
                         {
                             // CheckRequested and BitLength>DataTypeBitLength so IsError
                             if (this.enabledChecks[ECheck.CodingCheckBitLength]
-                                == ECheckFailureBehavior.Undefined)
+                                == ECheckFailureBehavior.MessageAndAbort)
                             {
                                 exceptionCheck = ECheck.CodingCheckBitLength;
                             }
@@ -284,7 +284,7 @@ namespace torneTec.Common.BusData.Checker
                         {
                             // CheckRequested and MinBitLength>DataTypeBitLength so IsError
                             if (this.enabledChecks[ECheck.CodingCheckBitLength] 
-                                == ECheckFailureBehavior.Undefined)
+                                == ECheckFailureBehavior.MessageAndAbort)
                             {
                                 exceptionCheck = ECheck.CodingCheckBitLength;
                             }
@@ -302,7 +302,7 @@ namespace torneTec.Common.BusData.Checker
                         {
                             // CheckRequested and MaxBitLength>DataTypeBitLength so IsError
                             if (this.enabledChecks[ECheck.CodingCheckBitLength]
-                                == ECheckFailureBehavior.Undefined)
+                                == ECheckFailureBehavior.MessageAndAbort)
                             {
                                 exceptionCheck = ECheck.CodingCheckBitLength;
                             }
@@ -319,9 +319,9 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // All coding checks run and fire their events before any termination, so one call can
-            // report several failures; if more than one failing check has behaviour Undefined, the
+            // report several failures; if more than one failing check has behaviour MessageAndAbort, the
             // exception names the last one set.
-            if (exceptionCheck != ECheck.AllChecksDone)
+            if (exceptionCheck != ECheck.None)
             {
                 throw new CheckTerminationException(exceptionCheck);
             }
@@ -351,7 +351,7 @@ namespace torneTec.Common.BusData.Checker
                     failureBehaviorLevel,
  new object[] { id },
  new string[] { id });
-                if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                 {
                     // Break or Error execution
                     throw new CheckTerminationException(ECheck.MuxSwitchCheckBitLength);
@@ -371,7 +371,7 @@ namespace torneTec.Common.BusData.Checker
         public bool CANCommunicationControllerCreateCheck(
             string id, CANCommunicationControllerParams controllerParams)
         {
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
 
             // check CANCheckNumberOfSamples
             if (this.enabledChecks.ContainsKey(ECheck.CANCheckNumberOfSamples)
@@ -390,7 +390,7 @@ namespace torneTec.Common.BusData.Checker
                     failureBehaviorLevel,
  new object[] { id },
  new[] { id });
-                if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                 {
                     // Break or Error execution
                     exceptionCheck = ECheck.CANCheckNumberOfSamples;
@@ -415,7 +415,7 @@ namespace torneTec.Common.BusData.Checker
                         failureBehaviorLevel,
  new object[] { id },
  new[] { id });
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         // Break or Error execution
                         exceptionCheck = ECheck.CANCheckSJW;
@@ -438,7 +438,7 @@ namespace torneTec.Common.BusData.Checker
                     failureBehaviorLevel,
  new object[] { id },
  new[] { id });
-                if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                 {
                     // Break or Error execution
                     exceptionCheck = ECheck.CANCheckTimeSeg1;
@@ -446,9 +446,9 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // Termination is deferred until all three controller checks have fired their events;
-            // the exception names the last failing check whose behaviour is Undefined, with
+            // the exception names the last failing check whose behaviour is MessageAndAbort, with
             // TimeSeg1 winning over SJW and SJW over NumberOfSamples.
-            if (exceptionCheck != ECheck.AllChecksDone)
+            if (exceptionCheck != ECheck.None)
             {
                 throw new CheckTerminationException(exceptionCheck);
             }
@@ -464,7 +464,7 @@ namespace torneTec.Common.BusData.Checker
         /// <returns>True if the method has finished without error.</returns>
         private bool LINUnconditionalFrameCreateCheck(string id, UnconditionalFrameParams unconditionalFrameParams)
         {
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
 
             // check LINCheckFrameSize
             if (this.enabledChecks.ContainsKey(ECheck.LINCheckFrameSize)
@@ -485,7 +485,7 @@ namespace torneTec.Common.BusData.Checker
                         failureBehaviorLevel,
  new object[] { id },
  new [] { id });
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         // Break or Error execution
                         exceptionCheck = ECheck.LINCheckFrameSize;
@@ -493,7 +493,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (exceptionCheck != ECheck.AllChecksDone)
+            if (exceptionCheck != ECheck.None)
             {
                 throw new CheckTerminationException(exceptionCheck);
             }
@@ -509,7 +509,7 @@ namespace torneTec.Common.BusData.Checker
         /// <returns>True if the method has finished without error.</returns>
         private bool LINClusterCreateCheck(string id, LINClusterParams linClusterParams)
         {
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
 
             // check LINCheckClusterSpeed
             if (this.enabledChecks.ContainsKey(ECheck.LINCheckClusterSpeed)
@@ -528,7 +528,7 @@ namespace torneTec.Common.BusData.Checker
                         failureBehaviorLevel,
  new object[] { id },
  new[] { id });
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         // Break or Error execution
                         exceptionCheck = ECheck.LINCheckClusterSpeed;
@@ -536,7 +536,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (exceptionCheck != ECheck.AllChecksDone)
+            if (exceptionCheck != ECheck.None)
             {
                 throw new CheckTerminationException(exceptionCheck);
             }
@@ -552,7 +552,7 @@ namespace torneTec.Common.BusData.Checker
         /// <returns>True if the method has finished without error.</returns>
         private bool AssignNadEntryCreateCheck(string id, AssignNadEntryParams assignNadEntryParams)
         {
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
 
             // check LINCheckNAD
             if (this.enabledChecks.ContainsKey(ECheck.LINCheckNAD))
@@ -572,7 +572,7 @@ namespace torneTec.Common.BusData.Checker
                         failureBehaviorLevel,
  new object[] { id },
  new string[] { assignNadEntryParams.NewNAD.ToString(System.Globalization.CultureInfo.InvariantCulture), id });
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         // Break or Error execution
                         exceptionCheck = ECheck.LINCheckNAD;
@@ -580,7 +580,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (exceptionCheck != ECheck.AllChecksDone)
+            if (exceptionCheck != ECheck.None)
             {
                 throw new CheckTerminationException(exceptionCheck);
             }
@@ -600,7 +600,7 @@ namespace torneTec.Common.BusData.Checker
         /// <returns>True if the method has finished without error.</returns>
         public bool ConnectElementsChecks(string parentId, object parentType, string childId, object childType)
         {
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
             object parent;
             object child;
             // Both lookups happen before any check so their results can be reused by the valid-id
@@ -615,7 +615,7 @@ namespace torneTec.Common.BusData.Checker
                 {
                     ECheckFailureBehavior failureBehaviorLevel = this.enabledChecks[ECheck.ConnectCheckValidID];
                     this.FireCheckFailedEvent(ECheck.ConnectCheckValidID, 40110, failureBehaviorLevel, new[] { parentId });
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         exceptionCheck = ECheck.ConnectCheckValidID;
                     }
@@ -625,7 +625,7 @@ namespace torneTec.Common.BusData.Checker
                 {
                     ECheckFailureBehavior failureBehaviorLevel = this.enabledChecks[ECheck.ConnectCheckValidID];
                     this.FireCheckFailedEvent(ECheck.ConnectCheckValidID, 40110, failureBehaviorLevel, new[] { childId });
-                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
                         exceptionCheck = ECheck.ConnectCheckValidID;
                     }
@@ -633,7 +633,7 @@ namespace torneTec.Common.BusData.Checker
 
                 // Both ids are reported before termination, so a call with two unknown ids fires
                 // two 40110 events and then throws once.
-                if (exceptionCheck != ECheck.AllChecksDone)
+                if (exceptionCheck != ECheck.None)
                 {
                     throw new CheckTerminationException(exceptionCheck);
                 }
@@ -676,7 +676,7 @@ namespace torneTec.Common.BusData.Checker
         /// <returns>True if the method has finished without error.</returns>
         public bool ConnectClusterToChannelCheck(ICluster cluster, IChannel channel)
         {
-            ECheck exceptionCheck = ECheck.AllChecksDone;
+            ECheck exceptionCheck = ECheck.None;
 
             // check FrMapConnectClusterWithChannel
             if (this.enabledChecks.ContainsKey(ECheck.FrMapConnectClusterWithChannel) 
@@ -693,7 +693,7 @@ namespace torneTec.Common.BusData.Checker
                     failureBehaviorLevel,
  new object[] { channel, channel.Cluster, cluster },
  new string[] { channel.ID });
-                if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                 {
                     // Break or Error execution
                     exceptionCheck = ECheck.FrMapConnectClusterWithChannel;
@@ -723,7 +723,7 @@ namespace torneTec.Common.BusData.Checker
                                 {
                                     // Check requested, Cluster and Channels are FlexRay defined and for cluster
                                     // one Channel is already set, with same ChannelName so do warning
-                                    if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                                    if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         exceptionCheck = ECheck.FrMapCheckFrChannelNameConsistency;
                                     }
@@ -745,7 +745,7 @@ namespace torneTec.Common.BusData.Checker
                             {
                                 // Check requested, Cluster and Channels are FlexRay defined and for cluster
                                 // two Channels are already set so do warning.
-                                if (failureBehaviorLevel == ECheckFailureBehavior.Undefined)
+                                if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                                 {
                                     exceptionCheck = ECheck.FrMapCheckFrChannelNameConsistency;
                                 }
@@ -763,8 +763,8 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // The membership and name checks both fire before termination; the name check is set
-            // later, so it is the one named if both fail with behaviour Undefined.
-            if (exceptionCheck != ECheck.AllChecksDone)
+            // later, so it is the one named if both fail with behaviour MessageAndAbort.
+            if (exceptionCheck != ECheck.None)
             {
                 throw new CheckTerminationException(exceptionCheck);
             }

@@ -37,7 +37,7 @@ namespace torneTec.Common.BusData.Checker
             {
                ECheckFailureBehavior checkFailureBehavior = enabledChecks[ECheck.CANIdentifierRange];
                FireCheckFailedEvent(ECheck.CANIdentifierRange, 40770, checkFailureBehavior, new object[] { triggering }, new[] { triggering.ID });
-               if (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError)
+               if (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
                {
                   terminatingCheck = ECheck.CANIdentifierRange;
                }
@@ -56,14 +56,14 @@ namespace torneTec.Common.BusData.Checker
             {
                ECheckFailureBehavior checkFailureBehavior = enabledChecks[ECheck.CANReservedIdentifier];
                FireCheckFailedEvent(ECheck.CANReservedIdentifier, 40780, checkFailureBehavior, new object[] { triggering }, new[] { triggering.ID });
-               if (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError)
+               if (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
                {
                   terminatingCheck = ECheck.CANReservedIdentifier;
                }
             }
          }
 
-         // Termination is requested only for ContinueWithError; the exception is thrown only after
+         // Termination is requested only for MessageAndAbort; the exception is thrown only after
          // all reports are fired.
          if (terminatingCheck != ECheck.None)
          {
@@ -98,7 +98,7 @@ namespace torneTec.Common.BusData.Checker
                {
                   ECheckFailureBehavior checkFailureBehavior = enabledChecks[ECheck.LinearCompuScaleNumerators];
                   FireCheckFailedEvent(ECheck.LinearCompuScaleNumerators, 40290, checkFailureBehavior, new object[] { compuMethod }, new[] { compuMethod.ShortName });
-                  if (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError)
+                  if (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
                   {
                      terminate = true;
                   }
@@ -107,7 +107,7 @@ namespace torneTec.Common.BusData.Checker
                {
                   ECheckFailureBehavior checkFailureBehavior = enabledChecks[ECheck.LinearCompuScaleNumerators];
                   FireCheckFailedEvent(ECheck.LinearCompuScaleNumerators, 40291, checkFailureBehavior, new object[] { compuMethod }, new[] { compuMethod.ShortName });
-                  if (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError)
+                  if (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
                   {
                      terminate = true;
                   }
@@ -158,57 +158,57 @@ namespace torneTec.Common.BusData.Checker
          {
             result &= CheckFrameTriggeringHasSender();
          }
-         if (enabledChecks.ContainsKey(ECheck.ConnectorReferencesController))
+         if (enabledChecks.ContainsKey(ECheck.E00024_ConnectorReferencesControllerWhenNecessary))
          {
             result &= CheckConnectorReferencesController();
          }
-         if (enabledChecks.ContainsKey(ECheck.ControllerBelongsToSameECU))
+         if (enabledChecks.ContainsKey(ECheck.E00025_CommunicationControllerInECUIsConsistent))
          {
             result &= CheckControllerBelongsToSameECU();
          }
-         if (enabledChecks.ContainsKey(ECheck.KeySlotUsageIsUniqueInCluster))
+         if (enabledChecks.ContainsKey(ECheck.E00031_KeySlotUsageIsUniqueInCluster))
          {
             result &= CheckKeySlotUsageIsUniqueInCluster();
          }
-         if (enabledChecks.ContainsKey(ECheck.ExactlyOneWakeupChannelExists))
+         if (enabledChecks.ContainsKey(ECheck.E00033_ExactlyOneWakeupChannelExists))
          {
             result &= CheckExactlyOneWakeupChannelExists();
          }
-         if (enabledChecks.ContainsKey(ECheck.ASTSlotIdIsInRange))
+         if (enabledChecks.ContainsKey(ECheck.E00037_ASTSlotIdIsInRange))
          {
             result &= CheckASTSlotIdIsInRange();
          }
          // Several related checks share one routine; the routine is run once when any of them is
          // enabled and decides internally which parts to apply.
-         if (enabledChecks.ContainsKey(ECheck.FrameTriggeringAndTimingConsistency) || enabledChecks.ContainsKey(ECheck.FrameTriggeringHasTiming))
+         if (enabledChecks.ContainsKey(ECheck.E00039_FrameTimingValuesAreUnique) || enabledChecks.ContainsKey(ECheck.E00075_TimingOfATriggeringIsUnique))
          {
             result &= CheckFrameTriggeringAndTimingConsistency();
          }
-         if (enabledChecks.ContainsKey(ECheck.CyclicAndAbsolutelyScheduledTimingConsistency))
+         if (enabledChecks.ContainsKey(ECheck.E00042_TransmissionCycleTimeIsConsistent))
          {
             result &= CheckCyclicAndAbsolutelyScheduledTimingConsistency();
          }
-         if (enabledChecks.ContainsKey(ECheck.KeySlotIdIsAvailable))
+         if (enabledChecks.ContainsKey(ECheck.CheckKeySlotIdIsAvailable))
          {
             result &= CheckKeySlotIdIsAvailable();
          }
-         if (enabledChecks.ContainsKey(ECheck.CommControllerChannelReferences))
+         if (enabledChecks.ContainsKey(ECheck.CheckCommControllerChannelReferences))
          {
             result &= CheckCommControllerChannelReferences();
          }
-         if (enabledChecks.ContainsKey(ECheck.SwitchCodeUniqueness) || enabledChecks.ContainsKey(ECheck.SwitchCodeUniquenessInMultiplexer))
+         if (enabledChecks.ContainsKey(ECheck.E00028_SwitchCodeIsUnique) || enabledChecks.ContainsKey(ECheck.E00074_InitialDynamicPartIsUnique))
          {
             result &= CheckSwitchCodeUniqueness();
          }
-         if (enabledChecks.ContainsKey(ECheck.DynamicMultiplexersOnly))
+         if (enabledChecks.ContainsKey(ECheck.CheckDynamicMultiplexersOnly))
          {
             result &= CheckDynamicMultiplexersOnly();
          }
-         if (enabledChecks.ContainsKey(ECheck.PDULength) || enabledChecks.ContainsKey(ECheck.SignalLength))
+         if (enabledChecks.ContainsKey(ECheck.CheckPDULength) || enabledChecks.ContainsKey(ECheck.CheckFrameLength))
          {
             result &= CheckPDUAndSignalLength();
          }
-         if (enabledChecks.ContainsKey(ECheck.StaticFrameLength))
+         if (enabledChecks.ContainsKey(ECheck.CheckStaticFrameLength))
          {
             result &= CheckStaticFrameLength();
          }
@@ -220,19 +220,19 @@ namespace torneTec.Common.BusData.Checker
          {
             result &= CheckSignalUpdateBitPosition();
          }
-         if (enabledChecks.ContainsKey(ECheck.CANClusterChannels))
+         if (enabledChecks.ContainsKey(ECheck.CheckCANClusterChannels))
          {
             result &= CheckCANClusterChannels();
          }
-         if (enabledChecks.ContainsKey(ECheck.CANFrameTriggeringUniqueness))
+         if (enabledChecks.ContainsKey(ECheck.CheckCANFrameTriggeringUniqueness))
          {
             result &= CheckCANFrameTriggeringUniqueness();
          }
-         if (enabledChecks.ContainsKey(ECheck.CANFrameLength))
+         if (enabledChecks.ContainsKey(ECheck.CheckCANFrameLength))
          {
             result &= CheckCANFrameLength();
          }
-         if (enabledChecks.ContainsKey(ECheck.DynamicFrameLength))
+         if (enabledChecks.ContainsKey(ECheck.CheckDynamicFrameLength))
          {
             result &= CheckDynamicFrameLength();
          }
@@ -241,6 +241,11 @@ namespace torneTec.Common.BusData.Checker
              || enabledChecks.ContainsKey(ECheck.CodingInternalRange)
              || enabledChecks.ContainsKey(ECheck.CodingEncoding)
              || enabledChecks.ContainsKey(ECheck.CodingCompuMethod)
+             || enabledChecks.ContainsKey(ECheck.CheckCompuMethodLimits_CheckCodingConstraintLimitsExists)
+             || enabledChecks.ContainsKey(ECheck.CheckCompuMethodLimits_CheckScaleLimits)
+             || enabledChecks.ContainsKey(ECheck.CheckCompuMethodLimits_CheckScaleConstraints)
+             || enabledChecks.ContainsKey(ECheck.CheckScaleConstraintsWithEqualValidity)
+             || enabledChecks.ContainsKey(ECheck.CheckOverlappingCompuScales)
              || enabledChecks.ContainsKey(ECheck.CodingBaseDataType))
          {
             result &= CheckCodings();
@@ -249,22 +254,22 @@ namespace torneTec.Common.BusData.Checker
          {
             result &= CheckControllerKeySlotIds();
          }
-         if (enabledChecks.ContainsKey(ECheck.SignalsOverlapping)
-             || enabledChecks.ContainsKey(ECheck.SignalGroupsOverlapping)
-             || enabledChecks.ContainsKey(ECheck.ContainedPDUsOverlapping)
-             || enabledChecks.ContainsKey(ECheck.SignalsOverlappingInMultiplexer)
-             || enabledChecks.ContainsKey(ECheck.MultiplexerOverlapping)
-             || enabledChecks.ContainsKey(ECheck.PDUsOverlapping))
+         if (enabledChecks.ContainsKey(ECheck.UpdateBitsOverlapping)
+             || enabledChecks.ContainsKey(ECheck.OverlappingIPduInstancesInFrame)
+             || enabledChecks.ContainsKey(ECheck.IPduSizesInFramesSizeRange)
+             || enabledChecks.ContainsKey(ECheck.OverlappingSignalOccurrences)
+             || enabledChecks.ContainsKey(ECheck.SignalsInIpduSizesRange)
+             || enabledChecks.ContainsKey(ECheck.MultiplexerOverlap))
          {
             result &= CheckOverlapping();
          }
-         if (enabledChecks.ContainsKey(ECheck.ElementLengthInMultiplexer)
-             || enabledChecks.ContainsKey(ECheck.StaticPartLength)
-             || enabledChecks.ContainsKey(ECheck.DynamicPartLength))
+         if (enabledChecks.ContainsKey(ECheck.MultiplexerSizeCheck)
+             || enabledChecks.ContainsKey(ECheck.SwitcherCodeSizeCheck)
+             || enabledChecks.ContainsKey(ECheck.SwitchedIPduTriggeringCheck))
          {
             result &= CheckElementLengthsInMultiplexers();
          }
-         if (enabledChecks.ContainsKey(ECheck.InPortReferencesIPDU) || enabledChecks.ContainsKey(ECheck.OutPortReferencesIPDU))
+         if (enabledChecks.ContainsKey(ECheck.CheckPDUReferencesConnector) || enabledChecks.ContainsKey(ECheck.CheckSignalReferencesConnector))
          {
             result &= CheckConnectorReferencesIPDU();
          }
@@ -276,20 +281,20 @@ namespace torneTec.Common.BusData.Checker
          {
             result &= CheckOverlappingPDUUpdateBitPositions();
          }
-         if (enabledChecks.ContainsKey(ECheck.LINDiagnosticFrameIdentifier)
-             || enabledChecks.ContainsKey(ECheck.LINUnconditionalFrameIdentifier)
-             || enabledChecks.ContainsKey(ECheck.LINFrameIdentifierRange)
-             || enabledChecks.ContainsKey(ECheck.LINEventTriggeredFrameIdentifier)
-             || enabledChecks.ContainsKey(ECheck.LINSporadicFrameIdentifier)
-             || enabledChecks.ContainsKey(ECheck.LINFrameIdentifierUniqueness))
+         if (enabledChecks.ContainsKey(ECheck.LIN_Channel_MastersAndSlaves_MustBeValid)
+             || enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_MustBeValid)
+             || enabledChecks.ContainsKey(ECheck.LIN_ScheduleTableEntryPosition_MustBeUnique)
+             || enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_ValidPDUType)
+             || enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_MustBeSet)
+             || enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame))
          {
             result &= CheckLINFrameIdentifier();
          }
-         if (enabledChecks.ContainsKey(ECheck.LINUnconditionalFrameReferences))
+         if (enabledChecks.ContainsKey(ECheck.LIN_UnconditionalFrame_References_MustMatch))
          {
             result &= CheckLINUnconditionalFrameReferences();
          }
-         if (enabledChecks.ContainsKey(ECheck.E2EISignalGroupInIPDU))
+         if (enabledChecks.ContainsKey(ECheck.E2E_ISignalGroup_MustBeInside_ISignalIPDU))
          {
             result &= CheckE2EISignalGroupInIPDU();
          }
@@ -322,9 +327,9 @@ namespace torneTec.Common.BusData.Checker
             }
          }
 
-         // False is returned only under ContinueWithError; with other behaviours failures are
+         // False is returned only under MessageAndAbort; with other behaviours failures are
          // reported but the result stays true.
-         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError))
+         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort))
          {
             return false;
          }
@@ -480,7 +485,7 @@ namespace torneTec.Common.BusData.Checker
             }
          }
 
-         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError))
+         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort))
          {
             return false;
          }
@@ -520,7 +525,7 @@ namespace torneTec.Common.BusData.Checker
             }
          }
 
-         if (checkFailed && checkFailureBehavior == ECheckFailureBehavior.ContinueWithError)
+         if (checkFailed && checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
          {
             return false;
          }
@@ -637,7 +642,7 @@ namespace torneTec.Common.BusData.Checker
             }
          }
 
-         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError))
+         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort))
          {
             return false;
          }
@@ -678,7 +683,7 @@ namespace torneTec.Common.BusData.Checker
             }
          }
 
-         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.ContinueWithError))
+         if (checkFailed && (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort))
          {
             return false;
          }

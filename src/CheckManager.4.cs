@@ -40,7 +40,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.F00000_FailOnError)
+            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -103,7 +103,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.F00000_FailOnError)
+            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -117,7 +117,7 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         private bool CheckSwitchCodeUniqueness()
         {
-            ECheck failureOccurred = ECheck.E00000_None;
+            ECheck failureOccurred = ECheck.None;
             bool isE00028Check = this.enabledChecks.ContainsKey(ECheck.E00028_SwitchCodeIsUnique);
             bool isE00074Check = this.enabledChecks.ContainsKey(ECheck.E00074_InitialDynamicPartIsUnique);
 
@@ -142,7 +142,7 @@ namespace torneTec.Common.BusData.Checker
                             if (switchCodes.Contains(switchedIPDUInstance.SwitchCode))
                             {
                                 hasSwitchedIPDUDuplicates = true;
-                                if (this.enabledChecks[ECheck.E00028_SwitchCodeIsUnique] == ECheckFailureBehavior.F00000_FailOnError)
+                                if (this.enabledChecks[ECheck.E00028_SwitchCodeIsUnique] == ECheckFailureBehavior.MessageAndAbort)
                                 {
                                     failureOccurred = ECheck.E00028_SwitchCodeIsUnique;
                                 }
@@ -159,7 +159,7 @@ namespace torneTec.Common.BusData.Checker
                             if (isInitialPartDefinedOnce)
                             {
                                 hasInitialPartDuuplicates = true;
-                                if (this.enabledChecks[ECheck.E00074_InitialDynamicPartIsUnique] == ECheckFailureBehavior.F00000_FailOnError)
+                                if (this.enabledChecks[ECheck.E00074_InitialDynamicPartIsUnique] == ECheckFailureBehavior.MessageAndAbort)
                                 {
                                     failureOccurred = ECheck.E00074_InitialDynamicPartIsUnique;
                                 }
@@ -184,7 +184,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (failureOccurred != ECheck.E00000_None)
+            if (failureOccurred != ECheck.None)
             {
                 return false;
             }
@@ -238,7 +238,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.F00000_FailOnError)
+            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -290,7 +290,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.F00000_FailOnError)
+            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -347,7 +347,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.F00000_FailOnError)
+            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -361,7 +361,7 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         private bool CheckFrameTriggeringAndTimingConsistency()
         {
-            ECheck failureOccurred = ECheck.E00000_None;
+            ECheck failureOccurred = ECheck.None;
             bool isE00039Check = this.enabledChecks.ContainsKey(ECheck.E00039_FrameTimingValuesAreUnique);
             bool isE00075Check = this.enabledChecks.ContainsKey(ECheck.E00075_TimingOfATriggeringIsUnique);
 
@@ -390,7 +390,7 @@ namespace torneTec.Common.BusData.Checker
                                 if (!hasAbsoluteScheduledTimingDuplicates && ast.SlotId <= lastSlotId)
                                 {
                                     hasAbsoluteScheduledTimingDuplicates = true;
-                                    if (this.enabledChecks[ECheck.E00039_FrameTimingValuesAreUnique] == ECheckFailureBehavior.F00000_FailOnError)
+                                    if (this.enabledChecks[ECheck.E00039_FrameTimingValuesAreUnique] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         failureOccurred = ECheck.E00039_FrameTimingValuesAreUnique;
                                     }
@@ -411,7 +411,7 @@ namespace torneTec.Common.BusData.Checker
                                         (ast.CycleRepetition_isSet && ast.CycleRepetition != 1))
                                     {
                                         hasCyclicControlledTimingDuplicates = true;
-                                        if (this.enabledChecks[ECheck.E00039_FrameTimingValuesAreUnique] == ECheckFailureBehavior.F00000_FailOnError)
+                                        if (this.enabledChecks[ECheck.E00039_FrameTimingValuesAreUnique] == ECheckFailureBehavior.MessageAndAbort)
                                         {
                                             failureOccurred = ECheck.E00039_FrameTimingValuesAreUnique;
                                         }
@@ -444,7 +444,7 @@ namespace torneTec.Common.BusData.Checker
                                     if (!isTimingSpecific)
                                     {
                                         hasUnspecificTimingDuplicates = true;
-                                        if (this.enabledChecks[ECheck.E00075_TimingOfATriggeringIsUnique] == ECheckFailureBehavior.F00000_FailOnError)
+                                        if (this.enabledChecks[ECheck.E00075_TimingOfATriggeringIsUnique] == ECheckFailureBehavior.MessageAndAbort)
                                         {
                                             failureOccurred = ECheck.E00075_TimingOfATriggeringIsUnique;
                                         }
@@ -468,7 +468,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (failureOccurred != ECheck.E00000_None)
+            if (failureOccurred != ECheck.None)
             {
                 return false;
             }
@@ -651,7 +651,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.F00000_FailOnError)
+            if (inconsistenciesFound && checkAction == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }

@@ -120,9 +120,9 @@ namespace torneTec.Common.BusData.Checker
 				}
 			}
 
-			// Failures are always reported. False is returned only under RaiseAndDeny, so any
+			// Failures are always reported. False is returned only under MessageAndAbort, so any
 			// other behaviour still lets the model be accepted.
-			if (checkFailed && failureBehavior == ECheckFailureBehavior.RaiseAndDeny)
+			if (checkFailed && failureBehavior == ECheckFailureBehavior.MessageAndAbort)
 			{
 				return false;
 			}
@@ -197,7 +197,7 @@ namespace torneTec.Common.BusData.Checker
 					}
 				}
 			}
-			if (checkFailed && failureBehavior == ECheckFailureBehavior.RaiseAndDeny)
+			if (checkFailed && failureBehavior == ECheckFailureBehavior.MessageAndAbort)
 			{
 				return false;
 			}
@@ -257,7 +257,7 @@ namespace torneTec.Common.BusData.Checker
 					}
 				}
 			}
-			if (checkFailed && failureBehavior == ECheckFailureBehavior.RaiseAndDeny)
+			if (checkFailed && failureBehavior == ECheckFailureBehavior.MessageAndAbort)
 			{
 				return false;
 			}
@@ -277,8 +277,8 @@ namespace torneTec.Common.BusData.Checker
 		private bool CheckPDUAndSignalLength()
 		{
 			// The PDU and frame length checks share this pass, so the result records whether
-			// either one wants to deny. Unknown means neither did.
-			ECheck failedCheck = ECheck.Unknown;
+			// either one wants to deny. None means neither did.
+			ECheck failedCheck = ECheck.None;
 			ICollection<IFrame> frames = this.dataModelGateway.TargetModel.GetFrames();
 			if (frames != null)
 			{
@@ -329,7 +329,7 @@ namespace torneTec.Common.BusData.Checker
 											if (signalLengths > iPDULength)
 											{
 												if (this.enabledChecks[ECheck.CheckPDULength]
-													== ECheckFailureBehavior.RaiseAndDeny)
+													== ECheckFailureBehavior.MessageAndAbort)
 												{
 													failedCheck = ECheck.CheckPDULength;
 												}
@@ -346,7 +346,7 @@ namespace torneTec.Common.BusData.Checker
 						if (isFrameLengthCheckEnabled
 							&& calculatedFrameLength > (frame.PayloadLength * 8L))
 						{
-							if (this.enabledChecks[ECheck.CheckFrameLength] == ECheckFailureBehavior.RaiseAndDeny)
+							if (this.enabledChecks[ECheck.CheckFrameLength] == ECheckFailureBehavior.MessageAndAbort)
 							{
 								failedCheck = ECheck.CheckFrameLength;
 							}
@@ -359,7 +359,7 @@ namespace torneTec.Common.BusData.Checker
 
 				}
 			}
-			if (failedCheck != ECheck.Unknown)
+			if (failedCheck != ECheck.None)
 			{
 				return false;
 			}
@@ -440,7 +440,7 @@ namespace torneTec.Common.BusData.Checker
 					}
 				}
 			}
-			if (checkFailed && failureBehavior == ECheckFailureBehavior.RaiseAndDeny)
+			if (checkFailed && failureBehavior == ECheckFailureBehavior.MessageAndAbort)
 			{
 				return false;
 			}
@@ -455,9 +455,9 @@ namespace torneTec.Common.BusData.Checker
 		///          deactivated. False, if at least one check failed.</returns>
 		private bool CheckConnectorReferencesIPDU()
 		{
-			// Holds the last check that failed under RaiseAndDeny. A failure reported with any
-			// other behaviour leaves it Unknown.
-			ECheck checkFailed = ECheck.Unknown;
+			// Holds the last check that failed under MessageAndAbort. A failure reported with any
+			// other behaviour leaves it None.
+			ECheck checkFailed = ECheck.None;
 			// Assumption: It is done at the same time to avoid multiple iterations over the IPDU instances.
 			//             An instance can reference with its signal instances another OutPort and InPort so its
 			//             sensible to check these here.
@@ -479,7 +479,7 @@ namespace torneTec.Common.BusData.Checker
 						isIPDUReferencesConnectorCheckEnabled, isSignalReferencesConnectorCheckEnabled);
 				}
 			}
-			if (checkFailed != ECheck.Unknown)
+			if (checkFailed != ECheck.None)
 			{
 				return false;
 			}
@@ -560,7 +560,7 @@ namespace torneTec.Common.BusData.Checker
 								if (!isSignalInstanceConnectedToECUConnector)
 								{
 									if (enabledChecks[ECheck.CheckSignalReferencesConnector]
-										== ECheckFailureBehavior.RaiseAndDeny)
+										== ECheckFailureBehavior.MessageAndAbort)
 									{
 										failedCheck = ECheck.CheckSignalReferencesConnector;
 									}
@@ -623,7 +623,7 @@ namespace torneTec.Common.BusData.Checker
 								if (unknownPDU != null && !collectedPDUs.Contains(unknownPDU))
 								{
 									if (this.enabledChecks[ECheck.CheckPDUReferencesConnector]
-										== ECheckFailureBehavior.RaiseAndDeny)
+										== ECheckFailureBehavior.MessageAndAbort)
 									{
 										failedCheck = ECheck.CheckPDUReferencesConnector;
 									}

@@ -20,7 +20,7 @@ namespace torneTec.Common.BusData.Checker
         /// then on its CompuScales. The codedLimit is compared against the internal constraints
         /// directly; for the physical constraints it is first converted to physical. Each check
         /// reports at most once per call. failedCheck is overwritten only for checks whose behavior
-        /// is ReturnValue, so the last such failure wins.
+        /// is MessageAndAbort, so the last such failure wins.
         /// </summary>
         private void CheckCompuMethodLimitsInternal(ICompuMethod compuMethod, ICoding coding, double codedLimit, ref ECheck failedCheck, bool isCheckCodingConstraintLimitsExistEnabled, bool isCheckScaleLimitsEnabled, bool isCheckScaleConstraintsEnabled)
         {
@@ -62,7 +62,7 @@ namespace torneTec.Common.BusData.Checker
                     {
                         CheckerCalculator.CodedToPhysicalLinear(compuMethod, codedLimit, ref codedLimitForPhys);
                     }
-                    else if (compuMethod.InterpretedCategory == ECompuMethodCategory.ScaleLinear)
+                    else if (compuMethod.InterpretedCategory == ECompuMethodCategory.SCALE_LINEAR)
                     {
                         CheckerCalculator.CodedToPhysicalScaleLinear(compuMethod, codedLimit, ref codedLimitForPhys);
                     }
@@ -95,7 +95,7 @@ namespace torneTec.Common.BusData.Checker
                             {
                                 if (compuScale.LowerLimit_isSet && compuScale.UpperLimit_isSet && compuScale.LowerLimit > compuScale.UpperLimit)
                                 {
-                                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleLimits] == ECheckFailureBehavior.ReturnValue)
+                                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleLimits] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         failedCheck = ECheck.CheckCompuMethodLimits_CheckScaleLimits;
                                     }
@@ -113,7 +113,7 @@ namespace torneTec.Common.BusData.Checker
                                 // ScaleConstraints.
                                 if ((compuScale.LowerLimit_isSet && compuScale.LowerLimit > codedLimit) || (compuScale.UpperLimit_isSet && compuScale.UpperLimit > codedLimit))
                                 {
-                                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleConstraints] == ECheckFailureBehavior.ReturnValue)
+                                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleConstraints] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         failedCheck = ECheck.CheckCompuMethodLimits_CheckScaleConstraints;
                                     }
@@ -150,7 +150,7 @@ namespace torneTec.Common.BusData.Checker
                 // meaningful, so the method returns after reporting.
                 if (!scaleConstraint.LowerLimit_isSet || !scaleConstraint.UpperLimit_isSet)
                 {
-                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckCodingConstraintLimitsExists] == ECheckFailureBehavior.ReturnValue)
+                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckCodingConstraintLimitsExists] == ECheckFailureBehavior.MessageAndAbort)
                     {
                         failedCheck = ECheck.CheckCompuMethodLimits_CheckCodingConstraintLimitsExists;
                     }
@@ -167,7 +167,7 @@ namespace torneTec.Common.BusData.Checker
             {
                 if (scaleConstraint.LowerLimit_isSet && scaleConstraint.UpperLimit_isSet && scaleConstraint.LowerLimit > scaleConstraint.UpperLimit)
                 {
-                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleLimits] == ECheckFailureBehavior.ReturnValue)
+                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleLimits] == ECheckFailureBehavior.MessageAndAbort)
                     {
                         failedCheck = ECheck.CheckCompuMethodLimits_CheckScaleLimits;
                     }
@@ -182,7 +182,7 @@ namespace torneTec.Common.BusData.Checker
             {
                 if ((scaleConstraint.LowerLimit_isSet && scaleConstraint.LowerLimit > limit) || (scaleConstraint.UpperLimit_isSet && scaleConstraint.UpperLimit > limit))
                 {
-                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleConstraints] == ECheckFailureBehavior.ReturnValue)
+                    if (enabledChecks[ECheck.CheckCompuMethodLimits_CheckScaleConstraints] == ECheckFailureBehavior.MessageAndAbort)
                     {
                         failedCheck = ECheck.CheckCompuMethodLimits_CheckScaleConstraints;
                     }
@@ -251,7 +251,7 @@ namespace torneTec.Common.BusData.Checker
                                 {
                                     CheckerCalculator.CodedToPhysicalLinear(compuMethod, codedLowerLimit, ref physicalLowerLimitForCoded);
                                 }
-                                else if (interpretedCategory == ECompuMethodCategory.ScaleLinear)
+                                else if (interpretedCategory == ECompuMethodCategory.SCALE_LINEAR)
                                 {
                                     CheckerCalculator.CodedToPhysicalScaleLinear(compuMethod, codedLowerLimit, ref physicalLowerLimitForCoded);
                                 }
@@ -261,7 +261,7 @@ namespace torneTec.Common.BusData.Checker
                                 // rounding difference in the conversion counts as a mismatch.
                                 if (!double.IsNaN(physicalLowerLimitForCoded) && scaleConstraint.LowerLimit != physicalLowerLimitForCoded)
                                 {
-                                    if (enabledChecks[ECheck.CheckScaleConstraintsWithEqualValidity] == ECheckFailureBehavior.ReturnValue)
+                                    if (enabledChecks[ECheck.CheckScaleConstraintsWithEqualValidity] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         failedCheck = ECheck.CheckScaleConstraintsWithEqualValidity;
                                     }
@@ -286,14 +286,14 @@ namespace torneTec.Common.BusData.Checker
                                 {
                                     CheckerCalculator.CodedToPhysicalLinear(compuMethod, codedUpperLimit, ref physicalUpperLimitForCoded);
                                 }
-                                else if (interpretedCategory == ECompuMethodCategory.ScaleLinear)
+                                else if (interpretedCategory == ECompuMethodCategory.SCALE_LINEAR)
                                 {
                                     CheckerCalculator.CodedToPhysicalScaleLinear(compuMethod, codedUpperLimit, ref physicalUpperLimitForCoded);
                                 }
 
                                 if (!double.IsNaN(physicalUpperLimitForCoded) && scaleConstraint.UpperLimit != physicalUpperLimitForCoded)
                                 {
-                                    if (enabledChecks[ECheck.CheckScaleConstraintsWithEqualValidity] == ECheckFailureBehavior.ReturnValue)
+                                    if (enabledChecks[ECheck.CheckScaleConstraintsWithEqualValidity] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         failedCheck = ECheck.CheckScaleConstraintsWithEqualValidity;
                                     }
@@ -346,7 +346,7 @@ namespace torneTec.Common.BusData.Checker
                     // At most one event is fired per CompuMethod, however many pairs overlap.
                     if (hasOverlappingCompuScales)
                     {
-                        if (enabledChecks[ECheck.CheckOverlappingCompuScales] == ECheckFailureBehavior.ReturnValue)
+                        if (enabledChecks[ECheck.CheckOverlappingCompuScales] == ECheckFailureBehavior.MessageAndAbort)
                         {
                             failedCheck = ECheck.CheckOverlappingCompuScales;
                         }
@@ -422,7 +422,7 @@ namespace torneTec.Common.BusData.Checker
         /// <summary>
         /// This reports frames in FlexRay dynamic slots, meaning slot IDs above the cluster's
         /// static slot count, whose payload length exceeds 254. It returns false only if something
-        /// failed and the behavior is ReturnValue.
+        /// failed and the behavior is MessageAndAbort.
         /// </summary>
         private bool CheckDynamicFrameLength()
         {
@@ -481,7 +481,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (dynamicFrameLengthFailed && checkFailureBehavior == ECheckFailureBehavior.ReturnValue)
+            if (dynamicFrameLengthFailed && checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -522,7 +522,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (canclusterChannelsFailed && checkFailureBehavior == ECheckFailureBehavior.ReturnValue)
+            if (canclusterChannelsFailed && checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -590,7 +590,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (canFrameTriggeringUniquenessFailed && checkFailureBehavior == ECheckFailureBehavior.ReturnValue)
+            if (canFrameTriggeringUniquenessFailed && checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }
@@ -629,7 +629,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (canframeLengthFailed && checkFailureBehavior == ECheckFailureBehavior.ReturnValue)
+            if (canframeLengthFailed && checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort)
             {
                 return false;
             }

@@ -14,14 +14,14 @@ namespace torneTec.Common.BusData.Checker
         /// Walks every cluster and reports overlaps and size overruns of data units in frames,
         /// signals in standard data units, and multiplexer parts. Reporting never stops the walk:
         /// every enabled check still runs after a failure. The method returns false only if at
-        /// least one failure was configured as ExitAfterFailure.
+        /// least one failure was configured as MessageAndAbort.
         /// </summary>
         private bool CheckOverlapping()
         {
-            // GlobalBitPositions works here as a "nothing failed yet" marker. Any other value at
-            // the end means some check asked for ExitAfterFailure. A check that only reports never
+            // None works here as a "nothing failed yet" marker. Any other value at
+            // the end means some check asked for MessageAndAbort. A check that only reports never
             // changes this value.
-            var failedCheck = ECheck.GlobalBitPositions;
+            var failedCheck = ECheck.None;
 
             // A check runs only if it has an entry in enabledChecks. The value of that entry then
             // decides whether a failure also turns the result to false.
@@ -99,10 +99,10 @@ namespace torneTec.Common.BusData.Checker
                                                     cluster_bitCountingPolicy))
                                             {
                                                 // The failure is still reported when the behavior is
-                                                // not ExitAfterFailure. That behavior only affects
+                                                // not MessageAndAbort. That behavior only affects
                                                 // the return value.
                                                 if (enabledChecks[ECheck.OverlappingIPduInstancesInFrame] ==
-                                                    ECheckFailureBehavior.ExitAfterFailure)
+                                                    ECheckFailureBehavior.MessageAndAbort)
                                                 {
                                                     failedCheck = ECheck.OverlappingIPduInstancesInFrame;
                                                 }
@@ -125,7 +125,7 @@ namespace torneTec.Common.BusData.Checker
                                     {
                                         // Check, if the PDU instance is too big to fit into the frame it is assigned to
 
-                                        if (enabledChecks[ECheck.IPduSizesInFramesSizeRange] == ECheckFailureBehavior.ExitAfterFailure)
+                                        if (enabledChecks[ECheck.IPduSizesInFramesSizeRange] == ECheckFailureBehavior.MessageAndAbort)
                                         {
                                             failedCheck = ECheck.IPduSizesInFramesSizeRange;
                                         }
@@ -185,7 +185,7 @@ namespace torneTec.Common.BusData.Checker
                                                             pduInstance1SizeInBits, isHighLowBitOrder, cluster_bitCountingPolicy))
                                                         {
                                                             if (enabledChecks[ECheck.SignalsInIpduSizesRange] ==
-                                                                ECheckFailureBehavior.ExitAfterFailure)
+                                                                ECheckFailureBehavior.MessageAndAbort)
                                                             {
                                                                 failedCheck = ECheck.SignalsInIpduSizesRange;
                                                             }
@@ -223,7 +223,7 @@ namespace torneTec.Common.BusData.Checker
                                                                     // Signals have the same update bit position
 
                                                                     if (enabledChecks[ECheck.UpdateBitsOverlapping] ==
-                                                                        ECheckFailureBehavior.ExitAfterFailure)
+                                                                        ECheckFailureBehavior.MessageAndAbort)
                                                                     {
                                                                         failedCheck = ECheck.UpdateBitsOverlapping;
                                                                     }
@@ -246,7 +246,7 @@ namespace torneTec.Common.BusData.Checker
                                                                         signalInstance2, isHighLowBitOrder, cluster_bitCountingPolicy))
                                                                     {
                                                                         if (enabledChecks[ECheck.UpdateBitsOverlapping] ==
-                                                                            ECheckFailureBehavior.ExitAfterFailure)
+                                                                            ECheckFailureBehavior.MessageAndAbort)
                                                                         {
                                                                             failedCheck = ECheck.UpdateBitsOverlapping;
                                                                         }
@@ -262,7 +262,7 @@ namespace torneTec.Common.BusData.Checker
                                                                         signalInstance1, isHighLowBitOrder, cluster_bitCountingPolicy))
                                                                     {
                                                                         if (enabledChecks[ECheck.UpdateBitsOverlapping] ==
-                                                                            ECheckFailureBehavior.ExitAfterFailure)
+                                                                            ECheckFailureBehavior.MessageAndAbort)
                                                                         {
                                                                             failedCheck = ECheck.UpdateBitsOverlapping;
                                                                         }
@@ -290,7 +290,7 @@ namespace torneTec.Common.BusData.Checker
                                                                         cluster_bitCountingPolicy))
                                                                 {
                                                                     if (enabledChecks[ECheck.OverlappingSignalOccurrences] ==
-                                                                        ECheckFailureBehavior.ExitAfterFailure)
+                                                                        ECheckFailureBehavior.MessageAndAbort)
                                                                     {
                                                                         failedCheck = ECheck.OverlappingSignalOccurrences;
                                                                     }
@@ -327,7 +327,7 @@ namespace torneTec.Common.BusData.Checker
                                         if (CheckerHelper.MultiplexerPartsOverlap(multiplexerIpdu, isHighLowBitOrder,
                                             cluster_bitCountingPolicy))
                                         {
-                                            if (enabledChecks[ECheck.MultiplexerOverlap] == ECheckFailureBehavior.ExitAfterFailure)
+                                            if (enabledChecks[ECheck.MultiplexerOverlap] == ECheckFailureBehavior.MessageAndAbort)
                                             {
                                                 failedCheck = ECheck.MultiplexerOverlap;
                                             }
@@ -348,9 +348,9 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            // Any failure configured as ExitAfterFailure gives false. A failure that only reports
+            // Any failure configured as MessageAndAbort gives false. A failure that only reports
             // leaves the result true.
-            if (failedCheck != ECheck.GlobalBitPositions)
+            if (failedCheck != ECheck.None)
             {
                 return false;
             }
@@ -362,11 +362,11 @@ namespace torneTec.Common.BusData.Checker
         /// Checks each multiplexed data unit in the whole model: whether its switch and segments
         /// fit its payload, whether the selector field is wide enough for its switch codes, and
         /// whether timings are attached to its triggerings. As in CheckOverlapping, only
-        /// ExitAfterFailure failures make the result false.
+        /// MessageAndAbort failures make the result false.
         /// </summary>
         private bool CheckElementLengthsInMultiplexers()
         {
-            var failedCheck = ECheck.GlobalBitPositions;
+            var failedCheck = ECheck.None;
             // The source format decides how contained data units are sized in
             // CheckIPduInMultiplexerPart.
             var sourceFormat = GetSourceFormat();
@@ -507,7 +507,7 @@ namespace torneTec.Common.BusData.Checker
                                 enabledChecks[ECheck.MultiplexerSizeCheck], new object[] { multiplexedIPDU },
                                 new[] { multiplexedIPDU.ID });
 
-                            if (enabledChecks[ECheck.MultiplexerSizeCheck] == ECheckFailureBehavior.ExitAfterFailure)
+                            if (enabledChecks[ECheck.MultiplexerSizeCheck] == ECheckFailureBehavior.MessageAndAbort)
                             {
                                 failedCheck = ECheck.MultiplexerSizeCheck;
                             }
@@ -535,7 +535,7 @@ namespace torneTec.Common.BusData.Checker
                                         50490,
                                         enabledChecks[ECheck.SwitcherCodeSizeCheck], new object[] { multiplexerSwitch },
                                         new[] { multiplexerSwitch.ID });
-                                    if (enabledChecks[ECheck.SwitcherCodeSizeCheck] == ECheckFailureBehavior.ExitAfterFailure)
+                                    if (enabledChecks[ECheck.SwitcherCodeSizeCheck] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         failedCheck = ECheck.SwitcherCodeSizeCheck;
                                     }
@@ -554,7 +554,7 @@ namespace torneTec.Common.BusData.Checker
                                             enabledChecks[ECheck.SwitcherCodeSizeCheck], new object[] {
                                                 switchedIpduInstance, maxSelectorFieldEntries
                                             }, new[] {switchedIpduInstance.ID, multiplexerSwitch.ID});
-                                        if (enabledChecks[ECheck.SwitcherCodeSizeCheck] == ECheckFailureBehavior.ExitAfterFailure)
+                                        if (enabledChecks[ECheck.SwitcherCodeSizeCheck] == ECheckFailureBehavior.MessageAndAbort)
                                         {
                                             failedCheck = ECheck.SwitcherCodeSizeCheck;
                                         }
@@ -587,7 +587,7 @@ namespace torneTec.Common.BusData.Checker
                                         enabledChecks[ECheck.SwitchedIPduTriggeringCheck], new object[] {
                                             iPDUTriggering, multiplexedIPDU
                                         }, new[] {iPDUTriggering.ID, multiplexedIPDU.ID});
-                                    if (enabledChecks[ECheck.SwitchedIPduTriggeringCheck] == ECheckFailureBehavior.ExitAfterFailure)
+                                    if (enabledChecks[ECheck.SwitchedIPduTriggeringCheck] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         failedCheck = ECheck.SwitchedIPduTriggeringCheck;
                                     }
@@ -598,7 +598,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
 
-            if (failedCheck != ECheck.GlobalBitPositions)
+            if (failedCheck != ECheck.None)
             {
                 return false;
             }
@@ -609,7 +609,7 @@ namespace torneTec.Common.BusData.Checker
         /// <summary>
         /// Checks whether one data unit fits into a multiplexer segment of segmentSize. Failures go
         /// out as MultiplexerSizeCheck with code 50070. failedCheck is passed by reference so that
-        /// an ExitAfterFailure failure here reaches the caller's result.
+        /// an MessageAndAbort failure here reaches the caller's result.
         /// </summary>
         private void CheckIPduInMultiplexerPart(IIPDU ipdu, IMultiplexedIPDU parentMultiplexedIpdu, long segmentSize, 
             ESourceFormat sourceFormat, ref ECheck failedCheck)
@@ -643,7 +643,7 @@ namespace torneTec.Common.BusData.Checker
                             ipdu, parentMultiplexedIpdu
                         }, new[] {ipdu.ID, parentMultiplexedIpdu.ID});
 
-                    if (enabledChecks[ECheck.MultiplexerSizeCheck] == ECheckFailureBehavior.ExitAfterFailure)
+                    if (enabledChecks[ECheck.MultiplexerSizeCheck] == ECheckFailureBehavior.MessageAndAbort)
                     {
                         failedCheck = ECheck.MultiplexerSizeCheck;
                     }
@@ -657,7 +657,7 @@ namespace torneTec.Common.BusData.Checker
                         ipdu, parentMultiplexedIpdu
                     }, new[] {ipdu.ID, parentMultiplexedIpdu.ID});
 
-                if (enabledChecks[ECheck.MultiplexerSizeCheck] == ECheckFailureBehavior.ExitAfterFailure)
+                if (enabledChecks[ECheck.MultiplexerSizeCheck] == ECheckFailureBehavior.MessageAndAbort)
                 {
                     failedCheck = ECheck.MultiplexerSizeCheck;
                 }

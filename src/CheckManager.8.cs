@@ -24,7 +24,7 @@ namespace torneTec.Common.BusData.Checker
             // failures are reported but leave the result true. Processing never breaks early:
             // every channel and every rule is still checked, so all messages are raised before the
             // method returns false.
-            ECheck firstFailedCheck = ECheck.NoCheck;
+            ECheck firstFailedCheck = ECheck.None;
 
             // Every rule is looked up once before the loop; later indexing into enabledChecks
             // relies on the key being present, which the enabled flag guarantees.
@@ -80,7 +80,7 @@ namespace torneTec.Common.BusData.Checker
                     {
                         FireCheckFailedEvent(check, internalErrorCode, enabledChecks[check], new object[] { linChannel }, linChannel.ID);
 
-                        if (enabledChecks[check] == ECheckFailureBehavior.Stop)
+                        if (enabledChecks[check] == ECheckFailureBehavior.MessageAndAbort)
                         {
                             firstFailedCheck = check;
                         }
@@ -92,7 +92,7 @@ namespace torneTec.Common.BusData.Checker
                     {
                         FireCheckFailedEvent(check, 50892, enabledChecks[check], new object[] { linChannel }, linChannel.ID);
 
-                        if (enabledChecks[check] == ECheckFailureBehavior.Stop)
+                        if (enabledChecks[check] == ECheckFailureBehavior.MessageAndAbort)
                         {
                             firstFailedCheck = check;
                         }
@@ -121,7 +121,7 @@ namespace torneTec.Common.BusData.Checker
                                     {
                                         FireCheckFailedEvent(ECheck.LIN_FrameTriggering_Identifier_MustBeValid, 50910, enabledChecks[ECheck.LIN_FrameTriggering_Identifier_MustBeValid], new object[] { frameTriggering, linChannel }, frameTriggeringIdentifier.ToString()!, frameTriggering.ID, linChannel.ID);
 
-                                        if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_MustBeValid] == ECheckFailureBehavior.Stop)
+                                        if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_MustBeValid] == ECheckFailureBehavior.MessageAndAbort)
                                         {
                                             firstFailedCheck = ECheck.LIN_FrameTriggering_Identifier_MustBeValid;
                                         }
@@ -145,7 +145,7 @@ namespace torneTec.Common.BusData.Checker
                                         {
                                             FireCheckFailedEvent(ECheck.LIN_FrameTriggering_Identifier_ValidPDUType, 50940, enabledChecks[ECheck.LIN_FrameTriggering_Identifier_ValidPDUType], new object[] { tmpFrame }, tmpFrame.FrameType.ToString()!, frameTriggeringIdentifier.ToString()!, tmpFrame.ID);
 
-                                            if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_ValidPDUType] == ECheckFailureBehavior.Stop)
+                                            if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_ValidPDUType] == ECheckFailureBehavior.MessageAndAbort)
                                             {
                                                 firstFailedCheck = ECheck.LIN_FrameTriggering_Identifier_ValidPDUType;
                                             }
@@ -161,7 +161,7 @@ namespace torneTec.Common.BusData.Checker
                                     {
                                         FireCheckFailedEvent(ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame, 50960, enabledChecks[ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame], new object[] { frameTriggering, tmpFrame }, frameTriggering.ID, tmpFrame.ID);
 
-                                        if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame] == ECheckFailureBehavior.Stop)
+                                        if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame] == ECheckFailureBehavior.MessageAndAbort)
                                         {
                                             firstFailedCheck = ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame;
                                         }
@@ -175,7 +175,7 @@ namespace torneTec.Common.BusData.Checker
                                 {
                                     FireCheckFailedEvent(ECheck.LIN_FrameTriggering_Identifier_MustBeSet, 50950, enabledChecks[ECheck.LIN_FrameTriggering_Identifier_MustBeSet], new object[] { frameTriggering, tmpFrame }, frameTriggering.ID, tmpFrame.ID);
 
-                                    if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_MustBeSet] == ECheckFailureBehavior.Stop)
+                                    if (enabledChecks[ECheck.LIN_FrameTriggering_Identifier_MustBeSet] == ECheckFailureBehavior.MessageAndAbort)
                                     {
                                         firstFailedCheck = ECheck.LIN_FrameTriggering_Identifier_MustBeSet;
                                     }
@@ -240,7 +240,7 @@ namespace torneTec.Common.BusData.Checker
 
                                             FireCheckFailedEvent(check, 50920, enabledChecks[check], new object[] { linScheduleTable, linChannel }, pair.Key.ToString(), linScheduleTable.ID, linChannel.ID, sbAssignedEntries.ToString());
 
-                                            if (enabledChecks[check] == ECheckFailureBehavior.Stop)
+                                            if (enabledChecks[check] == ECheckFailureBehavior.MessageAndAbort)
                                             {
                                                 firstFailedCheck = check;
                                             }
@@ -252,7 +252,7 @@ namespace torneTec.Common.BusData.Checker
                     }
                 }
             }
-            if (firstFailedCheck != ECheck.NoCheck)
+            if (firstFailedCheck != ECheck.None)
             {
                 return false;
             }
@@ -332,7 +332,7 @@ namespace torneTec.Common.BusData.Checker
                 }
             }
             // A failure set to Information or Warning still returns true, so processing continues.
-            if ((checkFailed == true) && (checkFailureBehavior == ECheckFailureBehavior.Stop))
+            if ((checkFailed == true) && (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort))
             {
                 return false;
             }
@@ -412,7 +412,7 @@ namespace torneTec.Common.BusData.Checker
                     }
                 }
             }
-            if ((checkFailed == true) && (checkFailureBehavior == ECheckFailureBehavior.Stop))
+            if ((checkFailed == true) && (checkFailureBehavior == ECheckFailureBehavior.MessageAndAbort))
             {
                 return false;
             }
@@ -433,10 +433,10 @@ namespace torneTec.Common.BusData.Checker
         {
             // With no handler attached, failures are silently dropped, but callers still change
             // their return value.
-            if (c != null)
+            if (CheckFailed != null)
             {
                 EMessageSeverity messageSeverity = EMessageSeverity.Information;
-                // Any behavior other than Information, including Stop, is shown as a Warning; no
+                // Any behavior other than Information, including MessageAndAbort, is shown as a Warning; no
                 // error severity is raised here.
                 if (checkFailureBehavior != ECheckFailureBehavior.Information)
                 {
@@ -445,7 +445,7 @@ namespace torneTec.Common.BusData.Checker
 
                 // The values 2 and 305 are passed the same way in both overloads and must stay in
                 // step.
-                c.Invoke(this, new CheckFailureEventArguments(messageId,
+                CheckFailed.Invoke(this, new CheckFailureEventArguments(messageId,
                                                               2,
                                                               305,
                                                               messageParameters,
@@ -470,7 +470,7 @@ namespace torneTec.Common.BusData.Checker
                                           object?[]? affectedObjects,
                                           params string[] messageParameters)
         {
-            if (c != null)
+            if (CheckFailed != null)
             {
                 EMessageSeverity messageSeverity = EMessageSeverity.Information;
                 if (checkFailureBehavior != ECheckFailureBehavior.Information)
@@ -478,7 +478,7 @@ namespace torneTec.Common.BusData.Checker
                     messageSeverity = EMessageSeverity.Warning;
                 }
 
-                c.Invoke(this, new CheckFailureEventArguments(messageId,
+                CheckFailed.Invoke(this, new CheckFailureEventArguments(messageId,
                                                               2,
                                                               305,
                                                               messageParameters,

@@ -66,10 +66,10 @@ namespace torneTec.Common.BusData.Checker
         internal CheckManager()
         {
             // Define the various data structures
-            CheckInitializer.DefineCheckedEntities(out this.checkedEntities);
-            // Both tables must be filled before any validation. ValidateChecks indexes
-            // checkedEntities by every enabled check, so a check missing from it throws.
-            CheckInitializer.DefineEntityHierarchy(out this.abstractEntityHierarchy);
+            CheckInitializer.DefineCheckedEntities(ref this.checkedEntities);
+            // Both tables must be filled before any validation. ValidateChecks looks every enabled check up in
+            // checkedEntities; a check absent from it names no entities.
+            CheckInitializer.DefineEntityHierarchy(ref this.abstractEntityHierarchy);
 
             // Create the data model gateway.
             this.dataModelGateway = new CheckGateway();
@@ -176,7 +176,7 @@ namespace torneTec.Common.BusData.Checker
             foreach (ECheck check in this.enabledChecks.Keys)
             {
                 // Is there any entity required by the check?
-                if (this.checkedEntities[check] != null)
+                if (this.checkedEntities.TryGetValue(check, out var requiredEntities) && requiredEntities != null)
                 {
                     // Required entities may be EEntity or EAbstractEntity values, so they are
                     // iterated as object.
@@ -222,11 +222,11 @@ namespace torneTec.Common.BusData.Checker
             foreach (ECheck check in this.enabledChecks.Keys)
             {
                 // Is there any entity required by the check?
-                if (this.checkedEntities[check] != null)
+                if (this.checkedEntities.TryGetValue(check, out var requiredEntities) && requiredEntities != null)
                 {
-                    // The loop variable is typed EEntity, so an EAbstractEntity in this list fails
-                    // the cast before the availability test. Here only concrete entities work.
-                    foreach (EEntity requiredEntity in this.checkedEntities[check])
+                    // Required entities may be EEntity or EAbstractEntity values, so they are
+                    // iterated as object, as in ValidateChecks.
+                    foreach (object requiredEntity in this.checkedEntities[check])
                     {
                         // Search for this entity in availableEntities
                         if (!this.AvailableEntitiesContainRequiredEntity(requiredEntity, availableEntities))
@@ -334,66 +334,66 @@ namespace torneTec.Common.BusData.Checker
             // a NullReferenceException.
             switch (elementType)
             {
-                case EEntity.EFlexRayCluster:
+                case EEntity.FlexRayCluster:
                     return this.GeneralElementCreateChecks(elementType, (elementParams as FlexRayClusterParams).ClusterParams.OID,
                         (elementParams as FlexRayClusterParams).ClusterParams.RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.ECANCluster:
+                case EEntity.CANCluster:
                     return this.GeneralElementCreateChecks(elementType, (elementParams as CANClusterParams).ClusterParams.OID,
                         (elementParams as CANClusterParams).ClusterParams.RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.EFlexRayChannel:
+                case EEntity.FlexRayChannel:
                     return this.GeneralElementCreateChecks(elementType, (elementParams as FlexRayChannelParams).ChannelParams.OID,
                         (elementParams as FlexRayChannelParams).ChannelParams.RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.ECANChannel:
+                case EEntity.CANChannel:
                     return this.GeneralElementCreateChecks(elementType, (elementParams as CANChannelParams).ChannelParams.OID,
                         (elementParams as CANChannelParams).ChannelParams.RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.EECU:
+                case EEntity.ECU:
                     return this.GeneralElementCreateChecks(elementType, (elementParams as ECUParams).OID,
                         (elementParams as ECUParams).RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.EFlexRayCommunicationController:
+                case EEntity.FlexRayCommunicationController:
                     return this.GeneralElementCreateChecks(elementType, (elementParams as FlexRayCommunicationControllerParams).CommunicationControllerParams.OID,
                         (elementParams as FlexRayCommunicationControllerParams).CommunicationControllerParams.NamedElementParams.ShortName);
-                case EEntity.ECANCommunicationController:
+                case EEntity.CANCommunicationController:
                     return this.GeneralElementCreateChecks(elementType, (elementParams as CANCommunicationControllerParams).CommunicationControllerParams.OID,
                         (elementParams as CANCommunicationControllerParams).CommunicationControllerParams.NamedElementParams.ShortName);
                 // Frames, PDUs, signals and the other types below have no OID here, so only their
                 // short names are checked.
-                case EEntity.EFrame:
+                case EEntity.Frame:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as FrameParams).RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.EStandardIPDU:
+                case EEntity.StandardIPDU:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as StandardIPDUParams).IPDUParams.RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.EMultiplexedIPDU:
+                case EEntity.MultiplexedIPDU:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as MultiplexedIPDUParams).IPDUParams.RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.EMuxSwitch:
+                case EEntity.MuxSwitch:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as MuxSwitchParams).NamedElementParams.ShortName);
-                case EEntity.EDynamicDataSegment:
+                case EEntity.DynamicDataSegment:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as DynamicDataSegmentParams).NamedElementParams.ShortName);
-                case EEntity.EStaticDataSegment:
+                case EEntity.StaticDataSegment:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as StaticDataSegmentParams).NamedElementParams.ShortName);
-                case EEntity.EISignal:
+                case EEntity.ISignal:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as ISignalParams).ISignalBaseParams.RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.ECompuMethod:
+                case EEntity.CompuMethod:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as CompuMethodParams).NamedElementParams.ShortName);
-                case EEntity.EUnit:
+                case EEntity.Unit:
                     return this.GeneralElementCreateChecks(elementType, null, 
                         (elementParams as UnitParams).NamedElementParams.ShortName);
-                case EEntity.EUnitSpec:
+                case EEntity.UnitSpec:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as UnitSpecParams).RevisedElementParams.NamedElementParams.ShortName);
-                case EEntity.EPhysicalDimension:
+                case EEntity.PhysicalDimension:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as PhysicalDimensionParams).NamedElementParams.ShortName);
-                case EEntity.EScaleConstraint:
+                case EEntity.ScaleConstraint:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as ScaleConstraintParams).NamedElementParams.ShortName);
-                case EEntity.ECoding:
+                case EEntity.Coding:
                     return this.GeneralElementCreateChecks(elementType, null,
                         (elementParams as CodingParams).RevisedElementParams.NamedElementParams.ShortName);
             }

@@ -24,6 +24,7 @@ namespace torneTec.Common.BusData.Checker
         ConversionNotSupported,
         InfiniteValueWarning,
         DivisionByZero,
+        OverflowError,
     }
 
     internal enum EMultiplexerSubElementType
