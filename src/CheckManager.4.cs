@@ -211,16 +211,17 @@ namespace torneTec.Common.BusData.Checker
                     if (cluster.Channels != null)
                     {
                         keySlotLists.Add(cluster, new List<int>());
+                        ISet<IFlexRayCommunicationController> countedControllers = new HashSet<IFlexRayCommunicationController>();
                         foreach (IFlexRayChannel channel in cluster.Channels)
                         {
                             if (channel.CommunicationControllers != null)
                             {
                                 foreach (IFlexRayCommunicationController fcc in channel.CommunicationControllers)
                                 {
-                                    if (fcc.PKeySlotId_isSet)
+                                    if (fcc.PKeySlotId_isSet && countedControllers.Add(fcc))
                                     {
-                                        // A controller attached to both channels is seen twice and
-                                        // its key slot would be reported as a duplicate of itself.
+                                        // A controller attached to both channels is counted once,
+                                        // so its key slot is not a duplicate of itself.
                                         if (keySlotLists[cluster].Contains(fcc.PKeySlotId))
                                         {
                                             this.FireCheckFailedEvent(ECheck.E00031_KeySlotUsageIsUniqueInCluster, 50340, checkAction, new object[] { fcc, cluster }, fcc.PKeySlotId.ToString(), cluster.ID);
