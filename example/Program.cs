@@ -34,17 +34,9 @@ var ecu = new ECUParams();
 ecu.RevisedElementParams.NamedElementParams.ShortName = "BrakeControl";
 net.CreateECU("ecu", ecu);
 net.CreateFlexRayCommunicationController("ecu_fr", new FlexRayCommunicationControllerParams { PKeySlotId = 1, PKeySlotId_isSet = true });
-net.ConnectECUAndCommunicationController("ecu", "ecu_fr");
-net.ConnectChannelAndCommunicationController("frA", "ecu_fr");
 net.CreateFlexRayECUConnector("ecu_frA", new FlexRayECUConnectorParams { PWakeupChannel = true, PWakeupChannel_isSet = true });
-net.ConnectECUAndECUConnector("ecu", "ecu_frA");
-net.ConnectChannelAndECUConnector("frA", "ecu_frA");
-net.ConnectCommunicationControllerAndECUConnector("ecu_fr", "ecu_frA");
-net.CreateOutPort("ecu_frA_out", new OutPortParams());
-net.ConnectECUConnectorAndOutPort("ecu_frA", "ecu_frA_out");
 net.CreateFlexRayFrameTriggering("ft_status", new FlexRayFrameTriggeringParams());
-net.ConnectChannelAndFrameTriggering("frA", "ft_status");
-net.ConnectOutPortAndFrameTriggering("ecu_frA_out", "ft_status");
+Send("frA", "ecu_fr", "ecu_frA", "ft_status");
 net.CreateAbsolutelyScheduledTiming("ft_status_slot", new AbsolutelyScheduledTimingParams
     { SlotId = 1, SlotId_isSet = true, BaseCycle = 0, BaseCycle_isSet = true, CycleRepetition = 1, CycleRepetition_isSet = true });
 net.ConnectFlexRayFrameTriggeringAndAbsolutelyScheduledTiming("ft_status", "ft_status_slot");
@@ -55,6 +47,27 @@ pdu.IPDUParams.RevisedElementParams.NamedElementParams.ShortName = "BrakeStatus"
 pdu.IPDUParams.PayloadLength = 64;
 pdu.IPDUParams.PayloadLength_isSet = true;
 net.CreateStandardIPDU("status_pdu", pdu);
+net.CreateIPDUInstance("status_pdu_at_0", new IPDUInstanceParams { Layout = At(0), Layout_isSet = true });
+net.ConnectFrameAndIPDUInstance("status", "status_pdu_at_0");
+net.ConnectIPDUInstanceAndIPDU("status_pdu_at_0", "status_pdu");
+var signal = new ISignalParams { BitLength = 16, BitLength_isSet = true };
+signal.ISignalBaseParams.RevisedElementParams.NamedElementParams.ShortName = "BrakePressure";
+net.CreateISignal("pressure_signal", signal);
+net.CreateSignalInstance("pressure_at_8", new SignalInstanceParams { Layout = At(8), Layout_isSet = true, UpdateBitPosition = 0, UpdateBitPosition_isSet = true });
+net.ConnectStandardIPDUAndSignalInstance("status_pdu", "pressure_at_8");
+net.ConnectSignalInstanceAndISignalBase("pressure_at_8", "pressure_signal");
+// The brake pressure is coded in 16 bits as 0.5 bar per bit with an offset of -10 bar.
+var coding = new CodingParams { CodedType_isSet = true, CodedType = new CodedTypeStruct
+    { BaseDataType = EDataType.UINT16, BaseDataType_isSet = true, BitLength = 16, BitLength_isSet = true } };
+coding.RevisedElementParams.NamedElementParams.ShortName = "BrakePressureCoding";
+net.CreateCoding("pressure_coding", coding);
+net.ConnectISignalAndCoding("pressure_signal", "pressure_coding");
+var pressure = new CompuMethodParams { InterpretedCategory = ECompuMethodCategory.Linear, InterpretedCategory_isSet = true };
+pressure.NamedElementParams.ShortName = "BrakePressureConversion";
+net.CreateCompuMethod("pressure", pressure);
+net.CreateCompuScale("pressure_scale", new CompuScaleParams { CompuNumerators_V = new[] { -10d, 0.5 }, CompuNumerators_V_isSet = true });
+net.ConnectCompuMethodAndCompuScale("pressure", "pressure_scale");
+net.ConnectCodingAndCompuMethod("pressure_coding", "pressure");
 
 Console.WriteLine("CAN: an identifier beyond 11 bits on a standard-addressing frame triggering");
 var can = new CANClusterParams();
@@ -62,31 +75,55 @@ can.ClusterParams.RevisedElementParams.NamedElementParams.ShortName = "Powertrai
 net.CreateCANCluster("can", can);
 net.CreateCANChannel("canA", Named(new CANChannelParams(), p => p.ChannelParams.RevisedElementParams, "Powertrain_A"));
 net.ConnectClusterAndChannel("can", "canA");
+net.CreateCANCommunicationController("ecu_can", new CANCommunicationControllerParams());
+net.CreateCANECUConnector("ecu_canA", new CANECUConnectorParams());
 net.CreateCANFrameTriggering("ft_engine", new CANFrameTriggeringParams { Identifier = 0x812, Identifier_isSet = true });
-net.ConnectChannelAndFrameTriggering("canA", "ft_engine");
+Send("canA", "ecu_can", "ecu_canA", "ft_engine");
+net.CreateFrame("engine", Named(new FrameParams { PayloadLength = 8, PayloadLength_isSet = true }, p => p.RevisedElementParams, "EngineSpeed"));
+net.ConnectFrameTriggeringAndFrame("ft_engine", "engine");
 
 Console.WriteLine("LIN: an unconditional frame of 9 bytes");
 var lin = new LINClusterParams();
 lin.ClusterParams.Speed = 19200;
 lin.ClusterParams.Speed_isSet = true;
 net.CreateLINCluster("lin", lin);
+net.CreateLINChannel("linA", new LINChannelParams());
+net.ConnectClusterAndChannel("lin", "linA");
+net.CreateLINMaster("ecu_lin", new LINMasterParams());
+net.CreateLINECUConnector("ecu_linA", new LINECUConnectorParams());
+net.CreateLINFrameTriggering("ft_door", new LINFrameTriggeringParams { Identifier = 0x10, Identifier_isSet = true });
+Send("linA", "ecu_lin", "ecu_linA", "ft_door");
 var doorFrame = new UnconditionalFrameParams();
 doorFrame.LINFrameParams.FrameParams.PayloadLength = 9;
 doorFrame.LINFrameParams.FrameParams.PayloadLength_isSet = true;
 net.CreateUnconditionalFrame("door", doorFrame);
+net.ConnectFrameTriggeringAndFrame("ft_door", "door");
 
 Console.WriteLine("Checking the whole network");
 Console.WriteLine($"ExecuteChecks: {checker.ExecuteChecks()}");
 
-// The brake pressure signal is coded as 0.5 bar per bit with an offset of -10 bar.
-var pressure = new CompuMethodParams { InterpretedCategory = ECompuMethodCategory.Linear, InterpretedCategory_isSet = true };
-pressure.NamedElementParams.ShortName = "BrakePressure";
-net.CreateCompuMethod("pressure", pressure);
-net.CreateCompuScale("pressure_scale", new CompuScaleParams { CompuNumerators_V = new[] { -10d, 0.5 }, CompuNumerators_V_isSet = true });
-net.ConnectCompuMethodAndCompuScale("pressure", "pressure_scale");
 double physical = 0;
 var conversion = CheckerCalculator.CodedToPhysicalLinear(model.GetCompuMethod("pressure"), 100, ref physical);
-Console.WriteLine($"Coded 100 with {pressure.NamedElementParams.ShortName}: {physical} bar ({conversion})");
+Console.WriteLine($"BrakePressure coded 100 is {physical} bar ({conversion})");
+
+// The ECU sends the frame triggering on the channel through its controller, connector and an out port.
+void Send(string channel, string controller, string connector, string frameTriggering)
+{
+    net.ConnectECUAndCommunicationController("ecu", controller);
+    net.ConnectChannelAndCommunicationController(channel, controller);
+    net.ConnectECUAndECUConnector("ecu", connector);
+    net.ConnectChannelAndECUConnector(channel, connector);
+    net.ConnectCommunicationControllerAndECUConnector(controller, connector);
+    net.CreateOutPort(connector + "_out", new OutPortParams());
+    net.ConnectECUConnectorAndOutPort(connector, connector + "_out");
+    net.ConnectChannelAndFrameTriggering(channel, frameTriggering);
+    net.ConnectOutPortAndFrameTriggering(connector + "_out", frameTriggering);
+}
+
+static LayoutStruct At(int startBit) => new LayoutStruct
+{
+    StartBitPosition = startBit, StartBitPosition_isSet = true, Endianness = EEndianness.EEndiannessLittle, Endianness_isSet = true, IsStartBitLsb = true,
+};
 
 static T Named<T>(T parameters, Func<T, RevisedElementParams> revised, string shortName)
 {

@@ -286,7 +286,6 @@ namespace torneTec.Common.BusData.Model
         public IUnconditionalFrame GetUnconditionalFrame(string id) => Find<IUnconditionalFrame>(EEntity.UnconditionalFrame, id);
         public ISporadicFrame GetSporadicFrame(string id) => Find<ISporadicFrame>(EEntity.SporadicFrame, id);
         public IEventTriggeredFrame GetEventTriggeredFrame(string id) => Find<IEventTriggeredFrame>(EEntity.EventTriggeredFrame, id);
-        public IFrame GetFrame(string id) => Find<IFrame>(EEntity.Frame, id);
         public ILINScheduleTableEntry GetApplicationEntry(string id) => Find<ILINScheduleTableEntry>(EEntity.ApplicationEntry, id);
         public ILINScheduleTableEntry GetFreeFormatEntry(string id) => Find<ILINScheduleTableEntry>(EEntity.FreeFormatEntry, id);
         public ILINScheduleTableEntry GetAssignNadEntry(string id) => Find<ILINScheduleTableEntry>(EEntity.AssignNadEntry, id);
@@ -296,6 +295,8 @@ namespace torneTec.Common.BusData.Model
         public ILINScheduleTableEntry GetDataDumpEntry(string id) => Find<ILINScheduleTableEntry>(EEntity.DataDumpEntry, id);
         public ILINScheduleTableEntry GetConditionalChangeNadEntry(string id) => Find<ILINScheduleTableEntry>(EEntity.ConditionalChangeNadEntry, id);
         public ILINScheduleTableEntry GetAssignFrameIdRangeEntry(string id) => Find<ILINScheduleTableEntry>(EEntity.AssignFrameIdRangeEntry, id);
+        // A frame of any kind: connect calls name LIN frames as frames too.
+        public IFrame GetFrame(string id) => id != null && elements.TryGetValue(id, out var element) ? element as IFrame : null;
         public IStandardIPDU GetStandardIPDU(string id) => Find<IStandardIPDU>(EEntity.StandardIPDU, id);
         public IMultiplexedIPDU GetMultiplexedIPDU(string id) => Find<IMultiplexedIPDU>(EEntity.MultiplexedIPDU, id);
         public IISignal GetISignal(string id) => Find<IISignal>(EEntity.ISignal, id);
