@@ -92,51 +92,29 @@ namespace torneTec.Common.BusData.Checker
             bool checkFailed = false;
             ECheckFailureBehavior checkFailureBehavior = enabledChecks[ECheck.OverlappingSignalUpdateBitPositions];
 
-            ICollection<ICluster> clusters = dataModelGateway.TargetModel.GetClusters();
-            if (clusters != null)
+            var checkedPdus = new HashSet<(ICluster, IIPDU)>();
+            foreach (var (cluster, frame) in GetFramesOfClusters())
             {
-                foreach (ICluster cluster in clusters)
+                foreach (IIPDUInstance pduInstance in frame.IPDUInstances)
                 {
-                    var standardIPdus = new HashSet<IIPDU>();
-                    if (cluster.Channels == null)
+                    var standardIPdu = pduInstance.IPDU as IStandardIPDU;
+                    if ((standardIPdu == null) || (standardIPdu.SignalInstances == null) || !checkedPdus.Add((cluster, standardIPdu)))
                     {
                         continue;
                     }
-                    foreach (IChannel channel in cluster.Channels)
+                    // Every ordered pair is visited: A's update bit on B and B's update bit on A
+                    // are separate failures.
+                    foreach (ISignalInstance signalInstance in standardIPdu.SignalInstances)
                     {
-                        if (channel.FrameTriggerings == null)
+                        foreach (ISignalInstance otherSignalInstance in standardIPdu.SignalInstances)
                         {
-                            continue;
-                        }
-                        foreach (IFrameTriggering frameTriggering in channel.FrameTriggerings)
-                        {
-                            if ((frameTriggering.Frame == null) || (frameTriggering.Frame.IPDUInstances == null))
+                            if (CheckOverlappingSignalUpdateBitPositionsInternal(signalInstance, otherSignalInstance,
+                                cluster.IsHighLowBitOrder, cluster.BitCountingPolicy))
                             {
-                                continue;
-                            }
-                            foreach (IIPDUInstance pduInstance in frameTriggering.Frame.IPDUInstances)
-                            {
-                                var standardIPdu = pduInstance.IPDU as IStandardIPDU;
-                                if ((standardIPdu == null) || (standardIPdu.SignalInstances == null) || !standardIPdus.Add(standardIPdu))
-                                {
-                                    continue;
-                                }
-                                // Every ordered pair is visited: A's update bit on B and B's update
-                                // bit on A are separate failures.
-                                foreach (ISignalInstance signalInstance in standardIPdu.SignalInstances)
-                                {
-                                    foreach (ISignalInstance otherSignalInstance in standardIPdu.SignalInstances)
-                                    {
-                                        if (CheckOverlappingSignalUpdateBitPositionsInternal(signalInstance, otherSignalInstance,
-                                            cluster.IsHighLowBitOrder, cluster.BitCountingPolicy))
-                                        {
-                                            FireCheckFailedEvent(ECheck.OverlappingSignalUpdateBitPositions, 50190, checkFailureBehavior,
-                                                new object[] { signalInstance, otherSignalInstance, standardIPdu },
-                                                new[] { signalInstance.ID, otherSignalInstance.ID, standardIPdu.ID, Convert.ToString(signalInstance.UpdateBitPosition) });
-                                            checkFailed = true;
-                                        }
-                                    }
-                                }
+                                FireCheckFailedEvent(ECheck.OverlappingSignalUpdateBitPositions, 50190, checkFailureBehavior,
+                                    new object[] { signalInstance, otherSignalInstance, standardIPdu },
+                                    new[] { signalInstance.ID, otherSignalInstance.ID, standardIPdu.ID, Convert.ToString(signalInstance.UpdateBitPosition) });
+                                checkFailed = true;
                             }
                         }
                     }
@@ -179,49 +157,25 @@ namespace torneTec.Common.BusData.Checker
             bool checkFailed = false;
             ECheckFailureBehavior checkFailureBehavior = enabledChecks[ECheck.OverlappingPDUUpdateBitPositions];
 
-            ICollection<ICluster> clusters = dataModelGateway.TargetModel.GetClusters();
-            if (clusters != null)
+            foreach (var (cluster, frame) in GetFramesOfClusters())
             {
-                foreach (ICluster cluster in clusters)
+                foreach (IIPDUInstance pduInstance in frame.IPDUInstances)
                 {
-                    var frames = new HashSet<IFrame>();
-                    if (cluster.Channels == null)
+                    if (!pduInstance.UpdateBitPosition_isSet)
                     {
                         continue;
                     }
-                    foreach (IChannel channel in cluster.Channels)
+                    foreach (IIPDUInstance otherPduInstance in frame.IPDUInstances)
                     {
-                        if (channel.FrameTriggerings == null)
+                        long otherSizeInBits = GetBitSizeOfPDUInstance(otherPduInstance);
+                        if ((otherPduInstance != pduInstance) && otherPduInstance.Layout_isSet && (otherSizeInBits > 0)
+                            && CheckerHelper.ElementUsesBitAtPosition(otherPduInstance, otherSizeInBits, pduInstance.UpdateBitPosition,
+                                cluster.IsHighLowBitOrder, cluster.BitCountingPolicy))
                         {
-                            continue;
-                        }
-                        foreach (IFrameTriggering frameTriggering in channel.FrameTriggerings)
-                        {
-                            IFrame frame = frameTriggering.Frame;
-                            if ((frame == null) || (frame.IPDUInstances == null) || !frames.Add(frame))
-                            {
-                                continue;
-                            }
-                            foreach (IIPDUInstance pduInstance in frame.IPDUInstances)
-                            {
-                                if (!pduInstance.UpdateBitPosition_isSet)
-                                {
-                                    continue;
-                                }
-                                foreach (IIPDUInstance otherPduInstance in frame.IPDUInstances)
-                                {
-                                    long otherSizeInBits = GetBitSizeOfPDUInstance(otherPduInstance);
-                                    if ((otherPduInstance != pduInstance) && otherPduInstance.Layout_isSet && (otherSizeInBits > 0)
-                                        && CheckerHelper.ElementUsesBitAtPosition(otherPduInstance, otherSizeInBits, pduInstance.UpdateBitPosition,
-                                            cluster.IsHighLowBitOrder, cluster.BitCountingPolicy))
-                                    {
-                                        FireCheckFailedEvent(ECheck.OverlappingPDUUpdateBitPositions, 50200, checkFailureBehavior,
-                                            new object[] { pduInstance, otherPduInstance, frame },
-                                            new[] { pduInstance.ID, otherPduInstance.ID, frame.ID, Convert.ToString(pduInstance.UpdateBitPosition) });
-                                        checkFailed = true;
-                                    }
-                                }
-                            }
+                            FireCheckFailedEvent(ECheck.OverlappingPDUUpdateBitPositions, 50200, checkFailureBehavior,
+                                new object[] { pduInstance, otherPduInstance, frame },
+                                new[] { pduInstance.ID, otherPduInstance.ID, frame.ID, Convert.ToString(pduInstance.UpdateBitPosition) });
+                            checkFailed = true;
                         }
                     }
                 }
@@ -232,6 +186,30 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Gets each frame with PDU instances that is triggered in a cluster, once per cluster,
+        /// together with that cluster, whose bit order and counting policy apply to the frame.
+        /// </summary>
+        private IEnumerable<(ICluster, IFrame)> GetFramesOfClusters()
+        {
+            ICollection<ICluster> clusters = dataModelGateway.TargetModel.GetClusters();
+            foreach (ICluster cluster in clusters ?? new List<ICluster>())
+            {
+                var frames = new HashSet<IFrame>();
+                foreach (IChannel channel in cluster.Channels ?? new List<IChannel>())
+                {
+                    foreach (IFrameTriggering frameTriggering in channel.FrameTriggerings ?? new List<IFrameTriggering>())
+                    {
+                        IFrame frame = frameTriggering.Frame;
+                        if ((frame != null) && (frame.IPDUInstances != null) && frames.Add(frame))
+                        {
+                            yield return (cluster, frame);
+                        }
+                    }
+                }
+            }
         }
 
         #endregion //Private update bit checks
