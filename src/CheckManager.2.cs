@@ -651,7 +651,7 @@ namespace torneTec.Common.BusData.Checker
                         this.ConnectClusterToChannelCheck((ICluster)parent, (IChannel)child);
                     }
 
-                    if (parent is ICANChannel && child is IFrameTriggering)
+                    if (parent is ICANChannel && child is ICANFrameTriggering)
                     {
                         this.ConnectCANChannelToFrameTriggeringCheck(
                             (ICANChannel)parent, (ICANFrameTriggering)child);

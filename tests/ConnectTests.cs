@@ -56,6 +56,11 @@ namespace torneTec.Common.BusData.Checker.Tests
             Assert.Equal(new[] { "tooLarge" }, net.Failures[0].MessageParameters);
             Assert.Equal(new[] { "reserved" }, net.Failures[1].MessageParameters);
             Assert.Equal(4, net.Model.GetCANChannel("canA").FrameTriggerings.Count);
+
+            // A triggering of another bus is linked without the CAN identifier checks.
+            net.Gateway.CreateFlexRayFrameTriggering("fr", new FlexRayFrameTriggeringParams());
+            Assert.True(net.Gateway.ConnectChannelAndFrameTriggering("canA", "fr"));
+            Assert.Equal(2, net.Failures.Count);
         }
 
         [Fact]
