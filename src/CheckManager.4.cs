@@ -453,16 +453,16 @@ namespace torneTec.Common.BusData.Checker
                                     }
                                 }
                             }
-                        }
 
-                        // The loop stops early only after both the slot-order check and E00075
-                        // have reported. A cyclic-timing report (50431) does not count toward
-                        // this.
-                        if (hasAbsoluteScheduledTimingDuplicates)
-                        {
-                            if (hasUnspecificTimingDuplicates)
+                            // The loop over this triggering's timings stops early only after both
+                            // the slot-order check and E00075 have reported. A cyclic-timing report
+                            // (50431) does not count toward this.
+                            if (hasAbsoluteScheduledTimingDuplicates)
                             {
-                                break;
+                                if (hasUnspecificTimingDuplicates)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }

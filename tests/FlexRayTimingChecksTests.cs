@@ -172,6 +172,13 @@ namespace torneTec.Common.BusData.Checker.Tests
             Assert.True(noCycles.Checker.ExecuteChecks());
             AssertReports(net, ECheck.E00075_TimingOfATriggeringIsUnique, (51050, "vague_ft"));
             AssertReports(noCycles, ECheck.E00075_TimingOfATriggeringIsUnique, (51050, "counted_ft"));
+
+            // A triggering that fails both timing checks leaves the later triggerings checked.
+            var both = FlexRay(null, ECheck.E00039_FrameTimingValuesAreUnique, ECheck.E00075_TimingOfATriggeringIsUnique);
+            Triggering(both, "repeated", 8, Slot(5), Slot(5));
+            Triggering(both, "vague", 8, Slot(8));
+            Assert.True(both.Checker.ExecuteChecks());
+            Assert.Equal(new[] { 51050, 50430, 51050 }, both.Codes);
         }
 
         [Fact]
