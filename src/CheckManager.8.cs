@@ -152,12 +152,12 @@ namespace torneTec.Common.BusData.Checker
                                         }
                                     }
                                 }
-                                // Any sporadic frame with an identifier set is reported here,
-                                // whatever the identifier's value.
+                                // A sporadic frame is reported when its triggering carries the
+                                // diagnostic request (0x3C) or response (0x3D) identifier.
                                 if (check6Enabled)
                                 {
                                     IFrame? tmpFrame = frameTriggering.Frame;
-                                    if ((tmpFrame != null) && (tmpFrame is ISporadicFrame))
+                                    if ((tmpFrame != null) && (tmpFrame is ISporadicFrame) && ((frameTriggeringIdentifier == 0x3c) || (frameTriggeringIdentifier == 0x3d)))
                                     {
                                         FireCheckFailedEvent(ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame, 50960, enabledChecks[ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame], new object[] { frameTriggering, tmpFrame }, frameTriggering.ID, tmpFrame.ID);
 

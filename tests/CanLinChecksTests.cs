@@ -223,6 +223,8 @@ namespace torneTec.Common.BusData.Checker.Tests
             net.Gateway.CreateSporadicFrame("sporadic", new SporadicFrameParams());
             LINTriggering(net, "sporadicFt", "lin", null, "sporadic");
             LINTriggering(net, "noFrameFt", "lin", null);
+            net.Gateway.CreateSporadicFrame("sporadicOrdinary", new SporadicFrameParams());
+            LINTriggering(net, "sporadicOrdinaryFt", "lin", 0x20, "sporadicOrdinary");
             net.Checker.ExecuteChecks();
             Assert.Empty(net.Failures);
 
