@@ -166,6 +166,12 @@ namespace torneTec.Common.BusData.Checker
                     {
                         try
                         {
+                            // Double division by zero does not throw, so a zero factor is raised here.
+                            if (compuScale.CompuNumerators_V[1] == 0)
+                            {
+                                throw new DivideByZeroException();
+                            }
+
                             // This inverts the linear formula. For example, with offset -40,
                             // factor 0.5 and physical 10, the result is (10 + 40) / 0.5 = 100.
                             codedValue = (physicalValue - compuScale.CompuNumerators_V[0]) / compuScale.CompuNumerators_V[1];

@@ -35,6 +35,8 @@ namespace torneTec.Common.BusData.Checker.Tests
             Assert.Equal(21, physical);
             Assert.Equal(ECheckerCalculator.ConversionPossible, CheckerCalculator.PhysicalToCodedLinear(linear, 21, ref coded));
             Assert.Equal(10, coded);
+            net.LinearCompuMethod("constant", 1, 0);
+            Assert.Equal(ECheckerCalculator.DivisionByZero, CheckerCalculator.PhysicalToCodedLinear(net.Model.GetCompuMethod("constant"), 1, ref coded));
 
             string text = null;
             Assert.Equal(ECheckerCalculator.ConversionPossible, CheckerCalculator.CodedToPhysicalTextTable(gear, 3, ref text));
