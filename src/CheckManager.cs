@@ -430,11 +430,11 @@ namespace torneTec.Common.BusData.Checker
                     ECheckFailureBehavior failureBehaviour =
                         this.enabledChecks[ECheck.DuplicateOIDOfDifferentEntities];
 
-                    // The loop also finds the OID under the element's own type, so this check
-                    // fires for same-type duplicates too.
+                    // The element's own type is skipped: same-type duplicates are the next
+                    // check's.
                     foreach (EEntity key in this.objectIDs.Keys)
                     {
-                        if (this.objectIDs[key].Contains(oID))
+                        if (key != elementType && this.objectIDs[key].Contains(oID))
                         {
                             this.FireCheckFailedEvent(ECheck.DuplicateOIDOfDifferentEntities, 30440, failureBehaviour, new string[] { oID });
 
@@ -443,9 +443,9 @@ namespace torneTec.Common.BusData.Checker
                                 terminationCheck = ECheck.DuplicateOIDOfDifferentEntities;
                             }
 
-                            // Because the key is added here, a second matching entity type in the
-                            // same loop would make Add throw on the existing key.
+                            // One report per OID, however many other types hold it.
                             this.reportedOIDs.Add(oID, new List<EEntity>(1));
+                            break;
                         }
                     }
                 }
@@ -512,7 +512,7 @@ namespace torneTec.Common.BusData.Checker
 
                     foreach (EEntity key in this.shortNames.Keys)
                     {
-                        if (this.shortNames[key].Contains(shortName))
+                        if (key != elementType && this.shortNames[key].Contains(shortName))
                         {
                             this.FireCheckFailedEvent(ECheck.DuplicateShortNameOfDifferentEntities, 30460, failureBehaviour, new string[] { shortName });
 
@@ -524,6 +524,7 @@ namespace torneTec.Common.BusData.Checker
                             // The reported entry is created with an empty type list. The same-type
                             // check below can then still report this type once.
                             this.reportedShortNames.Add(shortName, new List<EEntity>(1));
+                            break;
                         }
                     }
                 }

@@ -19,7 +19,7 @@ namespace torneTec.Common.BusData.Checker.Tests
         [Fact]
         public void SoundElementReachesTheModelAndADuplicateShortNameIsReported()
         {
-            var net = new TestNetwork(ECheck.DuplicateShortNameOfSameEntities);
+            var net = new TestNetwork(ECheck.DuplicateShortNameOfSameEntities, ECheck.DuplicateShortNameOfDifferentEntities);
 
             Assert.True(net.Gateway.CreateCANCluster("can1", CANClusterParams("Powertrain")));
             Assert.Empty(net.Failures);
@@ -112,7 +112,9 @@ namespace torneTec.Common.BusData.Checker.Tests
         public void DuplicateOIDOfAnotherKindIsReportedOnce()
         {
             var net = new TestNetwork(ECheck.DuplicateOIDOfDifferentEntities);
+            net.Gateway.CreateCANCluster("can0", CANClusterParams("CAN0", "oid-1"));
             net.Gateway.CreateCANCluster("can", CANClusterParams("CAN", "oid-1"));
+            Assert.Empty(net.Failures);
             var channel = new CANChannelParams();
             channel.ChannelParams.OID = "oid-1";
             channel.ChannelParams.RevisedElementParams.NamedElementParams.ShortName = "CAN_A";
@@ -123,6 +125,22 @@ namespace torneTec.Common.BusData.Checker.Tests
             var failure = Assert.Single(net.Failures);
             Assert.Equal((ECheck.DuplicateOIDOfDifferentEntities, 30440), (failure.FailedCheck, failure.MessageId));
             Assert.Equal(new[] { "oid-1" }, failure.MessageParameters);
+
+            // An OID and a short name held by two other kinds before the checks are enabled.
+            var late = new TestNetwork();
+            late.Gateway.CreateCANCluster("can", CANClusterParams("Body", "oid-2"));
+            var flexRay = new FlexRayClusterParams();
+            flexRay.ClusterParams.RevisedElementParams.NamedElementParams.ShortName = "Body";
+            flexRay.ClusterParams.OID = "oid-2";
+            late.Gateway.CreateFlexRayCluster("fr", flexRay);
+            late.Checker.EnableCheck(ECheck.DuplicateOIDOfDifferentEntities, ECheckFailureBehavior.MessageAndContinue);
+            late.Checker.EnableCheck(ECheck.DuplicateShortNameOfDifferentEntities, ECheckFailureBehavior.MessageAndContinue);
+            channel.ChannelParams.OID = "oid-2";
+            channel.ChannelParams.RevisedElementParams.NamedElementParams.ShortName = "Body";
+
+            late.Gateway.CreateCANChannel("ch", channel);
+
+            Assert.Equal(new[] { 30440, 30460 }, late.Codes);
         }
 
         private static ClusterParams Speed(string physical, long speed)
