@@ -382,21 +382,19 @@ namespace torneTec.Common.BusData.Checker
                 // [10,20] touch at 10.
                 if (!(compuScale1UpperLimit < compuScale2LowerLimit) && !(compuScale2UpperLimit < compuScale1LowerLimit))
                 {
-                    // When the ranges touch at a single point, they overlap unless exactly one
-                    // side is open and the other closed. By that rule, [0,10] with (10,20] does
-                    // not overlap, while [0,10] with [10,20] does.
+                    // When the ranges touch at a single point, they overlap unless either side
+                    // is open there. By that rule, [0,10] with (10,20] and [0,10) with (10,20]
+                    // do not overlap, while [0,10] with [10,20] does.
                     if (compuScale1UpperLimit == compuScale2LowerLimit)
                     {
-                        if ((compuScale1.UpperLimitIntervalType != EIntervalType.Open || compuScale2.LowerLimitIntervalType != EIntervalType.Closed) &&
-                            (compuScale1.UpperLimitIntervalType != EIntervalType.Closed || compuScale2.LowerLimitIntervalType != EIntervalType.Open))
+                        if (compuScale1.UpperLimitIntervalType != EIntervalType.Open && compuScale2.LowerLimitIntervalType != EIntervalType.Open)
                         {
                             hasOverlappingCompuScales = true;
                         }
                     }
                     else if (compuScale2UpperLimit == compuScale1LowerLimit)
                     {
-                        if ((compuScale2.UpperLimitIntervalType != EIntervalType.Open || compuScale1.LowerLimitIntervalType != EIntervalType.Closed) &&
-                            (compuScale2.UpperLimitIntervalType != EIntervalType.Closed || compuScale1.LowerLimitIntervalType != EIntervalType.Open))
+                        if (compuScale2.UpperLimitIntervalType != EIntervalType.Open && compuScale1.LowerLimitIntervalType != EIntervalType.Open)
                         {
                             hasOverlappingCompuScales = true;
                         }
