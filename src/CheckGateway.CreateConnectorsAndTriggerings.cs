@@ -6,34 +6,34 @@ namespace torneTec.Common.BusData.Checker
     public partial class CheckGateway : ICheckGateway, IModelCreate
     {
         // Handlers of the explicit create events of this part, one field per event.
-        private CANECUConnectorCreateEvent_Handler au;
-        private LINECUConnectorCreateEvent_Handler av;
-        private LINConfigurableFrameCreateEvent_Handler aw;
-        private LINOrderedConfigurableFrameCreateEvent_Handler ax;
-        private UnspecifiedECUConnectorCreateEvent_Handler ay;
-        private InPortCreateEvent_Handler az;
-        private OutPortCreateEvent_Handler ba;
-        private FlexRayFrameTriggeringCreateEvent_Handler bb;
-        private CANFrameTriggeringCreateEvent_Handler bc;
-        private LINFrameTriggeringCreateEvent_Handler bd;
-        private IPDUTriggeringCreateEvent_Handler be;
-        private ISignalTriggeringCreateEvent_Handler bf;
-        private AbsolutelyScheduledTimingCreateEvent_Handler bg;
-        private CyclicControlledTimingCreateEvent_Handler bh;
-        private EventControlledTimingCreateEvent_Handler bi;
-        private RequestControlledTimingCreateEvent_Handler bj;
+        private CANECUConnectorCreateEvent_Handler cANECUConnectorCreateEvent;
+        private LINECUConnectorCreateEvent_Handler lINECUConnectorCreateEvent;
+        private LINConfigurableFrameCreateEvent_Handler lINConfigurableFrameCreateEvent;
+        private LINOrderedConfigurableFrameCreateEvent_Handler lINOrderedConfigurableFrameCreateEvent;
+        private UnspecifiedECUConnectorCreateEvent_Handler unspecifiedECUConnectorCreateEvent;
+        private InPortCreateEvent_Handler inPortCreateEvent;
+        private OutPortCreateEvent_Handler outPortCreateEvent;
+        private FlexRayFrameTriggeringCreateEvent_Handler flexRayFrameTriggeringCreateEvent;
+        private CANFrameTriggeringCreateEvent_Handler cANFrameTriggeringCreateEvent;
+        private LINFrameTriggeringCreateEvent_Handler lINFrameTriggeringCreateEvent;
+        private IPDUTriggeringCreateEvent_Handler iPDUTriggeringCreateEvent;
+        private ISignalTriggeringCreateEvent_Handler iSignalTriggeringCreateEvent;
+        private AbsolutelyScheduledTimingCreateEvent_Handler absolutelyScheduledTimingCreateEvent;
+        private CyclicControlledTimingCreateEvent_Handler cyclicControlledTimingCreateEvent;
+        private EventControlledTimingCreateEvent_Handler eventControlledTimingCreateEvent;
+        private RequestControlledTimingCreateEvent_Handler requestControlledTimingCreateEvent;
 
         #region CANECUConnector
         /// <summary>
-        /// Subscribers are stored in the delegate field au, which CreateCANECUConnector calls.
+        /// Subscribers are stored in the delegate field cANECUConnectorCreateEvent, which CreateCANECUConnector calls.
         /// Adding several handlers builds a multicast delegate. When it is called, only the last
         /// handler's bool return value reaches checkResult, so an earlier handler's false is
         /// overwritten.
         /// </summary>
         public event CANECUConnectorCreateEvent_Handler CANECUConnectorCreateEvent
         {
-            add { au += value; }
-            remove { au -= value; }
+            add { cANECUConnectorCreateEvent += value; }
+            remove { cANECUConnectorCreateEvent -= value; }
         }
 
         /// <summary>
@@ -56,9 +56,9 @@ namespace torneTec.Common.BusData.Checker
 
             // The type-specific handler runs only if ElementCreateEvent approved. When ElementCreateEvent returns false, subscribers
             // to CANECUConnectorCreateEvent are never called for this request.
-            if (checkResult && au != null)
+            if (checkResult && cANECUConnectorCreateEvent != null)
             {
-                checkResult = au(id, cANECUConnectorParams);
+                checkResult = cANECUConnectorCreateEvent(id, cANECUConnectorParams);
             }
 
             // A rejection stops here, before targetModel is touched, so a refused request leaves
@@ -75,13 +75,13 @@ namespace torneTec.Common.BusData.Checker
 
         #region LINECUConnector
         /// <summary>
-        /// Subscribers are kept in av. As with every create event here, a multicast handler's
+        /// Subscribers are kept in lINECUConnectorCreateEvent. As with every create event here, a multicast handler's
         /// outcome is the last handler's return value.
         /// </summary>
         public event LINECUConnectorCreateEvent_Handler LINECUConnectorCreateEvent
         {
-            add { av += value; }
-            remove { av -= value; }
+            add { lINECUConnectorCreateEvent += value; }
+            remove { lINECUConnectorCreateEvent -= value; }
         }
 
         /// <summary>
@@ -102,9 +102,9 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // Only reached when ElementCreateEvent approved, or when ElementCreateEvent is null.
-            if (checkResult && av != null)
+            if (checkResult && lINECUConnectorCreateEvent != null)
             {
-                checkResult = av(id, lINECUConnectorParams);
+                checkResult = lINECUConnectorCreateEvent(id, lINECUConnectorParams);
             }
 
             if (!checkResult) return false;
@@ -116,12 +116,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region LINConfigurableFrame
         /// <summary>
-        /// Backing delegate aw is invoked by CreateLINConfigurableFrame after the general check.
+        /// Backing delegate lINConfigurableFrameCreateEvent is invoked by CreateLINConfigurableFrame after the general check.
         /// </summary>
         public event LINConfigurableFrameCreateEvent_Handler LINConfigurableFrameCreateEvent
         {
-            add { aw += value; }
-            remove { aw -= value; }
+            add { lINConfigurableFrameCreateEvent += value; }
+            remove { lINConfigurableFrameCreateEvent -= value; }
         }
 
         /// <summary>
@@ -140,9 +140,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.LINConfigurableFrame, lINConfigurableFrameParams);
             }
 
-            if (checkResult && aw != null)
+            if (checkResult && lINConfigurableFrameCreateEvent != null)
             {
-                checkResult = aw(id, lINConfigurableFrameParams);
+                checkResult = lINConfigurableFrameCreateEvent(id, lINConfigurableFrameParams);
             }
 
             // A false result from either stage blocks creation.
@@ -155,12 +155,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region LINOrderedConfigurableFrame
         /// <summary>
-        /// Backing delegate ax is invoked by CreateLINOrderedConfigurableFrame.
+        /// Backing delegate lINOrderedConfigurableFrameCreateEvent is invoked by CreateLINOrderedConfigurableFrame.
         /// </summary>
         public event LINOrderedConfigurableFrameCreateEvent_Handler LINOrderedConfigurableFrameCreateEvent
         {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { lINOrderedConfigurableFrameCreateEvent += value; }
+            remove { lINOrderedConfigurableFrameCreateEvent -= value; }
         }
 
         /// <summary>
@@ -179,9 +179,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.LINOrderedConfigurableFrame, lINOrderedConfigurableFrameParams);
             }
 
-            if (checkResult && ax != null)
+            if (checkResult && lINOrderedConfigurableFrameCreateEvent != null)
             {
-                checkResult = ax(id, lINOrderedConfigurableFrameParams);
+                checkResult = lINOrderedConfigurableFrameCreateEvent(id, lINOrderedConfigurableFrameParams);
             }
 
             if (!checkResult) return false;
@@ -193,12 +193,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region UnspecifiedECUConnector
         /// <summary>
-        /// Backing delegate ay is invoked by CreateUnspecifiedECUConnector.
+        /// Backing delegate unspecifiedECUConnectorCreateEvent is invoked by CreateUnspecifiedECUConnector.
         /// </summary>
         public event UnspecifiedECUConnectorCreateEvent_Handler UnspecifiedECUConnectorCreateEvent
         {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { unspecifiedECUConnectorCreateEvent += value; }
+            remove { unspecifiedECUConnectorCreateEvent -= value; }
         }
 
         /// <summary>
@@ -217,9 +217,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.UnspecifiedECUConnector, unspecifiedECUConnectorParams);
             }
 
-            if (checkResult && ay != null)
+            if (checkResult && unspecifiedECUConnectorCreateEvent != null)
             {
-                checkResult = ay(id, unspecifiedECUConnectorParams);
+                checkResult = unspecifiedECUConnectorCreateEvent(id, unspecifiedECUConnectorParams);
             }
 
             if (!checkResult) return false;
@@ -231,12 +231,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region InPort
         /// <summary>
-        /// Backing delegate az is invoked by CreateInPort.
+        /// Backing delegate inPortCreateEvent is invoked by CreateInPort.
         /// </summary>
         public event InPortCreateEvent_Handler InPortCreateEvent
         {
-            add { az += value; }
-            remove { az -= value; }
+            add { inPortCreateEvent += value; }
+            remove { inPortCreateEvent -= value; }
         }
 
         /// <summary>
@@ -255,9 +255,9 @@ namespace torneTec.Common.BusData.Checker
 
             // The per-type handler gets both the id and the params. It is skipped after a general
             // rejection.
-            if (checkResult && az != null)
+            if (checkResult && inPortCreateEvent != null)
             {
-                checkResult = az(id, inPortParams);
+                checkResult = inPortCreateEvent(id, inPortParams);
             }
 
             if (!checkResult) return false;
@@ -269,12 +269,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region OutPort
         /// <summary>
-        /// Backing delegate ba is invoked by CreateOutPort.
+        /// Backing delegate outPortCreateEvent is invoked by CreateOutPort.
         /// </summary>
         public event OutPortCreateEvent_Handler OutPortCreateEvent
         {
-            add { ba += value; }
-            remove { ba -= value; }
+            add { outPortCreateEvent += value; }
+            remove { outPortCreateEvent -= value; }
         }
 
         /// <summary>
@@ -293,9 +293,9 @@ namespace torneTec.Common.BusData.Checker
 
             // Because of the short circuit, a handler attached here never sees requests that ElementCreateEvent
             // rejects.
-            if (checkResult && ba != null)
+            if (checkResult && outPortCreateEvent != null)
             {
-                checkResult = ba(id, outPortParams);
+                checkResult = outPortCreateEvent(id, outPortParams);
             }
 
             if (!checkResult) return false;
@@ -307,12 +307,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region FlexRayFrameTriggering
         /// <summary>
-        /// Backing delegate bb is invoked by CreateFlexRayFrameTriggering.
+        /// Backing delegate flexRayFrameTriggeringCreateEvent is invoked by CreateFlexRayFrameTriggering.
         /// </summary>
         public event FlexRayFrameTriggeringCreateEvent_Handler FlexRayFrameTriggeringCreateEvent
         {
-            add { bb += value; }
-            remove { bb -= value; }
+            add { flexRayFrameTriggeringCreateEvent += value; }
+            remove { flexRayFrameTriggeringCreateEvent -= value; }
         }
 
         /// <summary>
@@ -328,9 +328,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.FlexRayFrameTriggering, flexRayFrameTriggeringParams);
             }
 
-            if (checkResult && bb != null)
+            if (checkResult && flexRayFrameTriggeringCreateEvent != null)
             {
-                checkResult = bb(id, flexRayFrameTriggeringParams);
+                checkResult = flexRayFrameTriggeringCreateEvent(id, flexRayFrameTriggeringParams);
             }
 
             // Nothing is created unless both stages approve.
@@ -343,12 +343,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region CANFrameTriggering
         /// <summary>
-        /// Backing delegate bc is invoked by CreateCANFrameTriggering.
+        /// Backing delegate cANFrameTriggeringCreateEvent is invoked by CreateCANFrameTriggering.
         /// </summary>
         public event CANFrameTriggeringCreateEvent_Handler CANFrameTriggeringCreateEvent
         {
-            add { bc += value; }
-            remove { bc -= value; }
+            add { cANFrameTriggeringCreateEvent += value; }
+            remove { cANFrameTriggeringCreateEvent -= value; }
         }
 
         /// <summary>
@@ -365,9 +365,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.CANFrameTriggering, cANFrameTriggeringParams);
             }
 
-            if (checkResult && bc != null)
+            if (checkResult && cANFrameTriggeringCreateEvent != null)
             {
-                checkResult = bc(id, cANFrameTriggeringParams);
+                checkResult = cANFrameTriggeringCreateEvent(id, cANFrameTriggeringParams);
             }
 
             if (!checkResult) return false;
@@ -379,12 +379,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region LINFrameTriggering
         /// <summary>
-        /// Backing delegate bd is invoked by CreateLINFrameTriggering.
+        /// Backing delegate lINFrameTriggeringCreateEvent is invoked by CreateLINFrameTriggering.
         /// </summary>
         public event LINFrameTriggeringCreateEvent_Handler LINFrameTriggeringCreateEvent
         {
-            add { bd += value; }
-            remove { bd -= value; }
+            add { lINFrameTriggeringCreateEvent += value; }
+            remove { lINFrameTriggeringCreateEvent -= value; }
         }
 
         /// <summary>
@@ -401,9 +401,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.LINFrameTriggering, lINFrameTriggeringParams);
             }
 
-            if (checkResult && bd != null)
+            if (checkResult && lINFrameTriggeringCreateEvent != null)
             {
-                checkResult = bd(id, lINFrameTriggeringParams);
+                checkResult = lINFrameTriggeringCreateEvent(id, lINFrameTriggeringParams);
             }
 
             if (!checkResult) return false;
@@ -415,12 +415,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region IPDUTriggering
         /// <summary>
-        /// Backing delegate be is invoked by CreateIPDUTriggering.
+        /// Backing delegate iPDUTriggeringCreateEvent is invoked by CreateIPDUTriggering.
         /// </summary>
         public event IPDUTriggeringCreateEvent_Handler IPDUTriggeringCreateEvent
         {
-            add { be += value; }
-            remove { be -= value; }
+            add { iPDUTriggeringCreateEvent += value; }
+            remove { iPDUTriggeringCreateEvent -= value; }
         }
 
         /// <summary>
@@ -437,9 +437,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.IPDUTriggering, iPDUTriggeringParams);
             }
 
-            if (checkResult && be != null)
+            if (checkResult && iPDUTriggeringCreateEvent != null)
             {
-                checkResult = be(id, iPDUTriggeringParams);
+                checkResult = iPDUTriggeringCreateEvent(id, iPDUTriggeringParams);
             }
 
             if (!checkResult) return false;
@@ -451,12 +451,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region ISignalTriggering
         /// <summary>
-        /// Backing delegate bf is invoked by CreateISignalTriggering.
+        /// Backing delegate iSignalTriggeringCreateEvent is invoked by CreateISignalTriggering.
         /// </summary>
         public event ISignalTriggeringCreateEvent_Handler ISignalTriggeringCreateEvent
         {
-            add { bf += value; }
-            remove { bf -= value; }
+            add { iSignalTriggeringCreateEvent += value; }
+            remove { iSignalTriggeringCreateEvent -= value; }
         }
 
         /// <summary>
@@ -473,9 +473,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.ISignalTriggering, iSignalTriggeringParams);
             }
 
-            if (checkResult && bf != null)
+            if (checkResult && iSignalTriggeringCreateEvent != null)
             {
-                checkResult = bf(id, iSignalTriggeringParams);
+                checkResult = iSignalTriggeringCreateEvent(id, iSignalTriggeringParams);
             }
 
             if (!checkResult) return false;
@@ -487,12 +487,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region AbsolutelyScheduledTiming
         /// <summary>
-        /// Backing delegate bg is invoked by CreateAbsolutelyScheduledTiming.
+        /// Backing delegate absolutelyScheduledTimingCreateEvent is invoked by CreateAbsolutelyScheduledTiming.
         /// </summary>
         public event AbsolutelyScheduledTimingCreateEvent_Handler AbsolutelyScheduledTimingCreateEvent
         {
-            add { bg += value; }
-            remove { bg -= value; }
+            add { absolutelyScheduledTimingCreateEvent += value; }
+            remove { absolutelyScheduledTimingCreateEvent -= value; }
         }
 
         /// <summary>
@@ -509,9 +509,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.AbsolutelyScheduledTiming, absolutelyScheduledTimingParams);
             }
 
-            if (checkResult && bg != null)
+            if (checkResult && absolutelyScheduledTimingCreateEvent != null)
             {
-                checkResult = bg(id, absolutelyScheduledTimingParams);
+                checkResult = absolutelyScheduledTimingCreateEvent(id, absolutelyScheduledTimingParams);
             }
 
             if (!checkResult) return false;
@@ -523,12 +523,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region CyclicControlledTiming
         /// <summary>
-        /// Backing delegate bh is invoked by CreateCyclicControlledTiming.
+        /// Backing delegate cyclicControlledTimingCreateEvent is invoked by CreateCyclicControlledTiming.
         /// </summary>
         public event CyclicControlledTimingCreateEvent_Handler CyclicControlledTimingCreateEvent
         {
-            add { bh += value; }
-            remove { bh -= value; }
+            add { cyclicControlledTimingCreateEvent += value; }
+            remove { cyclicControlledTimingCreateEvent -= value; }
         }
 
         /// <summary>
@@ -545,9 +545,9 @@ namespace torneTec.Common.BusData.Checker
                 checkResult = ElementCreateEvent(EEntity.CyclicControlledTiming, cyclicControlledTimingParams);
             }
 
-            if (checkResult && bh != null)
+            if (checkResult && cyclicControlledTimingCreateEvent != null)
             {
-                checkResult = bh(id, cyclicControlledTimingParams);
+                checkResult = cyclicControlledTimingCreateEvent(id, cyclicControlledTimingParams);
             }
 
             if (!checkResult) return false;
@@ -559,12 +559,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region EventControlledTiming
         /// <summary>
-        /// Backing delegate bi is invoked by CreateEventControlledTiming.
+        /// Backing delegate eventControlledTimingCreateEvent is invoked by CreateEventControlledTiming.
         /// </summary>
         public event EventControlledTimingCreateEvent_Handler EventControlledTimingCreateEvent
         {
-            add { bi += value; }
-            remove { bi -= value; }
+            add { eventControlledTimingCreateEvent += value; }
+            remove { eventControlledTimingCreateEvent -= value; }
         }
 
         /// <summary>
@@ -583,9 +583,9 @@ namespace torneTec.Common.BusData.Checker
 
             // As elsewhere, with two handlers that return false then true, the result is true and
             // creation goes ahead.
-            if (checkResult && bi != null)
+            if (checkResult && eventControlledTimingCreateEvent != null)
             {
-                checkResult = bi(id, eventControlledTimingParams);
+                checkResult = eventControlledTimingCreateEvent(id, eventControlledTimingParams);
             }
 
             if (!checkResult) return false;
@@ -597,12 +597,12 @@ namespace torneTec.Common.BusData.Checker
 
         #region RequestControlledTiming
         /// <summary>
-        /// Subscribers are kept in the delegate field bj.
+        /// Subscribers are kept in the delegate field requestControlledTimingCreateEvent.
         /// </summary>
         public event RequestControlledTimingCreateEvent_Handler RequestControlledTimingCreateEvent
         {
-            add { bj += value; }
-            remove { bj -= value; }
+            add { requestControlledTimingCreateEvent += value; }
+            remove { requestControlledTimingCreateEvent -= value; }
         }
         #endregion
     }

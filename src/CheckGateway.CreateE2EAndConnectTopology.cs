@@ -28,9 +28,9 @@ namespace torneTec.Common.BusData.Checker
 
             // The specific check is skipped once the generic one has refused. Its subscribers
             // therefore never see requests that are already rejected.
-            if (result && this.cr != null)
+            if (result && this.pncMappingCreateEvent != null)
             {
-                result = this.cr(id, pncMappingParams);
+                result = this.pncMappingCreateEvent(id, pncMappingParams);
             }
 
             // On refusal, false is returned before the model is touched. The caller cannot tell a

@@ -9,21 +9,21 @@ namespace torneTec.Common.BusData.Checker
     public partial class CheckGateway : torneTec.Common.BusData.Checker.Interfaces.ICheckGateway, IModelCreate
     {
         // Handlers of the explicit create events of this part, one field per event.
-        private AssignNadEntryCreateEvent_Handler ae;
-        private AssignFrameIDEntryCreateEvent_Handler af;
-        private UnAssignFrameIDEntryCreateEvent_Handler ag;
-        private SaveConfigurationEntryCreateEvent_Handler ah;
-        private DataDumpEntryCreateEvent_Handler ai;
-        private ConditionalChangeNadEntryCreateEvent_Handler aj;
-        private AssignFrameIdRangeEntryCreateEvent_Handler ak;
-        private ECUCreateEvent_Handler al;
-        private FlexRayCommunicationControllerCreateEvent_Handler am;
-        private CANCommunicationControllerCreateEvent_Handler an;
-        private LINMasterCreateEvent_Handler ao;
-        private LINSlaveCreateEvent_Handler ap;
-        private LINSlaveConfigurationCreateEvent_Handler aq;
-        private LINErrorResponseCreateEvent_Handler ar;
-        private FlexRayECUConnectorCreateEvent_Handler at;
+        private AssignNadEntryCreateEvent_Handler assignNadEntryCreateEvent;
+        private AssignFrameIDEntryCreateEvent_Handler assignFrameIDEntryCreateEvent;
+        private UnAssignFrameIDEntryCreateEvent_Handler unAssignFrameIDEntryCreateEvent;
+        private SaveConfigurationEntryCreateEvent_Handler saveConfigurationEntryCreateEvent;
+        private DataDumpEntryCreateEvent_Handler dataDumpEntryCreateEvent;
+        private ConditionalChangeNadEntryCreateEvent_Handler conditionalChangeNadEntryCreateEvent;
+        private AssignFrameIdRangeEntryCreateEvent_Handler assignFrameIdRangeEntryCreateEvent;
+        private ECUCreateEvent_Handler eCUCreateEvent;
+        private FlexRayCommunicationControllerCreateEvent_Handler flexRayCommunicationControllerCreateEvent;
+        private CANCommunicationControllerCreateEvent_Handler cANCommunicationControllerCreateEvent;
+        private LINMasterCreateEvent_Handler lINMasterCreateEvent;
+        private LINSlaveCreateEvent_Handler lINSlaveCreateEvent;
+        private LINSlaveConfigurationCreateEvent_Handler lINSlaveConfigurationCreateEvent;
+        private LINErrorResponseCreateEvent_Handler lINErrorResponseCreateEvent;
+        private FlexRayECUConnectorCreateEvent_Handler flexRayECUConnectorCreateEvent;
 
         #region Create Events
 
@@ -86,11 +86,11 @@ namespace torneTec.Common.BusData.Checker
             {
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignNadEntry, assignNadEntryParams);
             }
-            // ae is skipped when the general check has already vetoed the request.
-            if((result) && (ae != null))
+            // assignNadEntryCreateEvent is skipped when the general check has already vetoed the request.
+            if((result) && (assignNadEntryCreateEvent != null))
             {
                 // When several handlers are attached, only the last one's return value counts.
-                result = ae(id, assignNadEntryParams);
+                result = assignNadEntryCreateEvent(id, assignNadEntryParams);
             }
             // A veto returns false without touching the model.
             if (!result)
@@ -107,9 +107,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event AssignNadEntryCreateEvent_Handler AssignNadEntryCreateEvent
         {
-            // Handlers added here are what ae invokes in CreateAssignNadEntry.
-            add { ae += value; }
-            remove { ae -= value; }
+            // Handlers added here are what assignNadEntryCreateEvent invokes in CreateAssignNadEntry.
+            add { assignNadEntryCreateEvent += value; }
+            remove { assignNadEntryCreateEvent -= value; }
         }
         #endregion
         
@@ -130,11 +130,11 @@ namespace torneTec.Common.BusData.Checker
                 // id.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIDEntry, assignFrameIDEntryParams);
             }
-            // af runs only after the general check has passed.
-            if((result) && (af != null))
+            // assignFrameIDEntryCreateEvent runs only after the general check has passed.
+            if((result) && (assignFrameIDEntryCreateEvent != null))
             {
                 // With several subscribers, the last subscriber's return value decides.
-                result = af(id, assignFrameIDEntryParams);
+                result = assignFrameIDEntryCreateEvent(id, assignFrameIDEntryParams);
             }
             if (!result)
             {
@@ -151,9 +151,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event AssignFrameIDEntryCreateEvent_Handler AssignFrameIDEntryCreateEvent
         {
-            // af is the delegate invoked by CreateAssignFrameIDEntry.
-            add { af += value; }
-            remove { af -= value; }
+            // assignFrameIDEntryCreateEvent is the delegate invoked by CreateAssignFrameIDEntry.
+            add { assignFrameIDEntryCreateEvent += value; }
+            remove { assignFrameIDEntryCreateEvent -= value; }
         }
         #endregion
         
@@ -173,11 +173,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check runs first, with EEntity.UnAssignFrameIDEntry.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.UnAssignFrameIDEntry, unAssignFrameIDEntryParams);
             }
-            // ag is skipped once the shared check has vetoed.
-            if((result) && (ag != null))
+            // unAssignFrameIDEntryCreateEvent is skipped once the shared check has vetoed.
+            if((result) && (unAssignFrameIDEntryCreateEvent != null))
             {
                 // Only the last attached handler's return value is kept.
-                result = ag(id, unAssignFrameIDEntryParams);
+                result = unAssignFrameIDEntryCreateEvent(id, unAssignFrameIDEntryParams);
             }
             if (!result)
             {
@@ -194,9 +194,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event UnAssignFrameIDEntryCreateEvent_Handler UnAssignFrameIDEntryCreateEvent
         {
-            // ag holds the handlers for CreateUnAssignFrameIDEntry.
-            add { ag += value; }
-            remove { ag -= value; }
+            // unAssignFrameIDEntryCreateEvent holds the handlers for CreateUnAssignFrameIDEntry.
+            add { unAssignFrameIDEntryCreateEvent += value; }
+            remove { unAssignFrameIDEntryCreateEvent -= value; }
         }
         #endregion
         
@@ -216,11 +216,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.SaveConfigurationEntry.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.SaveConfigurationEntry, saveConfigurationEntryParams);
             }
-            // ah runs only if the shared check allowed the request.
-            if((result) && (ah != null))
+            // saveConfigurationEntryCreateEvent runs only if the shared check allowed the request.
+            if((result) && (saveConfigurationEntryCreateEvent != null))
             {
                 // With several handlers, the last return value wins.
-                result = ah(id, saveConfigurationEntryParams);
+                result = saveConfigurationEntryCreateEvent(id, saveConfigurationEntryParams);
             }
             if (!result)
             {
@@ -237,9 +237,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event SaveConfigurationEntryCreateEvent_Handler SaveConfigurationEntryCreateEvent
         {
-            // ah is invoked by CreateSaveConfigurationEntry.
-            add { ah += value; }
-            remove { ah -= value; }
+            // saveConfigurationEntryCreateEvent is invoked by CreateSaveConfigurationEntry.
+            add { saveConfigurationEntryCreateEvent += value; }
+            remove { saveConfigurationEntryCreateEvent -= value; }
         }
         #endregion
         
@@ -259,11 +259,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.DataDumpEntry.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.DataDumpEntry, dataDumpEntryParams);
             }
-            // ai is not called after a veto by the shared check.
-            if((result) && (ai != null))
+            // dataDumpEntryCreateEvent is not called after a veto by the shared check.
+            if((result) && (dataDumpEntryCreateEvent != null))
             {
                 // Only the last subscriber's result counts.
-                result = ai(id, dataDumpEntryParams);
+                result = dataDumpEntryCreateEvent(id, dataDumpEntryParams);
             }
             if (!result)
             {
@@ -280,9 +280,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event DataDumpEntryCreateEvent_Handler DataDumpEntryCreateEvent
         {
-            // ai is invoked by CreateDataDumpEntry.
-            add { ai += value; }
-            remove { ai -= value; }
+            // dataDumpEntryCreateEvent is invoked by CreateDataDumpEntry.
+            add { dataDumpEntryCreateEvent += value; }
+            remove { dataDumpEntryCreateEvent -= value; }
         }
         #endregion
         
@@ -302,11 +302,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.ConditionalChangeNadEntry.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.ConditionalChangeNadEntry, conditionalChangeNadEntryParams);
             }
-            // aj runs only after the shared check has passed.
-            if((result) && (aj != null))
+            // conditionalChangeNadEntryCreateEvent runs only after the shared check has passed.
+            if((result) && (conditionalChangeNadEntryCreateEvent != null))
             {
                 // When several handlers are attached, the last one decides.
-                result = aj(id, conditionalChangeNadEntryParams);
+                result = conditionalChangeNadEntryCreateEvent(id, conditionalChangeNadEntryParams);
             }
             if (!result)
             {
@@ -323,9 +323,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event ConditionalChangeNadEntryCreateEvent_Handler ConditionalChangeNadEntryCreateEvent
         {
-            // aj is invoked by CreateConditionalChangeNadEntry.
-            add { aj += value; }
-            remove { aj -= value; }
+            // conditionalChangeNadEntryCreateEvent is invoked by CreateConditionalChangeNadEntry.
+            add { conditionalChangeNadEntryCreateEvent += value; }
+            remove { conditionalChangeNadEntryCreateEvent -= value; }
         }
         #endregion
         
@@ -345,11 +345,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.AssignFrameIdRangeEntry.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIdRangeEntry, assignFrameIdRangeEntryParams);
             }
-            // ak is skipped once the shared check has vetoed.
-            if((result) && (ak != null))
+            // assignFrameIdRangeEntryCreateEvent is skipped once the shared check has vetoed.
+            if((result) && (assignFrameIdRangeEntryCreateEvent != null))
             {
                 // Only the last handler's return value is kept.
-                result = ak(id, assignFrameIdRangeEntryParams);
+                result = assignFrameIdRangeEntryCreateEvent(id, assignFrameIdRangeEntryParams);
             }
             if (!result)
             {
@@ -366,9 +366,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event AssignFrameIdRangeEntryCreateEvent_Handler AssignFrameIdRangeEntryCreateEvent
         {
-            // ak is invoked by CreateAssignFrameIdRangeEntry.
-            add { ak += value; }
-            remove { ak -= value; }
+            // assignFrameIdRangeEntryCreateEvent is invoked by CreateAssignFrameIdRangeEntry.
+            add { assignFrameIdRangeEntryCreateEvent += value; }
+            remove { assignFrameIdRangeEntryCreateEvent -= value; }
         }
         #endregion
         
@@ -388,11 +388,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.ECU.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.ECU, eCUParams);
             }
-            // al runs only if the shared check allowed the request.
-            if((result) && (al != null))
+            // eCUCreateEvent runs only if the shared check allowed the request.
+            if((result) && (eCUCreateEvent != null))
             {
                 // With several subscribers, the last subscriber's return value decides.
-                result = al(id, eCUParams);
+                result = eCUCreateEvent(id, eCUParams);
             }
             if (!result)
             {
@@ -409,9 +409,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event ECUCreateEvent_Handler ECUCreateEvent
         {
-            // al is invoked by CreateECU.
-            add { al += value; }
-            remove { al -= value; }
+            // eCUCreateEvent is invoked by CreateECU.
+            add { eCUCreateEvent += value; }
+            remove { eCUCreateEvent -= value; }
         }
         #endregion
         
@@ -431,11 +431,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.FlexRayCommunicationController.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayCommunicationController, flexRayCommunicationControllerParams);
             }
-            // am is skipped after a veto by the shared check.
-            if((result) && (am != null))
+            // flexRayCommunicationControllerCreateEvent is skipped after a veto by the shared check.
+            if((result) && (flexRayCommunicationControllerCreateEvent != null))
             {
                 // Only the last handler's return value counts.
-                result = am(id, flexRayCommunicationControllerParams);
+                result = flexRayCommunicationControllerCreateEvent(id, flexRayCommunicationControllerParams);
             }
             if (!result)
             {
@@ -452,9 +452,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event FlexRayCommunicationControllerCreateEvent_Handler FlexRayCommunicationControllerCreateEvent
         {
-            // am is invoked by CreateFlexRayCommunicationController.
-            add { am += value; }
-            remove { am -= value; }
+            // flexRayCommunicationControllerCreateEvent is invoked by CreateFlexRayCommunicationController.
+            add { flexRayCommunicationControllerCreateEvent += value; }
+            remove { flexRayCommunicationControllerCreateEvent -= value; }
         }
         #endregion
         
@@ -474,11 +474,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.CANCommunicationController.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.CANCommunicationController, cANCommunicationControllerParams);
             }
-            // an runs only after the shared check has passed.
-            if((result) && (an != null))
+            // cANCommunicationControllerCreateEvent runs only after the shared check has passed.
+            if((result) && (cANCommunicationControllerCreateEvent != null))
             {
                 // With several handlers, the last result wins.
-                result = an(id, cANCommunicationControllerParams);
+                result = cANCommunicationControllerCreateEvent(id, cANCommunicationControllerParams);
             }
             if (!result)
             {
@@ -495,9 +495,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event CANCommunicationControllerCreateEvent_Handler CANCommunicationControllerCreateEvent
         {
-            // an is invoked by CreateCANCommunicationController.
-            add { an += value; }
-            remove { an -= value; }
+            // cANCommunicationControllerCreateEvent is invoked by CreateCANCommunicationController.
+            add { cANCommunicationControllerCreateEvent += value; }
+            remove { cANCommunicationControllerCreateEvent -= value; }
         }
         #endregion
         
@@ -517,11 +517,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.LINMaster.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINMaster, lINMasterParams);
             }
-            // ao is skipped once the shared check has vetoed.
-            if((result) && (ao != null))
+            // lINMasterCreateEvent is skipped once the shared check has vetoed.
+            if((result) && (lINMasterCreateEvent != null))
             {
                 // Only the last subscriber's result is kept.
-                result = ao(id, lINMasterParams);
+                result = lINMasterCreateEvent(id, lINMasterParams);
             }
             if (!result)
             {
@@ -538,9 +538,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event LINMasterCreateEvent_Handler LINMasterCreateEvent
         {
-            // ao is invoked by CreateLINMaster.
-            add { ao += value; }
-            remove { ao -= value; }
+            // lINMasterCreateEvent is invoked by CreateLINMaster.
+            add { lINMasterCreateEvent += value; }
+            remove { lINMasterCreateEvent -= value; }
         }
         #endregion
         
@@ -560,11 +560,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.LINSlave.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlave, lINSlaveParams);
             }
-            // ap runs only when the shared check allowed the request.
-            if((result) && (ap != null))
+            // lINSlaveCreateEvent runs only when the shared check allowed the request.
+            if((result) && (lINSlaveCreateEvent != null))
             {
                 // With several handlers, the last return value decides.
-                result = ap(id, lINSlaveParams);
+                result = lINSlaveCreateEvent(id, lINSlaveParams);
             }
             if (!result)
             {
@@ -581,9 +581,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event LINSlaveCreateEvent_Handler LINSlaveCreateEvent
         {
-            // ap is invoked by CreateLINSlave.
-            add { ap += value; }
-            remove { ap -= value; }
+            // lINSlaveCreateEvent is invoked by CreateLINSlave.
+            add { lINSlaveCreateEvent += value; }
+            remove { lINSlaveCreateEvent -= value; }
         }
         #endregion
         
@@ -603,11 +603,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.LINSlaveConfiguration.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlaveConfiguration, lINSlaveConfigurationParams);
             }
-            // aq is skipped after a veto by the shared check.
-            if((result) && (aq != null))
+            // lINSlaveConfigurationCreateEvent is skipped after a veto by the shared check.
+            if((result) && (lINSlaveConfigurationCreateEvent != null))
             {
                 // Only the last attached handler's result counts.
-                result = aq(id, lINSlaveConfigurationParams);
+                result = lINSlaveConfigurationCreateEvent(id, lINSlaveConfigurationParams);
             }
             if (!result)
             {
@@ -624,9 +624,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event LINSlaveConfigurationCreateEvent_Handler LINSlaveConfigurationCreateEvent
         {
-            // aq is invoked by CreateLINSlaveConfiguration.
-            add { aq += value; }
-            remove { aq -= value; }
+            // lINSlaveConfigurationCreateEvent is invoked by CreateLINSlaveConfiguration.
+            add { lINSlaveConfigurationCreateEvent += value; }
+            remove { lINSlaveConfigurationCreateEvent -= value; }
         }
         #endregion
         
@@ -646,11 +646,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.LINErrorResponse.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINErrorResponse, lINErrorResponseParams);
             }
-            // ar runs only after the shared check has passed.
-            if((result) && (ar != null))
+            // lINErrorResponseCreateEvent runs only after the shared check has passed.
+            if((result) && (lINErrorResponseCreateEvent != null))
             {
                 // With several subscribers, the last one's return value wins.
-                result = ar(id, lINErrorResponseParams);
+                result = lINErrorResponseCreateEvent(id, lINErrorResponseParams);
             }
             if (!result)
             {
@@ -667,9 +667,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event LINErrorResponseCreateEvent_Handler LINErrorResponseCreateEvent
         {
-            // ar is invoked by CreateLINErrorResponse.
-            add { ar += value; }
-            remove { ar -= value; }
+            // lINErrorResponseCreateEvent is invoked by CreateLINErrorResponse.
+            add { lINErrorResponseCreateEvent += value; }
+            remove { lINErrorResponseCreateEvent -= value; }
         }
         #endregion
         
@@ -689,11 +689,11 @@ namespace torneTec.Common.BusData.Checker
                 // The shared check receives EEntity.FlexRayECUConnector.
                 result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayECUConnector, flexRayECUConnectorParams);
             }
-            // at is skipped once the shared check has vetoed.
-            if((result) && (at != null))
+            // flexRayECUConnectorCreateEvent is skipped once the shared check has vetoed.
+            if((result) && (flexRayECUConnectorCreateEvent != null))
             {
                 // Only the last handler's return value is kept.
-                result = at(id, flexRayECUConnectorParams);
+                result = flexRayECUConnectorCreateEvent(id, flexRayECUConnectorParams);
             }
             if (!result)
             {
@@ -710,9 +710,9 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event FlexRayECUConnectorCreateEvent_Handler FlexRayECUConnectorCreateEvent
         {
-            // at is invoked by CreateFlexRayECUConnector.
-            add { at += value; }
-            remove { at -= value; }
+            // flexRayECUConnectorCreateEvent is invoked by CreateFlexRayECUConnector.
+            add { flexRayECUConnectorCreateEvent += value; }
+            remove { flexRayECUConnectorCreateEvent -= value; }
         }
         #endregion
         

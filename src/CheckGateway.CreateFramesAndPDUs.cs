@@ -28,12 +28,12 @@ namespace torneTec.Common.BusData.Checker
 
             // The generic ElementCreateEvent runs first. If it rejects, the specific checkers are
             // never called, so they only ever see requests the generic checks accepted.
-            if (retVal && bj != null)
+            if (retVal && requestControlledTimingCreateEvent != null)
             {
                 // The specific checker gets the id as well as the params, while the generic one
                 // gets only the entity kind and params. Checks that depend on the id therefore
                 // belong here.
-                retVal = bj(id,
+                retVal = requestControlledTimingCreateEvent(id,
                     requestControlledTimingParams);
             }
 

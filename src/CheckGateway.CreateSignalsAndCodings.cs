@@ -17,23 +17,23 @@ namespace torneTec.Common.BusData.Checker
     public partial class CheckGateway : ICheckGateway, IModelCreate
     {
         // Handlers of the explicit create events of this part, one field per event.
-        private SignalInstanceCreateEvent_Handler cb;
-        private ISignalCreateEvent_Handler cc;
-        private ISignalGroupCreateEvent_Handler cd;
-        private SystemSignalCreateEvent_Handler ce;
-        private SystemSignalGroupCreateEvent_Handler cf;
-        private SignalGroupRequirementCreateEvent_Handler cg;
-        private OrderedSignalCreateEvent_Handler ch;
-        private CodingCreateEvent_Handler ci;
-        private CompuMethodCreateEvent_Handler cj;
-        private UnitCreateEvent_Handler ck;
-        private UnitSpecCreateEvent_Handler cl;
-        private UnitGroupCreateEvent_Handler cm;
-        private PhysicalDimensionCreateEvent_Handler cn;
-        private ScaleConstraintCreateEvent_Handler co;
-        private CompuScaleCreateEvent_Handler cp;
-        private SystemCreateEvent_Handler cq;
-        private PncMappingCreateEvent_Handler cr;
+        private SignalInstanceCreateEvent_Handler signalInstanceCreateEvent;
+        private ISignalCreateEvent_Handler iSignalCreateEvent;
+        private ISignalGroupCreateEvent_Handler iSignalGroupCreateEvent;
+        private SystemSignalCreateEvent_Handler systemSignalCreateEvent;
+        private SystemSignalGroupCreateEvent_Handler systemSignalGroupCreateEvent;
+        private SignalGroupRequirementCreateEvent_Handler signalGroupRequirementCreateEvent;
+        private OrderedSignalCreateEvent_Handler orderedSignalCreateEvent;
+        private CodingCreateEvent_Handler codingCreateEvent;
+        private CompuMethodCreateEvent_Handler compuMethodCreateEvent;
+        private UnitCreateEvent_Handler unitCreateEvent;
+        private UnitSpecCreateEvent_Handler unitSpecCreateEvent;
+        private UnitGroupCreateEvent_Handler unitGroupCreateEvent;
+        private PhysicalDimensionCreateEvent_Handler physicalDimensionCreateEvent;
+        private ScaleConstraintCreateEvent_Handler scaleConstraintCreateEvent;
+        private CompuScaleCreateEvent_Handler compuScaleCreateEvent;
+        private SystemCreateEvent_Handler systemCreateEvent;
+        private PncMappingCreateEvent_Handler pncMappingCreateEvent;
 
         #region IModelCreate Member
         /// <summary>
@@ -85,16 +85,16 @@ namespace torneTec.Common.BusData.Checker
             {
                 SignalInstanceCreateEvent_Handler prevHandler;
                 SignalInstanceCreateEvent_Handler newHandler;
-                // The loop retries until no other thread has replaced cb between the read and the
+                // The loop retries until no other thread has replaced signalInstanceCreateEvent between the read and the
                 // swap. Each pass rebuilds the combined delegate from the latest value.
                 do
                 {
-                    prevHandler = cb;
+                    prevHandler = signalInstanceCreateEvent;
                     // Delegate.Combine never changes prevHandler, because delegates are immutable
                     // and it returns a new list. Combining with a null prevHandler simply yields
                     // value, so the first subscriber needs no special case.
                     newHandler = (SignalInstanceCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cb, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref signalInstanceCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             // Removal mirrors the add loop, with the same retry-until-unchanged rule.
             remove
@@ -103,12 +103,12 @@ namespace torneTec.Common.BusData.Checker
                 SignalInstanceCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cb;
+                    prevHandler = signalInstanceCreateEvent;
                     // Delegate.Remove drops the last occurrence of value only. Removing a handler
                     // that is not registered leaves the list unchanged. Removing the only handler
                     // yields null, which the Create method treats as "no check registered".
                     newHandler = (SignalInstanceCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cb, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref signalInstanceCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -132,9 +132,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Runs only if the shared check passed. With several handlers subscribed, only the
             // last handler's return value is kept.
-            if (check && cb != null)
+            if (check && signalInstanceCreateEvent != null)
             {
-                check = cb(id, signalInstanceParams);
+                check = signalInstanceCreateEvent(id, signalInstanceParams);
             }
             // A refusal skips the target model entirely, so nothing is created.
             if (!check)
@@ -155,17 +155,17 @@ namespace torneTec.Common.BusData.Checker
         public event ISignalCreateEvent_Handler ISignalCreateEvent
         {
             // Uses the same lock-free compare-and-swap subscription as the other events, here on
-            // cc.
+            // iSignalCreateEvent.
             add
             {
                 ISignalCreateEvent_Handler prevHandler;
                 ISignalCreateEvent_Handler newHandler;
-                // Retries whenever cc changed between the read and the exchange.
+                // Retries whenever iSignalCreateEvent changed between the read and the exchange.
                 do
                 {
-                    prevHandler = cc;
+                    prevHandler = iSignalCreateEvent;
                     newHandler = (ISignalCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cc, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref iSignalCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -173,9 +173,9 @@ namespace torneTec.Common.BusData.Checker
                 ISignalCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cc;
+                    prevHandler = iSignalCreateEvent;
                     newHandler = (ISignalCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cc, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref iSignalCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -196,9 +196,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cc != null)
+            if (check && iSignalCreateEvent != null)
             {
-                check = cc(id, iSignalParams);
+                check = iSignalCreateEvent(id, iSignalParams);
             }
             // A refusal returns false before the target model is called.
             if (!check)
@@ -216,17 +216,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event ISignalGroupCreateEvent_Handler ISignalGroupCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cd.
+            // Uses the same lock-free subscription pattern on iSignalGroupCreateEvent.
             add
             {
                 ISignalGroupCreateEvent_Handler prevHandler;
                 ISignalGroupCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cd value it started from.
+                // Retries until the exchange sees the iSignalGroupCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cd;
+                    prevHandler = iSignalGroupCreateEvent;
                     newHandler = (ISignalGroupCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cd, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref iSignalGroupCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -234,9 +234,9 @@ namespace torneTec.Common.BusData.Checker
                 ISignalGroupCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cd;
+                    prevHandler = iSignalGroupCreateEvent;
                     newHandler = (ISignalGroupCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cd, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref iSignalGroupCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -257,9 +257,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cd != null)
+            if (check && iSignalGroupCreateEvent != null)
             {
-                check = cd(id, iSignalGroupParams);
+                check = iSignalGroupCreateEvent(id, iSignalGroupParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -277,17 +277,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event SystemSignalCreateEvent_Handler SystemSignalCreateEvent
         {
-            // Uses the same lock-free subscription pattern on ce.
+            // Uses the same lock-free subscription pattern on systemSignalCreateEvent.
             add
             {
                 SystemSignalCreateEvent_Handler prevHandler;
                 SystemSignalCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the ce value it started from.
+                // Retries until the exchange sees the systemSignalCreateEvent value it started from.
                 do
                 {
-                    prevHandler = ce;
+                    prevHandler = systemSignalCreateEvent;
                     newHandler = (SystemSignalCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ce, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref systemSignalCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -295,9 +295,9 @@ namespace torneTec.Common.BusData.Checker
                 SystemSignalCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = ce;
+                    prevHandler = systemSignalCreateEvent;
                     newHandler = (SystemSignalCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ce, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref systemSignalCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -318,9 +318,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && ce != null)
+            if (check && systemSignalCreateEvent != null)
             {
-                check = ce(id, systemSignalParams);
+                check = systemSignalCreateEvent(id, systemSignalParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -338,17 +338,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event SystemSignalGroupCreateEvent_Handler SystemSignalGroupCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cf.
+            // Uses the same lock-free subscription pattern on systemSignalGroupCreateEvent.
             add
             {
                 SystemSignalGroupCreateEvent_Handler prevHandler;
                 SystemSignalGroupCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cf value it started from.
+                // Retries until the exchange sees the systemSignalGroupCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cf;
+                    prevHandler = systemSignalGroupCreateEvent;
                     newHandler = (SystemSignalGroupCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cf, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref systemSignalGroupCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -356,9 +356,9 @@ namespace torneTec.Common.BusData.Checker
                 SystemSignalGroupCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cf;
+                    prevHandler = systemSignalGroupCreateEvent;
                     newHandler = (SystemSignalGroupCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cf, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref systemSignalGroupCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -379,9 +379,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cf != null)
+            if (check && systemSignalGroupCreateEvent != null)
             {
-                check = cf(id, systemSignalGroupParams);
+                check = systemSignalGroupCreateEvent(id, systemSignalGroupParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -399,17 +399,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event SignalGroupRequirementCreateEvent_Handler SignalGroupRequirementCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cg.
+            // Uses the same lock-free subscription pattern on signalGroupRequirementCreateEvent.
             add
             {
                 SignalGroupRequirementCreateEvent_Handler prevHandler;
                 SignalGroupRequirementCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cg value it started from.
+                // Retries until the exchange sees the signalGroupRequirementCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cg;
+                    prevHandler = signalGroupRequirementCreateEvent;
                     newHandler = (SignalGroupRequirementCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cg, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref signalGroupRequirementCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -417,9 +417,9 @@ namespace torneTec.Common.BusData.Checker
                 SignalGroupRequirementCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cg;
+                    prevHandler = signalGroupRequirementCreateEvent;
                     newHandler = (SignalGroupRequirementCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cg, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref signalGroupRequirementCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -440,9 +440,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cg != null)
+            if (check && signalGroupRequirementCreateEvent != null)
             {
-                check = cg(id, signalGroupRequirementParams);
+                check = signalGroupRequirementCreateEvent(id, signalGroupRequirementParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -460,17 +460,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event OrderedSignalCreateEvent_Handler OrderedSignalCreateEvent
         {
-            // Uses the same lock-free subscription pattern on ch.
+            // Uses the same lock-free subscription pattern on orderedSignalCreateEvent.
             add
             {
                 OrderedSignalCreateEvent_Handler prevHandler;
                 OrderedSignalCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the ch value it started from.
+                // Retries until the exchange sees the orderedSignalCreateEvent value it started from.
                 do
                 {
-                    prevHandler = ch;
+                    prevHandler = orderedSignalCreateEvent;
                     newHandler = (OrderedSignalCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ch, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref orderedSignalCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -478,9 +478,9 @@ namespace torneTec.Common.BusData.Checker
                 OrderedSignalCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = ch;
+                    prevHandler = orderedSignalCreateEvent;
                     newHandler = (OrderedSignalCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ch, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref orderedSignalCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -501,9 +501,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && ch != null)
+            if (check && orderedSignalCreateEvent != null)
             {
-                check = ch(id, orderedSignalParams);
+                check = orderedSignalCreateEvent(id, orderedSignalParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -521,17 +521,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event CodingCreateEvent_Handler CodingCreateEvent
         {
-            // Uses the same lock-free subscription pattern on ci.
+            // Uses the same lock-free subscription pattern on codingCreateEvent.
             add
             {
                 CodingCreateEvent_Handler prevHandler;
                 CodingCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the ci value it started from.
+                // Retries until the exchange sees the codingCreateEvent value it started from.
                 do
                 {
-                    prevHandler = ci;
+                    prevHandler = codingCreateEvent;
                     newHandler = (CodingCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ci, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref codingCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -539,9 +539,9 @@ namespace torneTec.Common.BusData.Checker
                 CodingCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = ci;
+                    prevHandler = codingCreateEvent;
                     newHandler = (CodingCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ci, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref codingCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -562,9 +562,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && ci != null)
+            if (check && codingCreateEvent != null)
             {
-                check = ci(id, codingParams);
+                check = codingCreateEvent(id, codingParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -582,17 +582,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event CompuMethodCreateEvent_Handler CompuMethodCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cj.
+            // Uses the same lock-free subscription pattern on compuMethodCreateEvent.
             add
             {
                 CompuMethodCreateEvent_Handler prevHandler;
                 CompuMethodCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cj value it started from.
+                // Retries until the exchange sees the compuMethodCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cj;
+                    prevHandler = compuMethodCreateEvent;
                     newHandler = (CompuMethodCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cj, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref compuMethodCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -600,9 +600,9 @@ namespace torneTec.Common.BusData.Checker
                 CompuMethodCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cj;
+                    prevHandler = compuMethodCreateEvent;
                     newHandler = (CompuMethodCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cj, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref compuMethodCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -623,9 +623,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cj != null)
+            if (check && compuMethodCreateEvent != null)
             {
-                check = cj(id, compuMethodParams);
+                check = compuMethodCreateEvent(id, compuMethodParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -643,17 +643,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event UnitCreateEvent_Handler UnitCreateEvent
         {
-            // Uses the same lock-free subscription pattern on ck.
+            // Uses the same lock-free subscription pattern on unitCreateEvent.
             add
             {
                 UnitCreateEvent_Handler prevHandler;
                 UnitCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the ck value it started from.
+                // Retries until the exchange sees the unitCreateEvent value it started from.
                 do
                 {
-                    prevHandler = ck;
+                    prevHandler = unitCreateEvent;
                     newHandler = (UnitCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ck, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref unitCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -661,9 +661,9 @@ namespace torneTec.Common.BusData.Checker
                 UnitCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = ck;
+                    prevHandler = unitCreateEvent;
                     newHandler = (UnitCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref ck, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref unitCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -684,9 +684,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && ck != null)
+            if (check && unitCreateEvent != null)
             {
-                check = ck(id, unitParams);
+                check = unitCreateEvent(id, unitParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -704,17 +704,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event UnitSpecCreateEvent_Handler UnitSpecCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cl.
+            // Uses the same lock-free subscription pattern on unitSpecCreateEvent.
             add
             {
                 UnitSpecCreateEvent_Handler prevHandler;
                 UnitSpecCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cl value it started from.
+                // Retries until the exchange sees the unitSpecCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cl;
+                    prevHandler = unitSpecCreateEvent;
                     newHandler = (UnitSpecCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cl, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref unitSpecCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -722,9 +722,9 @@ namespace torneTec.Common.BusData.Checker
                 UnitSpecCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cl;
+                    prevHandler = unitSpecCreateEvent;
                     newHandler = (UnitSpecCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cl, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref unitSpecCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -745,9 +745,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cl != null)
+            if (check && unitSpecCreateEvent != null)
             {
-                check = cl(id, unitSpecParams);
+                check = unitSpecCreateEvent(id, unitSpecParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -765,17 +765,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event UnitGroupCreateEvent_Handler UnitGroupCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cm.
+            // Uses the same lock-free subscription pattern on unitGroupCreateEvent.
             add
             {
                 UnitGroupCreateEvent_Handler prevHandler;
                 UnitGroupCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cm value it started from.
+                // Retries until the exchange sees the unitGroupCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cm;
+                    prevHandler = unitGroupCreateEvent;
                     newHandler = (UnitGroupCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cm, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref unitGroupCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -783,9 +783,9 @@ namespace torneTec.Common.BusData.Checker
                 UnitGroupCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cm;
+                    prevHandler = unitGroupCreateEvent;
                     newHandler = (UnitGroupCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cm, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref unitGroupCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -806,9 +806,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cm != null)
+            if (check && unitGroupCreateEvent != null)
             {
-                check = cm(id, unitGroupParams);
+                check = unitGroupCreateEvent(id, unitGroupParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -826,17 +826,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event PhysicalDimensionCreateEvent_Handler PhysicalDimensionCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cn.
+            // Uses the same lock-free subscription pattern on physicalDimensionCreateEvent.
             add
             {
                 PhysicalDimensionCreateEvent_Handler prevHandler;
                 PhysicalDimensionCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cn value it started from.
+                // Retries until the exchange sees the physicalDimensionCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cn;
+                    prevHandler = physicalDimensionCreateEvent;
                     newHandler = (PhysicalDimensionCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cn, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref physicalDimensionCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -844,9 +844,9 @@ namespace torneTec.Common.BusData.Checker
                 PhysicalDimensionCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cn;
+                    prevHandler = physicalDimensionCreateEvent;
                     newHandler = (PhysicalDimensionCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cn, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref physicalDimensionCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -867,9 +867,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cn != null)
+            if (check && physicalDimensionCreateEvent != null)
             {
-                check = cn(id, physicalDimensionParams);
+                check = physicalDimensionCreateEvent(id, physicalDimensionParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -887,17 +887,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event ScaleConstraintCreateEvent_Handler ScaleConstraintCreateEvent
         {
-            // Uses the same lock-free subscription pattern on co.
+            // Uses the same lock-free subscription pattern on scaleConstraintCreateEvent.
             add
             {
                 ScaleConstraintCreateEvent_Handler prevHandler;
                 ScaleConstraintCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the co value it started from.
+                // Retries until the exchange sees the scaleConstraintCreateEvent value it started from.
                 do
                 {
-                    prevHandler = co;
+                    prevHandler = scaleConstraintCreateEvent;
                     newHandler = (ScaleConstraintCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref co, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref scaleConstraintCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -905,9 +905,9 @@ namespace torneTec.Common.BusData.Checker
                 ScaleConstraintCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = co;
+                    prevHandler = scaleConstraintCreateEvent;
                     newHandler = (ScaleConstraintCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref co, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref scaleConstraintCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -928,9 +928,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && co != null)
+            if (check && scaleConstraintCreateEvent != null)
             {
-                check = co(id, scaleConstraintParams);
+                check = scaleConstraintCreateEvent(id, scaleConstraintParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -948,17 +948,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event CompuScaleCreateEvent_Handler CompuScaleCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cp.
+            // Uses the same lock-free subscription pattern on compuScaleCreateEvent.
             add
             {
                 CompuScaleCreateEvent_Handler prevHandler;
                 CompuScaleCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cp value it started from.
+                // Retries until the exchange sees the compuScaleCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cp;
+                    prevHandler = compuScaleCreateEvent;
                     newHandler = (CompuScaleCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cp, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref compuScaleCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -966,9 +966,9 @@ namespace torneTec.Common.BusData.Checker
                 CompuScaleCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cp;
+                    prevHandler = compuScaleCreateEvent;
                     newHandler = (CompuScaleCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cp, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref compuScaleCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -989,9 +989,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cp != null)
+            if (check && compuScaleCreateEvent != null)
             {
-                check = cp(id, compuScaleParams);
+                check = compuScaleCreateEvent(id, compuScaleParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -1009,17 +1009,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event SystemCreateEvent_Handler SystemCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cq.
+            // Uses the same lock-free subscription pattern on systemCreateEvent.
             add
             {
                 SystemCreateEvent_Handler prevHandler;
                 SystemCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cq value it started from.
+                // Retries until the exchange sees the systemCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cq;
+                    prevHandler = systemCreateEvent;
                     newHandler = (SystemCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cq, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref systemCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -1027,9 +1027,9 @@ namespace torneTec.Common.BusData.Checker
                 SystemCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cq;
+                    prevHandler = systemCreateEvent;
                     newHandler = (SystemCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cq, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref systemCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
 
@@ -1050,9 +1050,9 @@ namespace torneTec.Common.BusData.Checker
             }
             // Skipped when the shared check refused. Only the last subscribed handler's result
             // counts.
-            if (check && cq != null)
+            if (check && systemCreateEvent != null)
             {
-                check = cq(id, systemParams);
+                check = systemCreateEvent(id, systemParams);
             }
             // Nothing is created in the target model on refusal.
             if (!check)
@@ -1070,17 +1070,17 @@ namespace torneTec.Common.BusData.Checker
         /// </summary>
         public event PncMappingCreateEvent_Handler PncMappingCreateEvent
         {
-            // Uses the same lock-free subscription pattern on cr.
+            // Uses the same lock-free subscription pattern on pncMappingCreateEvent.
             add
             {
                 PncMappingCreateEvent_Handler prevHandler;
                 PncMappingCreateEvent_Handler newHandler;
-                // Retries until the exchange sees the cr value it started from.
+                // Retries until the exchange sees the pncMappingCreateEvent value it started from.
                 do
                 {
-                    prevHandler = cr;
+                    prevHandler = pncMappingCreateEvent;
                     newHandler = (PncMappingCreateEvent_Handler)Delegate.Combine(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cr, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref pncMappingCreateEvent, newHandler, prevHandler) != prevHandler);
             }
             remove
             {
@@ -1088,11 +1088,11 @@ namespace torneTec.Common.BusData.Checker
                 PncMappingCreateEvent_Handler newHandler;
                 do
                 {
-                    prevHandler = cr;
-                    // Removing the only handler leaves cr null. Removing a handler that was never
+                    prevHandler = pncMappingCreateEvent;
+                    // Removing the only handler leaves pncMappingCreateEvent null. Removing a handler that was never
                     // added leaves it unchanged.
                     newHandler = (PncMappingCreateEvent_Handler)Delegate.Remove(prevHandler, value);
-                } while (System.Threading.Interlocked.CompareExchange(ref cr, newHandler, prevHandler) != prevHandler);
+                } while (System.Threading.Interlocked.CompareExchange(ref pncMappingCreateEvent, newHandler, prevHandler) != prevHandler);
             }
         }
         #endregion
