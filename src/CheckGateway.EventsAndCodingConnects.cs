@@ -1,7 +1,6 @@
 using torneTec.Common.BusData.Checker.Interfaces;
 using torneTec.Common.BusData.Model.Interfaces;
 using torneTec.Common.BusData.Checker.Messaging;
-using Ass = torneTec.Common.BusData.Model.Interfaces;
 
 namespace torneTec.Common.BusData.Checker
 {
@@ -627,7 +626,7 @@ namespace torneTec.Common.BusData.Checker
 				// the child type here is ScaleConstraint, so the callback sees the same pair as
 				// for the compu method constraint links and cannot tell an internal constraint
 				// from a physical one by type alone.
-				checkOk = ElementConnectEvent(codingId, Ass.EEntity.Coding, scaleConstraintId, Ass.EEntity.ScaleConstraint);
+				checkOk = ElementConnectEvent(codingId, EEntity.Coding, scaleConstraintId, EEntity.ScaleConstraint);
 				// A veto returns before the model is called, so a rejected link leaves the target
 				// model unchanged; any exception thrown by the callback also propagates before the
 				// model is touched.
@@ -659,7 +658,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// Parent type first, then child type, matching the parameter order of the connect
 				// handler; a callback that swaps them would check the reverse relation.
-				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, compuScaleId, Ass.EEntity.CompuScale);
+				checkOk = ElementConnectEvent(compuMethodId, EEntity.CompuMethod, compuScaleId, EEntity.CompuScale);
 				// Returning false here is indistinguishable to the caller from a refusal by the
 				// model, since both paths yield false.
 				if (!checkOk) return false;
@@ -691,7 +690,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// Only IDs and entity types reach the callback, so a unit check has to look the
 				// elements up itself to compare units.
-				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, unitId, Ass.EEntity.Unit);
+				checkOk = ElementConnectEvent(compuMethodId, EEntity.CompuMethod, unitId, EEntity.Unit);
 				// A vetoed unit link is never forwarded, so the compu method keeps whatever unit
 				// it had before.
 				if (!checkOk) return false;
@@ -722,7 +721,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// Child type is ScaleConstraint, the same as in the internal constraint variant;
 				// only the method called on the model distinguishes physical from internal.
-				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, scaleConstraintId, Ass.EEntity.ScaleConstraint);
+				checkOk = ElementConnectEvent(compuMethodId, EEntity.CompuMethod, scaleConstraintId, EEntity.ScaleConstraint);
 				// Stop on veto before the model call so no partial link is recorded.
 				if (!checkOk) return false;
 			}
@@ -752,7 +751,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// Identical arguments to the physical constraint check, so a callback that must
 				// treat the two differently cannot do so from these values.
-				checkOk = ElementConnectEvent(compuMethodId, Ass.EEntity.CompuMethod, scaleConstraintId, Ass.EEntity.ScaleConstraint);
+				checkOk = ElementConnectEvent(compuMethodId, EEntity.CompuMethod, scaleConstraintId, EEntity.ScaleConstraint);
 				// Veto short-circuits the model call.
 				if (!checkOk) return false;
 			}
@@ -780,7 +779,7 @@ namespace torneTec.Common.BusData.Checker
 			if (ElementConnectEvent != null)
 			{
 				// Parent Unit, child PhysicalDimension, in the order the handler expects.
-				checkOk = ElementConnectEvent(unitId, Ass.EEntity.Unit, physicalDimensionId, Ass.EEntity.PhysicalDimension);
+				checkOk = ElementConnectEvent(unitId, EEntity.Unit, physicalDimensionId, EEntity.PhysicalDimension);
 				// Rejected links never reach the model.
 				if (!checkOk) return false;
 			}
@@ -809,7 +808,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// The parent type is UnitSpec, not Unit, so a callback can tell this link from the
 				// unit to dimension link by its parent type.
-				checkOk = ElementConnectEvent(unitSpecId, Ass.EEntity.UnitSpec, physicalDimensionId, Ass.EEntity.PhysicalDimension);
+				checkOk = ElementConnectEvent(unitSpecId, EEntity.UnitSpec, physicalDimensionId, EEntity.PhysicalDimension);
 				// Rejected links never reach the model.
 				if (!checkOk) return false;
 			}
@@ -838,7 +837,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// UnitSpec is parent and Unit child here, the same child type as the unit group
 				// link but with a different parent type.
-				checkOk = ElementConnectEvent(unitSpecId, Ass.EEntity.UnitSpec, unitId, Ass.EEntity.Unit);
+				checkOk = ElementConnectEvent(unitSpecId, EEntity.UnitSpec, unitId, EEntity.Unit);
 				// A veto leaves the unit spec without this unit reference.
 				if (!checkOk) return false;
 			}
@@ -867,7 +866,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// Parent UnitGroup; a group can be checked against each unit separately because
 				// every unit link passes through here one at a time.
-				checkOk = ElementConnectEvent(unitGroupId, Ass.EEntity.UnitGroup, unitId, Ass.EEntity.Unit);
+				checkOk = ElementConnectEvent(unitGroupId, EEntity.UnitGroup, unitId, EEntity.Unit);
 				// A vetoed unit is not added to the group while earlier accepted units stay
 				// linked.
 				if (!checkOk) return false;
@@ -897,7 +896,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// System is the parent of the PNC mapping, mirroring the nesting of the mapping
 				// inside the system element.
-				checkOk = ElementConnectEvent(systemId, Ass.EEntity.System, pncMappingId, Ass.EEntity.PncMapping);
+				checkOk = ElementConnectEvent(systemId, EEntity.System, pncMappingId, EEntity.PncMapping);
 				// A vetoed mapping is never attached to the system.
 				if (!checkOk) return false;
 			}
@@ -925,7 +924,7 @@ namespace torneTec.Common.BusData.Checker
 			if (ElementConnectEvent != null)
 			{
 				// Parent PncMapping, child IPDUGroup.
-				checkOk = ElementConnectEvent(pncMappingId, Ass.EEntity.PncMapping, iPDUGroupId, Ass.EEntity.IPDUGroup);
+				checkOk = ElementConnectEvent(pncMappingId, EEntity.PncMapping, iPDUGroupId, EEntity.IPDUGroup);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -955,7 +954,7 @@ namespace torneTec.Common.BusData.Checker
 				// The child type comes from EAbstractEntity rather than EEntity, because a frame
 				// triggering can be of several concrete kinds; a callback switching only on
 				// EEntity values will not match it, since the type parameter is an object.
-				checkOk = ElementConnectEvent(pncMappingId, Ass.EEntity.PncMapping, frameTriggeringId, Ass.EAbstractEntity.FrameTriggering);
+				checkOk = ElementConnectEvent(pncMappingId, EEntity.PncMapping, frameTriggeringId, EAbstractEntity.FrameTriggering);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -984,7 +983,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// Set is the parent of each protection; every protection of a set is checked by
 				// its own call.
-				checkOk = ElementConnectEvent(endToEndProtectionSetId, Ass.EEntity.EndToEndProtectionSet, endToEndProtectionId, Ass.EEntity.EndToEndProtection);
+				checkOk = ElementConnectEvent(endToEndProtectionSetId, EEntity.EndToEndProtectionSet, endToEndProtectionId, EEntity.EndToEndProtection);
 				// A vetoed protection is not added to the set.
 				if (!checkOk) return false;
 			}
@@ -1012,7 +1011,7 @@ namespace torneTec.Common.BusData.Checker
 			if (ElementConnectEvent != null)
 			{
 				// Parent EndToEndProtection, child EndToEndDescription.
-				checkOk = ElementConnectEvent(endToEndProtectionId, Ass.EEntity.EndToEndProtection, endToEndDescriptionId, Ass.EEntity.EndToEndDescription);
+				checkOk = ElementConnectEvent(endToEndProtectionId, EEntity.EndToEndProtection, endToEndDescriptionId, EEntity.EndToEndDescription);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -1040,7 +1039,7 @@ namespace torneTec.Common.BusData.Checker
 			if (ElementConnectEvent != null)
 			{
 				// Parent EndToEndProtection, child EndToEndProtectionISignalIPDU.
-				checkOk = ElementConnectEvent(endToEndProtectionId, Ass.EEntity.EndToEndProtection, endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU);
+				checkOk = ElementConnectEvent(endToEndProtectionId, EEntity.EndToEndProtection, endToEndProtectionISignalIPDUId, EEntity.EndToEndProtectionISignalIPDU);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -1070,7 +1069,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// The PDU link is checked against StandardIPDU only; the callback receives no
 				// other PDU type for this link.
-				checkOk = ElementConnectEvent(endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU, standardIPDUId, Ass.EEntity.StandardIPDU);
+				checkOk = ElementConnectEvent(endToEndProtectionISignalIPDUId, EEntity.EndToEndProtectionISignalIPDU, standardIPDUId, EEntity.StandardIPDU);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}
@@ -1100,7 +1099,7 @@ namespace torneTec.Common.BusData.Checker
 			{
 				// Parent EndToEndProtectionISignalIPDU, child ISignalGroup, i.e. the protected
 				// signal group inside the protected PDU.
-				checkOk = ElementConnectEvent(endToEndProtectionISignalIPDUId, Ass.EEntity.EndToEndProtectionISignalIPDU, iSignalGroupId, Ass.EEntity.ISignalGroup);
+				checkOk = ElementConnectEvent(endToEndProtectionISignalIPDUId, EEntity.EndToEndProtectionISignalIPDU, iSignalGroupId, EEntity.ISignalGroup);
 				// Veto returns before the model is called.
 				if (!checkOk) return false;
 			}

@@ -1,4 +1,3 @@
-using Ass = torneTec.Common.BusData.Model.Interfaces;
 using torneTec.Common.BusData.Checker.Interfaces;
 using torneTec.Common.BusData.Checker.Messaging;
 
