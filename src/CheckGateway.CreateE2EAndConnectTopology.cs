@@ -40,10 +40,8 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            // The model is reached through an "as" cast. If targetModel does not implement
-            // IModelCreate, the cast gives null and the call throws a NullReferenceException
-            // instead of returning false.
-            return (this.targetModel as IModelCreate).CreatePncMapping(id, pncMappingParams);
+            // With approval, the result is whatever targetModel reports.
+            return this.targetModel.CreatePncMapping(id, pncMappingParams);
         }
 
         public event EndToEndProtectionSetCreateEvent_Handler EndToEndProtectionSetCreateEvent;
@@ -77,7 +75,7 @@ namespace torneTec.Common.BusData.Checker
 
             // Reached only when neither check refused. The model's own result is passed back
             // unchanged.
-            return (this.targetModel as IModelCreate).CreateEndToEndProtectionSet(id, endToEndProtectionSetParams);
+            return this.targetModel.CreateEndToEndProtectionSet(id, endToEndProtectionSetParams);
         }
 
         public event EndToEndProtectionCreateEvent_Handler EndToEndProtectionCreateEvent;
@@ -108,7 +106,7 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // Reached only after both checks approve. The result comes straight from the model.
-            return (this.targetModel as IModelCreate).CreateEndToEndProtection(id, endToEndProtectionParams);
+            return this.targetModel.CreateEndToEndProtection(id, endToEndProtectionParams);
         }
 
         public event EndToEndDescriptionCreateEvent_Handler EndToEndDescriptionCreateEvent;
@@ -138,7 +136,7 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // Reached only after both checks approve. The result comes straight from the model.
-            return (this.targetModel as IModelCreate).CreateEndToEndDescription(id, endToEndDescriptionParams);
+            return this.targetModel.CreateEndToEndDescription(id, endToEndDescriptionParams);
         }
 
         public event EndToEndProtectionISignalIPDUCreateEvent_Handler EndToEndProtectionISignalIPDUCreateEvent;
@@ -168,7 +166,7 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // Reached only after both checks approve. The result comes straight from the model.
-            return (this.targetModel as IModelCreate).CreateEndToEndProtectionISignalIPDU(id, endToEndProtectionISignalIPDUParams);
+            return this.targetModel.CreateEndToEndProtectionISignalIPDU(id, endToEndProtectionISignalIPDUParams);
         }
 
         /// <summary>
@@ -198,7 +196,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectCustomAttributeAndCustomAttributeType(customAttributeId, customAttributeTypeId);
+            return this.targetModel.ConnectCustomAttributeAndCustomAttributeType(customAttributeId, customAttributeTypeId);
         }
 
         /// <summary>
@@ -223,7 +221,7 @@ namespace torneTec.Common.BusData.Checker
 
             // Reached only when the connect check did not refuse. The model's result is passed
             // back unchanged.
-            return (this.targetModel as IModelCreate).ConnectClusterAndChannel(clusterId, channelId);
+            return this.targetModel.ConnectClusterAndChannel(clusterId, channelId);
         }
 
         /// <summary>
@@ -244,7 +242,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectCANClusterAndCustomAttribute(cANClusterId, customAttributeId);
+            return this.targetModel.ConnectCANClusterAndCustomAttribute(cANClusterId, customAttributeId);
         }
 
         /// <summary>
@@ -264,7 +262,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectChannelAndCommunicationController(channelId, communicationControllerId);
+            return this.targetModel.ConnectChannelAndCommunicationController(channelId, communicationControllerId);
         }
 
         /// <summary>
@@ -284,7 +282,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectChannelAndECUConnector(channelId, eCUConnectorId);
+            return this.targetModel.ConnectChannelAndECUConnector(channelId, eCUConnectorId);
         }
 
         /// <summary>
@@ -304,7 +302,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectChannelAndFrameTriggering(channelId, frameTriggeringId);
+            return this.targetModel.ConnectChannelAndFrameTriggering(channelId, frameTriggeringId);
         }
 
         /// <summary>
@@ -325,7 +323,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectChannelAndIPDUTriggering(channelId, iPDUTriggeringId);
+            return this.targetModel.ConnectChannelAndIPDUTriggering(channelId, iPDUTriggeringId);
         }
 
         /// <summary>
@@ -345,7 +343,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectChannelAndISignalTriggering(channelId, iSignalTriggeringId);
+            return this.targetModel.ConnectChannelAndISignalTriggering(channelId, iSignalTriggeringId);
         }
 
         /// <summary>
@@ -365,7 +363,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINChannelAndLINScheduleTable(lINChannelId, lINScheduleTableId);
+            return this.targetModel.ConnectLINChannelAndLINScheduleTable(lINChannelId, lINScheduleTableId);
         }
 
         /// <summary>
@@ -386,7 +384,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINScheduleTableAndLINScheduleTableEntry(lINScheduleTableId, lINScheduleTableEntryId);
+            return this.targetModel.ConnectLINScheduleTableAndLINScheduleTableEntry(lINScheduleTableId, lINScheduleTableEntryId);
         }
 
         /// <summary>
@@ -407,7 +405,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINConfigurationEntryAndLINSlave(lINConfigurationEntryId, lINSlaveId);
+            return this.targetModel.ConnectLINConfigurationEntryAndLINSlave(lINConfigurationEntryId, lINSlaveId);
         }
 
         /// <summary>
@@ -429,7 +427,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectApplicationEntryAndLINFrameTriggering(applicationEntryId, lINFrameTriggeringId);
+            return this.targetModel.ConnectApplicationEntryAndLINFrameTriggering(applicationEntryId, lINFrameTriggeringId);
         }
 
         public bool ConnectAssignFrameIDEntryAndLINFrameTriggering(string assignFrameIDEntryId, string lINFrameTriggeringId)
@@ -446,7 +444,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectAssignFrameIDEntryAndLINFrameTriggering(assignFrameIDEntryId, lINFrameTriggeringId);
+            return this.targetModel.ConnectAssignFrameIDEntryAndLINFrameTriggering(assignFrameIDEntryId, lINFrameTriggeringId);
         }
 
         public bool ConnectUnAssignFrameIDEntryAndLINFrameTriggering(string unAssignFrameIDEntryId, string lINFrameTriggeringId)
@@ -463,7 +461,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectUnAssignFrameIDEntryAndLINFrameTriggering(unAssignFrameIDEntryId, lINFrameTriggeringId);
+            return this.targetModel.ConnectUnAssignFrameIDEntryAndLINFrameTriggering(unAssignFrameIDEntryId, lINFrameTriggeringId);
         }
 
         /// <summary>
@@ -484,7 +482,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectECUAndCommunicationController(eCUId, communicationControllerId);
+            return this.targetModel.ConnectECUAndCommunicationController(eCUId, communicationControllerId);
         }
 
         /// <summary>
@@ -504,7 +502,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectECUAndECUConnector(eCUId, eCUConnectorId);
+            return this.targetModel.ConnectECUAndECUConnector(eCUId, eCUConnectorId);
         }
 
         public bool ConnectECUAndIPDUGroup(string eCUId, string iPDUGroupId)
@@ -521,7 +519,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectECUAndIPDUGroup(eCUId, iPDUGroupId);
+            return this.targetModel.ConnectECUAndIPDUGroup(eCUId, iPDUGroupId);
         }
 
         public bool ConnectECUAndCustomAttribute(string eCUId, string customAttributeId)
@@ -538,7 +536,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectECUAndCustomAttribute(eCUId, customAttributeId);
+            return this.targetModel.ConnectECUAndCustomAttribute(eCUId, customAttributeId);
         }
 
         /// <summary>
@@ -558,7 +556,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectCommunicationControllerAndECUConnector(communicationControllerId, eCUConnectorId);
+            return this.targetModel.ConnectCommunicationControllerAndECUConnector(communicationControllerId, eCUConnectorId);
         }
 
         /// <summary>
@@ -579,7 +577,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINMasterAndLINSlaveConfiguration(lINMasterId, lINSlaveConfigurationId);
+            return this.targetModel.ConnectLINMasterAndLINSlaveConfiguration(lINMasterId, lINSlaveConfigurationId);
         }
 
         public bool ConnectLINSlaveAndLINErrorResponse(string lINSlaveId, string lINErrorResponseId)
@@ -596,7 +594,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINSlaveAndLINErrorResponse(lINSlaveId, lINErrorResponseId);
+            return this.targetModel.ConnectLINSlaveAndLINErrorResponse(lINSlaveId, lINErrorResponseId);
         }
 
         /// <summary>
@@ -617,7 +615,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINSlaveConfigurationAndLINErrorResponse(lINSlaveConfigurationId, lINErrorResponseId);
+            return this.targetModel.ConnectLINSlaveConfigurationAndLINErrorResponse(lINSlaveConfigurationId, lINErrorResponseId);
         }
 
         /// <summary>
@@ -638,7 +636,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINSlaveConfigurationAndLINSlave(lINSlaveConfigurationId, lINSlaveId);
+            return this.targetModel.ConnectLINSlaveConfigurationAndLINSlave(lINSlaveConfigurationId, lINSlaveId);
         }
 
         public bool ConnectLINErrorResponseAndLINFrameTriggering(string lINErrorResponseId, string lINFrameTriggeringId)
@@ -655,7 +653,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINErrorResponseAndLINFrameTriggering(lINErrorResponseId, lINFrameTriggeringId);
+            return this.targetModel.ConnectLINErrorResponseAndLINFrameTriggering(lINErrorResponseId, lINFrameTriggeringId);
         }
 
         /// <summary>
@@ -675,7 +673,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectECUConnectorAndInPort(eCUConnectorId, inPortId);
+            return this.targetModel.ConnectECUConnectorAndInPort(eCUConnectorId, inPortId);
         }
 
         /// <summary>
@@ -695,7 +693,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectECUConnectorAndOutPort(eCUConnectorId, outPortId);
+            return this.targetModel.ConnectECUConnectorAndOutPort(eCUConnectorId, outPortId);
         }
 
         public bool ConnectLINECUConnectorAndLINConfigurableFrame(string lINECUConnectorId, string lINConfigurableFrameId)
@@ -712,7 +710,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINECUConnectorAndLINConfigurableFrame(lINECUConnectorId, lINConfigurableFrameId);
+            return this.targetModel.ConnectLINECUConnectorAndLINConfigurableFrame(lINECUConnectorId, lINConfigurableFrameId);
         }
 
         public bool ConnectLINECUConnectorAndLINOrderedConfigurableFrame(string lINECUConnectorId, string lINOrderedConfigurableFrameId)
@@ -729,7 +727,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINECUConnectorAndLINOrderedConfigurableFrame(lINECUConnectorId, lINOrderedConfigurableFrameId);
+            return this.targetModel.ConnectLINECUConnectorAndLINOrderedConfigurableFrame(lINECUConnectorId, lINOrderedConfigurableFrameId);
         }
 
         /// <summary>
@@ -750,7 +748,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINConfigurableFrameAndLINFrame(lINConfigurableFrameId, lINFrameId);
+            return this.targetModel.ConnectLINConfigurableFrameAndLINFrame(lINConfigurableFrameId, lINFrameId);
         }
 
         /// <summary>
@@ -770,7 +768,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectLINOrderedConfigurableFrameAndLINFrame(lINOrderedConfigurableFrameId, lINFrameId);
+            return this.targetModel.ConnectLINOrderedConfigurableFrameAndLINFrame(lINOrderedConfigurableFrameId, lINFrameId);
         }
 
         /// <summary>
@@ -791,7 +789,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectInPortAndFrameTriggering(inPortId, frameTriggeringId);
+            return this.targetModel.ConnectInPortAndFrameTriggering(inPortId, frameTriggeringId);
         }
 
         public bool ConnectInPortAndIPDUTriggering(string inPortId, string iPDUTriggeringId)
@@ -808,7 +806,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectInPortAndIPDUTriggering(inPortId, iPDUTriggeringId);
+            return this.targetModel.ConnectInPortAndIPDUTriggering(inPortId, iPDUTriggeringId);
         }
 
         public bool ConnectInPortAndISignalTriggering(string inPortId, string iSignalTriggeringId)
@@ -825,7 +823,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectInPortAndISignalTriggering(inPortId, iSignalTriggeringId);
+            return this.targetModel.ConnectInPortAndISignalTriggering(inPortId, iSignalTriggeringId);
         }
 
         /// <summary>
@@ -846,7 +844,7 @@ namespace torneTec.Common.BusData.Checker
                 return false;
             }
 
-            return (this.targetModel as IModelCreate).ConnectInPortAndSignalInstance(inPortId, signalInstanceId);
+            return this.targetModel.ConnectInPortAndSignalInstance(inPortId, signalInstanceId);
         }
     }
 }
