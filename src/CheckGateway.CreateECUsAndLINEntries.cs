@@ -1,3 +1,4 @@
+using torneTec.Common.BusData.Checker.Interfaces;
 using torneTec.Common.BusData.Model.Interfaces;
 
 namespace torneTec.Common.BusData.Checker
@@ -6,7 +7,7 @@ namespace torneTec.Common.BusData.Checker
     /// This class is a decorator class for <see cref="IModel"/>.
     /// To monitor access to the model, use the events of this class.
     /// </summary>
-    public partial class CheckGateway : torneTec.Common.BusData.Checker.Interfaces.ICheckGateway, IModelCreate
+    public partial class CheckGateway : ICheckGateway, IModelCreate
     {
         // Handlers of the explicit create events of this part, one field per event.
         private AssignNadEntryCreateEvent_Handler assignNadEntryCreateEvent;
@@ -45,7 +46,7 @@ namespace torneTec.Common.BusData.Checker
             {
                 // ElementCreateEvent gets only the entity kind and the params, not the id. A general check
                 // therefore cannot tell two requests for the same kind apart by id.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FreeFormatEntry, freeFormatEntryParams);
+                result = ElementCreateEvent(EEntity.FreeFormatEntry, freeFormatEntryParams);
             }
             // The specific handler runs only when the general check passed. Once ElementCreateEvent has returned
             // false, FreeFormatEntryCreateEvent is never invoked for this request.
@@ -84,7 +85,7 @@ namespace torneTec.Common.BusData.Checker
             // The general check runs first and receives EEntity.AssignNadEntry.
             if (ElementCreateEvent != null)
             {
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignNadEntry, assignNadEntryParams);
+                result = ElementCreateEvent(EEntity.AssignNadEntry, assignNadEntryParams);
             }
             // assignNadEntryCreateEvent is skipped when the general check has already vetoed the request.
             if((result) && (assignNadEntryCreateEvent != null))
@@ -128,7 +129,7 @@ namespace torneTec.Common.BusData.Checker
             {
                 // The general check sees EEntity.AssignFrameIDEntry and the params, but not the
                 // id.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIDEntry, assignFrameIDEntryParams);
+                result = ElementCreateEvent(EEntity.AssignFrameIDEntry, assignFrameIDEntryParams);
             }
             // assignFrameIDEntryCreateEvent runs only after the general check has passed.
             if((result) && (assignFrameIDEntryCreateEvent != null))
@@ -171,7 +172,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check runs first, with EEntity.UnAssignFrameIDEntry.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.UnAssignFrameIDEntry, unAssignFrameIDEntryParams);
+                result = ElementCreateEvent(EEntity.UnAssignFrameIDEntry, unAssignFrameIDEntryParams);
             }
             // unAssignFrameIDEntryCreateEvent is skipped once the shared check has vetoed.
             if((result) && (unAssignFrameIDEntryCreateEvent != null))
@@ -214,7 +215,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.SaveConfigurationEntry.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.SaveConfigurationEntry, saveConfigurationEntryParams);
+                result = ElementCreateEvent(EEntity.SaveConfigurationEntry, saveConfigurationEntryParams);
             }
             // saveConfigurationEntryCreateEvent runs only if the shared check allowed the request.
             if((result) && (saveConfigurationEntryCreateEvent != null))
@@ -257,7 +258,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.DataDumpEntry.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.DataDumpEntry, dataDumpEntryParams);
+                result = ElementCreateEvent(EEntity.DataDumpEntry, dataDumpEntryParams);
             }
             // dataDumpEntryCreateEvent is not called after a veto by the shared check.
             if((result) && (dataDumpEntryCreateEvent != null))
@@ -300,7 +301,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.ConditionalChangeNadEntry.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.ConditionalChangeNadEntry, conditionalChangeNadEntryParams);
+                result = ElementCreateEvent(EEntity.ConditionalChangeNadEntry, conditionalChangeNadEntryParams);
             }
             // conditionalChangeNadEntryCreateEvent runs only after the shared check has passed.
             if((result) && (conditionalChangeNadEntryCreateEvent != null))
@@ -343,7 +344,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.AssignFrameIdRangeEntry.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.AssignFrameIdRangeEntry, assignFrameIdRangeEntryParams);
+                result = ElementCreateEvent(EEntity.AssignFrameIdRangeEntry, assignFrameIdRangeEntryParams);
             }
             // assignFrameIdRangeEntryCreateEvent is skipped once the shared check has vetoed.
             if((result) && (assignFrameIdRangeEntryCreateEvent != null))
@@ -386,7 +387,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.ECU.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.ECU, eCUParams);
+                result = ElementCreateEvent(EEntity.ECU, eCUParams);
             }
             // eCUCreateEvent runs only if the shared check allowed the request.
             if((result) && (eCUCreateEvent != null))
@@ -429,7 +430,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.FlexRayCommunicationController.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayCommunicationController, flexRayCommunicationControllerParams);
+                result = ElementCreateEvent(EEntity.FlexRayCommunicationController, flexRayCommunicationControllerParams);
             }
             // flexRayCommunicationControllerCreateEvent is skipped after a veto by the shared check.
             if((result) && (flexRayCommunicationControllerCreateEvent != null))
@@ -472,7 +473,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.CANCommunicationController.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.CANCommunicationController, cANCommunicationControllerParams);
+                result = ElementCreateEvent(EEntity.CANCommunicationController, cANCommunicationControllerParams);
             }
             // cANCommunicationControllerCreateEvent runs only after the shared check has passed.
             if((result) && (cANCommunicationControllerCreateEvent != null))
@@ -515,7 +516,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINMaster.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINMaster, lINMasterParams);
+                result = ElementCreateEvent(EEntity.LINMaster, lINMasterParams);
             }
             // lINMasterCreateEvent is skipped once the shared check has vetoed.
             if((result) && (lINMasterCreateEvent != null))
@@ -558,7 +559,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINSlave.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlave, lINSlaveParams);
+                result = ElementCreateEvent(EEntity.LINSlave, lINSlaveParams);
             }
             // lINSlaveCreateEvent runs only when the shared check allowed the request.
             if((result) && (lINSlaveCreateEvent != null))
@@ -601,7 +602,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINSlaveConfiguration.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINSlaveConfiguration, lINSlaveConfigurationParams);
+                result = ElementCreateEvent(EEntity.LINSlaveConfiguration, lINSlaveConfigurationParams);
             }
             // lINSlaveConfigurationCreateEvent is skipped after a veto by the shared check.
             if((result) && (lINSlaveConfigurationCreateEvent != null))
@@ -644,7 +645,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.LINErrorResponse.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.LINErrorResponse, lINErrorResponseParams);
+                result = ElementCreateEvent(EEntity.LINErrorResponse, lINErrorResponseParams);
             }
             // lINErrorResponseCreateEvent runs only after the shared check has passed.
             if((result) && (lINErrorResponseCreateEvent != null))
@@ -687,7 +688,7 @@ namespace torneTec.Common.BusData.Checker
             if (ElementCreateEvent != null)
             {
                 // The shared check receives EEntity.FlexRayECUConnector.
-                result = ElementCreateEvent(torneTec.Common.BusData.Model.Interfaces.EEntity.FlexRayECUConnector, flexRayECUConnectorParams);
+                result = ElementCreateEvent(EEntity.FlexRayECUConnector, flexRayECUConnectorParams);
             }
             // flexRayECUConnectorCreateEvent is skipped once the shared check has vetoed.
             if((result) && (flexRayECUConnectorCreateEvent != null))
