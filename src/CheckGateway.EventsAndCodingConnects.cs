@@ -633,7 +633,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectCodingAndInternalConstraint(codingId, scaleConstraintId);
+			return targetModel.ConnectCodingAndInternalConstraint(codingId, scaleConstraintId);
 		}
 
 		/// <summary>
@@ -664,7 +664,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectCompuMethodAndCompuScale( compuMethodId,  compuScaleId);
+			return targetModel.ConnectCompuMethodAndCompuScale( compuMethodId,  compuScaleId);
 		}
 
 		/// <summary>
@@ -696,7 +696,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectCompuMethodAndUnit(compuMethodId, unitId);
+			return targetModel.ConnectCompuMethodAndUnit(compuMethodId, unitId);
 		}
 
 		/// <summary>
@@ -726,7 +726,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectCompuMethodAndPhysicalConstraint(compuMethodId, scaleConstraintId);
+			return targetModel.ConnectCompuMethodAndPhysicalConstraint(compuMethodId, scaleConstraintId);
 		}
 
 		/// <summary>
@@ -756,7 +756,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectCompuMethodAndInternalConstraint(compuMethodId, scaleConstraintId);
+			return targetModel.ConnectCompuMethodAndInternalConstraint(compuMethodId, scaleConstraintId);
 		}
 
 		/// <summary>
@@ -784,7 +784,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectUnitAndPhysicalDimension(unitId, physicalDimensionId);
+			return targetModel.ConnectUnitAndPhysicalDimension(unitId, physicalDimensionId);
 		}
 
 		/// <summary>
@@ -813,7 +813,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectUnitSpecAndPhysicalDimension(unitSpecId, physicalDimensionId);
+			return targetModel.ConnectUnitSpecAndPhysicalDimension(unitSpecId, physicalDimensionId);
 		}
 
 		/// <summary>
@@ -842,7 +842,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectUnitSpecAndUnit(unitSpecId, unitId);
+			return targetModel.ConnectUnitSpecAndUnit(unitSpecId, unitId);
 		}
 
 		/// <summary>
@@ -872,7 +872,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectUnitGroupAndUnit(unitGroupId, unitId);
+			return targetModel.ConnectUnitGroupAndUnit(unitGroupId, unitId);
 		}
 
 		/// <summary>
@@ -901,7 +901,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectSystemAndPncMapping(systemId, pncMappingId);
+			return targetModel.ConnectSystemAndPncMapping(systemId, pncMappingId);
 		}
 
 		/// <summary>
@@ -929,7 +929,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectPncMappingAndIPDUGroup(pncMappingId, iPDUGroupId);
+			return targetModel.ConnectPncMappingAndIPDUGroup(pncMappingId, iPDUGroupId);
 		}
 
 		/// <summary>
@@ -959,7 +959,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectPncMappingAndFrameTriggering(pncMappingId, frameTriggeringId);
+			return targetModel.ConnectPncMappingAndFrameTriggering(pncMappingId, frameTriggeringId);
 		}
 
 		/// <summary>
@@ -988,7 +988,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectEndToEndProtectionSetAndEndToEndProtection(endToEndProtectionSetId, endToEndProtectionId);
+			return targetModel.ConnectEndToEndProtectionSetAndEndToEndProtection(endToEndProtectionSetId, endToEndProtectionId);
 		}
 
 		/// <summary>
@@ -1016,7 +1016,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectEndToEndProtectionAndEndToEndDescription(endToEndProtectionId, endToEndDescriptionId);
+			return targetModel.ConnectEndToEndProtectionAndEndToEndDescription(endToEndProtectionId, endToEndDescriptionId);
 		}
 
 		/// <summary>
@@ -1044,7 +1044,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectEndToEndProtectionAndEndToEndProtectionISignalIPDU(endToEndProtectionId, endToEndProtectionISignalIPDUId);
+			return targetModel.ConnectEndToEndProtectionAndEndToEndProtectionISignalIPDU(endToEndProtectionId, endToEndProtectionISignalIPDUId);
 		}
 
 		/// <summary>
@@ -1074,7 +1074,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectEndToEndProtectionISignalIPDUAndStandardIPDU(endToEndProtectionISignalIPDUId, standardIPDUId);
+			return targetModel.ConnectEndToEndProtectionISignalIPDUAndStandardIPDU(endToEndProtectionISignalIPDUId, standardIPDUId);
 		}
 
 		/// <summary>
@@ -1104,7 +1104,7 @@ namespace torneTec.Common.BusData.Checker
 				if (!checkOk) return false;
 			}
 			// call model method
-			return ((IModelCreate)targetModel).ConnectEndToEndProtectionISignalIPDUAndISignalGroup(endToEndProtectionISignalIPDUId, iSignalGroupId);
+			return targetModel.ConnectEndToEndProtectionISignalIPDUAndISignalGroup(endToEndProtectionISignalIPDUId, iSignalGroupId);
 		}
 		#endregion
 
