@@ -65,10 +65,10 @@ namespace torneTec.Common.BusData.Checker
             // the model unchanged and the caller gets false.
             if (!checkResult) return false;
 
-            // The cast reaches CreateCANECUConnector through IModelCreate, which also covers an
+            // The call reaches CreateCANECUConnector through IModelCreate, which also covers an
             // explicit interface implementation on targetModel. The method's result is the model's
             // own result once every check has passed.
-            return ((IModelCreate)targetModel).CreateCANECUConnector(id, cANECUConnectorParams);
+            return targetModel.CreateCANECUConnector(id, cANECUConnectorParams);
         }
         #endregion
 
@@ -109,7 +109,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateLINECUConnector(id, lINECUConnectorParams);
+            return targetModel.CreateLINECUConnector(id, lINECUConnectorParams);
         }
         #endregion
 
@@ -148,7 +148,7 @@ namespace torneTec.Common.BusData.Checker
             // A false result from either stage blocks creation.
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateLINConfigurableFrame(id, lINConfigurableFrameParams);
+            return targetModel.CreateLINConfigurableFrame(id, lINConfigurableFrameParams);
         }
         #endregion
 
@@ -186,7 +186,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateLINOrderedConfigurableFrame(id, lINOrderedConfigurableFrameParams);
+            return targetModel.CreateLINOrderedConfigurableFrame(id, lINOrderedConfigurableFrameParams);
         }
         #endregion
 
@@ -224,7 +224,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateUnspecifiedECUConnector(id, unspecifiedECUConnectorParams);
+            return targetModel.CreateUnspecifiedECUConnector(id, unspecifiedECUConnectorParams);
         }
         #endregion
 
@@ -262,7 +262,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateInPort(id, inPortParams);
+            return targetModel.CreateInPort(id, inPortParams);
         }
         #endregion
         
@@ -300,7 +300,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateOutPort(id, outPortParams);
+            return targetModel.CreateOutPort(id, outPortParams);
         }
         #endregion
 
@@ -336,7 +336,7 @@ namespace torneTec.Common.BusData.Checker
             // Nothing is created unless both stages approve.
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateFlexRayFrameTriggering(id, flexRayFrameTriggeringParams);
+            return targetModel.CreateFlexRayFrameTriggering(id, flexRayFrameTriggeringParams);
         }
         #endregion
 
@@ -372,7 +372,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateCANFrameTriggering(id, cANFrameTriggeringParams);
+            return targetModel.CreateCANFrameTriggering(id, cANFrameTriggeringParams);
         }
         #endregion
 
@@ -408,7 +408,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateLINFrameTriggering(id, lINFrameTriggeringParams);
+            return targetModel.CreateLINFrameTriggering(id, lINFrameTriggeringParams);
         }
         #endregion
 
@@ -444,7 +444,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateIPDUTriggering(id, iPDUTriggeringParams);
+            return targetModel.CreateIPDUTriggering(id, iPDUTriggeringParams);
         }
         #endregion
 
@@ -480,7 +480,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateISignalTriggering(id, iSignalTriggeringParams);
+            return targetModel.CreateISignalTriggering(id, iSignalTriggeringParams);
         }
         #endregion
 
@@ -516,7 +516,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateAbsolutelyScheduledTiming(id, absolutelyScheduledTimingParams);
+            return targetModel.CreateAbsolutelyScheduledTiming(id, absolutelyScheduledTimingParams);
         }
         #endregion
 
@@ -552,7 +552,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateCyclicControlledTiming(id, cyclicControlledTimingParams);
+            return targetModel.CreateCyclicControlledTiming(id, cyclicControlledTimingParams);
         }
         #endregion
 
@@ -590,7 +590,7 @@ namespace torneTec.Common.BusData.Checker
 
             if (!checkResult) return false;
 
-            return ((IModelCreate)targetModel).CreateEventControlledTiming(id, eventControlledTimingParams);
+            return targetModel.CreateEventControlledTiming(id, eventControlledTimingParams);
         }
         #endregion
 
