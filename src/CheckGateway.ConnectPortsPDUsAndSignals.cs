@@ -245,8 +245,8 @@ namespace torneTec.Common.BusData.Checker
     {
       bool result = true;
 
-      // The custom attribute is described with EEntity.CustomAttribute rather than a specific kind. A check
-      // that switches on the target kind must handle T_ALL for this link.
+      // The custom attribute is described with its own kind, EEntity.CustomAttribute. A check
+      // that switches on the target kind must handle that kind for this link.
       if (ElementConnectEvent != null)
         result = ElementConnectEvent(frameId, EEntity.Frame, customAttributeId, EEntity.CustomAttribute);
 
