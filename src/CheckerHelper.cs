@@ -281,8 +281,7 @@ namespace torneTec.Common.BusData.Checker
             EConversionState cs = EConversionState.NoConversion;
             if (element is IIPDUInstance)
             {
-                IIPDUInstance pdu = element as IIPDUInstance;
-                elementStartPos = NormalizePDUStartBitPositionInFrame(pdu, elementSize, bitCountingPolicy, isDecreasingBitOrder, out cs);
+                elementStartPos = NormalizePDUStartBitPositionInFrame(element as IIPDUInstance, elementSize, bitCountingPolicy, isDecreasingBitOrder, out cs);
             }
             else if (element is ISignalInstance)
             {
@@ -313,8 +312,7 @@ namespace torneTec.Common.BusData.Checker
             EConversionState cs = EConversionState.NoConversion;
             if (element is IIPDUInstance)
             {
-                IIPDUInstance pdu = element as IIPDUInstance;
-                elementStartPos = NormalizePDUStartBitPositionInFrame(pdu, elementSize, bitCountingPolicy, isDecreasingBitOrder, out cs);
+                elementStartPos = NormalizePDUStartBitPositionInFrame(element as IIPDUInstance, elementSize, bitCountingPolicy, isDecreasingBitOrder, out cs);
             }
             else if (element is ISignalInstance)
             {
