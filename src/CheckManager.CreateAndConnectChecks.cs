@@ -23,7 +23,7 @@ namespace torneTec.Common.BusData.Checker
         {
             // Cleared only when a failure's behaviour is MessageAndAbort; the throw below happens when
             // the flag is false.
-            bool doException = true;
+            bool continueExecution = true;
             // Stays None unless this check fails, so it always names this check when the
             // exception is thrown.
             ECheck exceptionCheck = ECheck.None;
@@ -35,7 +35,7 @@ namespace torneTec.Common.BusData.Checker
                 && clusterParams.ClusterParams.Speed_isSet)
             {
                 // Check requested, params set
-                bool isError = false;
+                bool invalidSpeed = false;
                 bool invalidPhysicalLayer = false;
                 long speed = clusterParams.ClusterParams.Speed;
                 // The physical layer is matched as an exact, case-sensitive string, so any other
@@ -47,7 +47,7 @@ namespace torneTec.Common.BusData.Checker
                         // negative values.
                         if (speed > 1000000)
                         {
-                            isError = true;
+                            invalidSpeed = true;
                         }
 
                         break;
@@ -58,7 +58,7 @@ namespace torneTec.Common.BusData.Checker
                         if (speed < 40000 ||
                             speed > 125000)
                         {
-                            isError = true;
+                            invalidSpeed = true;
                         }
 
                         break;
@@ -70,14 +70,14 @@ namespace torneTec.Common.BusData.Checker
                         break;
                 }
 
-                if (invalidPhysicalLayer || isError)
+                if (invalidPhysicalLayer || invalidSpeed)
                 {
                     exceptionCheck = ECheck.CANCheckClusterPhysicalLayer;
                     ECheckFailureBehavior failureBehaviorLevel = 
                         this.enabledChecks[ECheck.CANCheckClusterPhysicalLayer];
                     // A speed error and an unknown layer are exclusive here, so exactly one event
                     // is fired per failure.
-                    if (isError)
+                    if (invalidSpeed)
                     {
                         this.FireCheckFailedEvent(
                             ECheck.CANCheckClusterPhysicalLayer,
@@ -100,12 +100,12 @@ namespace torneTec.Common.BusData.Checker
                     // report and continue.
                     if (failureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                     {
-                        doException = false;
+                        continueExecution = false;
                     }
                 }
             }
 
-            if (!doException)
+            if (!continueExecution)
             {
                 // The flag is cleared only after a failure whose behaviour is MessageAndAbort, so this
                 // throw happens only then and carries the failing check; a passing or skipped
@@ -157,11 +157,11 @@ namespace torneTec.Common.BusData.Checker
             }
 
             // check AbsolutelyScheduledTimingCheckCycleRepetition
-            ECheckFailureBehavior failureBehaviorLevel2;
+            ECheckFailureBehavior repetitionFailureBehaviorLevel;
             // Runs only if the base cycle check did not terminate.
             if (this.enabledChecks.ContainsKey(ECheck.AbsolutelyScheduledTimingCheckCycleRepetition))
             {
-                failureBehaviorLevel2 = this.enabledChecks[ECheck.AbsolutelyScheduledTimingCheckCycleRepetition];
+                repetitionFailureBehaviorLevel = this.enabledChecks[ECheck.AbsolutelyScheduledTimingCheckCycleRepetition];
 
                 // An unset repetition is not reported by this check.
                 if (absolutelyScheduledTimingParams.CycleRepetition_isSet)
@@ -176,10 +176,10 @@ namespace torneTec.Common.BusData.Checker
                         this.FireCheckFailedEvent(
                             ECheck.AbsolutelyScheduledTimingCheckCycleRepetition, 
                             51060,
-                            failureBehaviorLevel2,
+                            repetitionFailureBehaviorLevel,
  new object[] { id },
  new string[] { absolutelyScheduledTimingParams.SlotId.ToString() });
-                        if (failureBehaviorLevel2 == ECheckFailureBehavior.MessageAndAbort)
+                        if (repetitionFailureBehaviorLevel == ECheckFailureBehavior.MessageAndAbort)
                         {
                             // Break or Error execution
                             throw new CheckTerminationException(

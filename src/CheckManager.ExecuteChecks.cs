@@ -545,9 +545,9 @@ namespace torneTec.Common.BusData.Checker
 
          if (ports != null)
          {
-            foreach (T inPort in ports)
+            foreach (T typedPort in ports)
             {
-               IECUPort port = inPort;
+               IECUPort port = typedPort;
                if (port.FrameTriggerings != null)
                {
                   foreach (IFrameTriggering frameTriggering in port.FrameTriggerings)
@@ -673,8 +673,8 @@ namespace torneTec.Common.BusData.Checker
 
                   // Sporadic and event-triggered frames may lack a sender, and triggerings without
                   // a frame are not reported.
-                  bool isFrameHasSenderAllowed = ((frame != null) && !(frame is ISporadicFrame) && !(frame is IEventTriggeredFrame));
-                  if (isFrameHasSenderAllowed)
+                  bool senderRequired = ((frame != null) && !(frame is ISporadicFrame) && !(frame is IEventTriggeredFrame));
+                  if (senderRequired)
                   {
                      FireCheckFailedEvent(ECheck.FrameTriggeringHasSender, 50220, checkFailureBehavior, new[] { frameTriggering }, new[] { frameTriggering.ID });
                      checkFailed = true;

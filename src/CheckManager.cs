@@ -282,9 +282,9 @@ namespace torneTec.Common.BusData.Checker
             {
                 // An abstract entity is satisfied when any one of its concrete entities is
                 // available. An abstract entity with an empty list is never satisfied.
-                foreach (EEntity abstractEntity in this.abstractEntityHierarchy[(EAbstractEntity)requiredEntity])
+                foreach (EEntity concreteEntity in this.abstractEntityHierarchy[(EAbstractEntity)requiredEntity])
                 {
-                    if (availableEntities.Contains(abstractEntity))
+                    if (availableEntities.Contains(concreteEntity))
                     {
                         return true;
                     }
@@ -318,7 +318,7 @@ namespace torneTec.Common.BusData.Checker
         {
             // The gateway is the object builders create elements through. Every creation therefore
             // passes the event handlers registered in the constructor.
-            return (IModelCreate)this.dataModelGateway;
+            return this.dataModelGateway;
         }
 
         /// <summary>
@@ -651,7 +651,7 @@ namespace torneTec.Common.BusData.Checker
                 // Boolean set when the bit duration does not match the speed or the sample clock period.
                 // A comparison is only made if the parameters involved are set. Otherwise, it is treated as the check has succeeded
                 // (i.e. no exeption thrown and no check failure message displayed).
-                bool allValuesSet = false;
+                bool bitRateMismatch = false;
 
                 // Without a set bit time neither comparison is made, and the check counts as
                 // passed.
@@ -663,18 +663,18 @@ namespace torneTec.Common.BusData.Checker
                     // just under 2000000 also passes.
                     if (flexRayClusterParams.ClusterParams.Speed_isSet && ((int)(((flexRayClusterParams.GdBit * flexRayClusterParams.ClusterParams.Speed) / 1000000))) != 1)
                     {
-                        allValuesSet = true;
+                        bitRateMismatch = true;
                     }
 
                     // The bit must last eight sample clock periods. For example, a period of
                     // 0.0125 times 8 is 0.1. The 1E-7 tolerance absorbs floating point rounding.
                     if (flexRayClusterParams.GdSampleClockPeriod_isSet && (Math.Abs((flexRayClusterParams.GdSampleClockPeriod * 8d) - flexRayClusterParams.GdBit) > 1E-7))
                     {
-                        allValuesSet = true;
+                        bitRateMismatch = true;
                     }
                 }
 
-                if (allValuesSet)
+                if (bitRateMismatch)
                 {
                     ECheckFailureBehavior failureBehaviour =
                         this.enabledChecks[ECheck.BitRate];
