@@ -428,23 +428,23 @@ namespace torneTec.Common.BusData.Checker
                               }
                               else if (repetition1 != repetition2)
                               {
-                                 int larger_repitition;
-                                 int smaller_repitition;
-                                 int start_point_for_larger_repitition;
-                                 int start_point_for_smaller_repitition;
+                                 int largerRepetition;
+                                 int smallerRepetition;
+                                 int largerRepetitionStartPoint;
+                                 int smallerRepetitionStartPoint;
                                  if (repetition1 > repetition2)
                                  {
-                                    larger_repitition = repetition1;
-                                    smaller_repitition = repetition2;
-                                    start_point_for_larger_repitition = base1;
-                                    start_point_for_smaller_repitition = base2;
+                                    largerRepetition = repetition1;
+                                    smallerRepetition = repetition2;
+                                    largerRepetitionStartPoint = base1;
+                                    smallerRepetitionStartPoint = base2;
                                  }
                                  else
                                  {
-                                    larger_repitition = repetition2;
-                                    smaller_repitition = repetition1;
-                                    start_point_for_larger_repitition = base2;
-                                    start_point_for_smaller_repitition = base1;
+                                    largerRepetition = repetition2;
+                                    smallerRepetition = repetition1;
+                                    largerRepetitionStartPoint = base2;
+                                    smallerRepetitionStartPoint = base1;
                                  }
 
                                  // Walks the cycles used by the larger repetition up to the
@@ -452,10 +452,10 @@ namespace torneTec.Common.BusData.Checker
                                  // also used by the smaller one. Example: base 1 rep 4 gives 1, 5;
                                  // base 3 rep 2 gives offsets -2, 2, and 2 % 2 == 0, so they
                                  // collide in cycle 5.
-                                 for (int i = start_point_for_larger_repitition; i < larger_repitition * smaller_repitition; i = i + larger_repitition)
+                                 for (int i = largerRepetitionStartPoint; i < largerRepetition * smallerRepetition; i = i + largerRepetition)
                                  {
-                                    int offset = i - start_point_for_smaller_repitition;
-                                    if ((offset >= 0) && (offset % smaller_repitition == 0))
+                                    int offset = i - smallerRepetitionStartPoint;
+                                    if ((offset >= 0) && (offset % smallerRepetition == 0))
                                     {
                                        collision = true;
                                     }
