@@ -127,7 +127,7 @@ namespace torneTec.Common.BusData.Checker
                 foreach (IDynamicDataSegment ddseg in dynamicDataSegments)
                 {
                     bool hasSwitchedIPDUDuplicates = false;
-                    bool hasInitialPartDuuplicates = false;
+                    bool hasInitialPartDuplicates = false;
                     ICollection<long> switchCodes = new List<long>(10);
                     bool isInitialPartDefinedOnce = false;
 
@@ -154,11 +154,11 @@ namespace torneTec.Common.BusData.Checker
                             }
                         }
 
-                        if (isE00074Check && !hasInitialPartDuuplicates && switchedIPDUInstance.IsInitialDynamicPart_isSet && switchedIPDUInstance.IsInitialDynamicPart)
+                        if (isE00074Check && !hasInitialPartDuplicates && switchedIPDUInstance.IsInitialDynamicPart_isSet && switchedIPDUInstance.IsInitialDynamicPart)
                         {
                             if (isInitialPartDefinedOnce)
                             {
-                                hasInitialPartDuuplicates = true;
+                                hasInitialPartDuplicates = true;
                                 if (this.enabledChecks[ECheck.E00074_InitialDynamicPartIsUnique] == ECheckFailureBehavior.MessageAndAbort)
                                 {
                                     failureOccurred = ECheck.E00074_InitialDynamicPartIsUnique;
@@ -175,7 +175,7 @@ namespace torneTec.Common.BusData.Checker
                         // Otherwise it keeps going so the other check can still report.
                         if (hasSwitchedIPDUDuplicates)
                         {
-                            if (hasInitialPartDuuplicates)
+                            if (hasInitialPartDuplicates)
                             {
                                 break;
                             }
@@ -374,7 +374,7 @@ namespace torneTec.Common.BusData.Checker
                     if (ft.AbsolutelyScheduledTimings != null)
                     {
                         bool hasAbsoluteScheduledTimingDuplicates = false;
-                        bool hasCyclicControlledTimingDuplicates = false;
+                        bool hasInvalidCycleTiming = false;
                         bool hasUnspecificTimingDuplicates = false;
 
                         // E00039 only applies when a triggering has two or more absolutely
@@ -402,7 +402,7 @@ namespace torneTec.Common.BusData.Checker
                                 // is compared with its direct predecessor.
                                 lastSlotId = ast.SlotId;
 
-                                if (!hasCyclicControlledTimingDuplicates)
+                                if (!hasInvalidCycleTiming)
                                 {
                                     // With several timings a triggering may only use base cycle 0
                                     // and repetition 1, that is every cycle. Unset values are
@@ -411,7 +411,7 @@ namespace torneTec.Common.BusData.Checker
                                     if ((ast.BaseCycle_isSet && ast.BaseCycle != 0) ||
                                         (ast.CycleRepetition_isSet && ast.CycleRepetition != 1))
                                     {
-                                        hasCyclicControlledTimingDuplicates = true;
+                                        hasInvalidCycleTiming = true;
                                         if (this.enabledChecks[ECheck.E00039_FrameTimingValuesAreUnique] == ECheckFailureBehavior.MessageAndAbort)
                                         {
                                             failureOccurred = ECheck.E00039_FrameTimingValuesAreUnique;
@@ -512,9 +512,9 @@ namespace torneTec.Common.BusData.Checker
                     {
                         #region collect transmission cycle times from frame triggerings
 
-                        // The cast assumes a channel returned by GetFlexRayChannels always has a
-                        // FlexRay cluster. Any other cluster type throws an InvalidCastException.
-                        fCluster = (IFlexRayCluster)channel.Cluster;
+                        // A FlexRay channel already gives its Cluster as IFlexRayCluster, so no cast
+                        // or type test is needed.
+                        fCluster = channel.Cluster;
 
                         foreach (IFlexRayFrameTriggering ft in channel.FrameTriggerings)
                         {

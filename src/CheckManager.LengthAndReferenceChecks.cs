@@ -379,10 +379,10 @@ namespace torneTec.Common.BusData.Checker
 			bool checkFailed = false;
 			ECheckFailureBehavior failureBehavior = this.enabledChecks[ECheck.CheckStaticFrameLength];
 
-			ICollection<IFlexRayCluster> flexRayCluster = this.dataModelGateway.TargetModel.GetFlexRayClusters();
-			if (flexRayCluster != null)
+			ICollection<IFlexRayCluster> flexRayClusters = this.dataModelGateway.TargetModel.GetFlexRayClusters();
+			if (flexRayClusters != null)
 			{
-				foreach (IFlexRayCluster cluster in flexRayCluster)
+				foreach (IFlexRayCluster cluster in flexRayClusters)
 				{
 					if (cluster.GNumberOfStaticSlots_isSet && cluster.GPayloadLengthStatic_isSet)
 					{
@@ -457,7 +457,7 @@ namespace torneTec.Common.BusData.Checker
 		{
 			// Holds the last check that failed under MessageAndAbort. A failure reported with any
 			// other behaviour leaves it None.
-			ECheck checkFailed = ECheck.None;
+			ECheck failedCheck = ECheck.None;
 			// Assumption: It is done at the same time to avoid multiple iterations over the IPDU instances.
 			//             An instance can reference with its signal instances another OutPort and InPort so its
 			//             sensible to check these here.
@@ -466,20 +466,20 @@ namespace torneTec.Common.BusData.Checker
 			bool isSignalReferencesConnectorCheckEnabled
 				= this.enabledChecks.ContainsKey(ECheck.CheckSignalReferencesConnector);
 
-			ICollection<IECUConnector> outerList = this.dataModelGateway.TargetModel.GetECUConnectors();
-			if (outerList != null)
+			ICollection<IECUConnector> ecuConnectors = this.dataModelGateway.TargetModel.GetECUConnectors();
+			if (ecuConnectors != null)
 			{
-				foreach (IECUConnector connector in outerList)
+				foreach (IECUConnector connector in ecuConnectors)
 				{
 					// In-ports and out-ports get the same checks. Only the triggering side matched
 					// for signals differs.
-					CheckConnectorReferencesInternal(connector, connector.InPorts, ref checkFailed,
+					CheckConnectorReferencesInternal(connector, connector.InPorts, ref failedCheck,
 						isIPDUReferencesConnectorCheckEnabled, isSignalReferencesConnectorCheckEnabled);
-					CheckConnectorReferencesInternal(connector, connector.OutPorts, ref checkFailed,
+					CheckConnectorReferencesInternal(connector, connector.OutPorts, ref failedCheck,
 						isIPDUReferencesConnectorCheckEnabled, isSignalReferencesConnectorCheckEnabled);
 				}
 			}
-			if (checkFailed != ECheck.None)
+			if (failedCheck != ECheck.None)
 			{
 				return false;
 			}
