@@ -28,19 +28,19 @@ namespace torneTec.Common.BusData.Checker
 
             // Every rule is looked up once before the loop; later indexing into enabledChecks
             // relies on the key being present, which the enabled flag guarantees.
-            bool checkEnabled = enabledChecks!.ContainsKey(ECheck.LIN_Channel_MastersAndSlaves_MustBeValid);
-            bool check2Enabled = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_MustBeValid);
-            bool check3Enabled = enabledChecks.ContainsKey(ECheck.LIN_ScheduleTableEntryPosition_MustBeUnique);
-            bool check4Enabled = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_ValidPDUType);
-            bool check5Enabled = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_MustBeSet);
-            bool check6Enabled = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame);
+            bool checkMastersAndSlaves = enabledChecks!.ContainsKey(ECheck.LIN_Channel_MastersAndSlaves_MustBeValid);
+            bool checkIdentifierValid = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_MustBeValid);
+            bool checkScheduleTablePositionUnique = enabledChecks.ContainsKey(ECheck.LIN_ScheduleTableEntryPosition_MustBeUnique);
+            bool checkIdentifierPduType = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_ValidPDUType);
+            bool checkIdentifierSet = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_MustBeSet);
+            bool checkDiagnosticNotSporadic = enabledChecks.ContainsKey(ECheck.LIN_FrameTriggering_Identifier_DiagnosticRequestResponse_MustNotBeSporadicFrame);
             // The collection is iterated without a null check, so GetLINChannels must return a
             // collection, even an empty one.
-            ICollection<ILINChannel>? linChannels = ((IModelAccess)dataModelGateway.TargetModel!).GetLINChannels();
+            ICollection<ILINChannel>? linChannels = dataModelGateway.TargetModel!.GetLINChannels();
             foreach (var linChannel in linChannels)
             {
                 //Check the number of masters and slaves of the channel:
-                if (checkEnabled == true)
+                if (checkMastersAndSlaves == true)
                 {
                     ECheck check = ECheck.LIN_Channel_MastersAndSlaves_MustBeValid;
 
@@ -99,7 +99,7 @@ namespace torneTec.Common.BusData.Checker
                     }
                 }
 
-                if (check2Enabled || check4Enabled || check5Enabled || check6Enabled)
+                if (checkIdentifierValid || checkIdentifierPduType || checkIdentifierSet || checkDiagnosticNotSporadic)
                 {
                     ICollection<IFrameTriggering>? frameTriggerings = linChannel.FrameTriggerings;
                     if (frameTriggerings != null)
@@ -111,7 +111,7 @@ namespace torneTec.Common.BusData.Checker
                             if (frameTriggering.Identifier_isSet == true)
                             {
                                 long? frameTriggeringIdentifier = frameTriggering.Identifier;
-                                if (check2Enabled)
+                                if (checkIdentifierValid)
                                 {
                                     // Identifiers outside 0..63 are reported; the range is the
                                     // 6-bit LIN frame ID space, so 63 (0x3F) is the highest value
@@ -127,7 +127,7 @@ namespace torneTec.Common.BusData.Checker
                                         }
                                     }
                                 }
-                                if (check4Enabled)
+                                if (checkIdentifierPduType)
                                 {
                                     IFrame? tmpFrame = frameTriggering.Frame;
                                     // A frame with no frame type, or type Unknown, is skipped, so
@@ -154,7 +154,7 @@ namespace torneTec.Common.BusData.Checker
                                 }
                                 // A sporadic frame is reported when its triggering carries the
                                 // diagnostic request (0x3C) or response (0x3D) identifier.
-                                if (check6Enabled)
+                                if (checkDiagnosticNotSporadic)
                                 {
                                     IFrame? tmpFrame = frameTriggering.Frame;
                                     if ((tmpFrame != null) && (tmpFrame is ISporadicFrame) && ((frameTriggeringIdentifier == 0x3c) || (frameTriggeringIdentifier == 0x3d)))
@@ -168,7 +168,7 @@ namespace torneTec.Common.BusData.Checker
                                     }
                                 }
                             }
-                            else if (check5Enabled)
+                            else if (checkIdentifierSet)
                             {
                                 IFrame? tmpFrame = frameTriggering.Frame;
                                 if ((tmpFrame != null) && (tmpFrame is ISporadicFrame == false))
@@ -186,7 +186,7 @@ namespace torneTec.Common.BusData.Checker
                 }
 
                 //The following check do not depend on the identifier being set:
-                if (check3Enabled)
+                if (checkScheduleTablePositionUnique)
                 {
                     ECheck check = ECheck.LIN_ScheduleTableEntryPosition_MustBeUnique;
                     ICollection<ILINScheduleTable>? linScheduleTables = linChannel.ScheduleTables;
@@ -272,7 +272,7 @@ namespace torneTec.Common.BusData.Checker
             // The indexer throws if this check is not enabled, so the method must only be called
             // when it is.
             ECheckFailureBehavior checkFailureBehavior = enabledChecks![check];
-            ICollection<ILINCluster>? linClusters = ((IModelAccess)dataModelGateway.TargetModel!).GetLINClusters();
+            ICollection<ILINCluster>? linClusters = dataModelGateway.TargetModel!.GetLINClusters();
             if (linClusters != null)
             {
                 foreach (var linCluster in linClusters)
@@ -375,7 +375,7 @@ namespace torneTec.Common.BusData.Checker
             ECheck check = ECheck.E2E_ISignalGroup_MustBeInside_ISignalIPDU;
             // Throws if this check is not enabled; call the method only when it is.
             ECheckFailureBehavior checkFailureBehavior = enabledChecks![check];
-            ICollection<IEndToEndProtectionISignalIPDU>? endProtectionISignalIPDUs = ((IModelAccess)dataModelGateway.TargetModel!).GetEndToEndProtectionISignalIPDUs();
+            ICollection<IEndToEndProtectionISignalIPDU>? endProtectionISignalIPDUs = dataModelGateway.TargetModel!.GetEndToEndProtectionISignalIPDUs();
             if (endProtectionISignalIPDUs != null)
             {
                 foreach (var endProtectionISignalIPDU in endProtectionISignalIPDUs)

@@ -28,7 +28,7 @@ namespace torneTec.Common.BusData.Checker
             var checkUpdateBitsOverlapping = enabledChecks.ContainsKey(ECheck.UpdateBitsOverlapping);
             var checkOverlappingIPduInstancesInFrame = enabledChecks.ContainsKey(ECheck.OverlappingIPduInstancesInFrame);
             var checkIPduSizesInFramesSizeRange = enabledChecks.ContainsKey(ECheck.IPduSizesInFramesSizeRange);
-            var checkOverlappingSignalInstances2 = enabledChecks.ContainsKey(ECheck.OverlappingSignalOccurrences);
+            var checkOverlappingSignalOccurrences = enabledChecks.ContainsKey(ECheck.OverlappingSignalOccurrences);
 
             var checkSignalsInIpduSizeRange = enabledChecks.ContainsKey(ECheck.SignalsInIpduSizesRange);
             var checkMultiplexerOverlap = enabledChecks.ContainsKey(ECheck.MultiplexerOverlap);
@@ -140,7 +140,7 @@ namespace torneTec.Common.BusData.Checker
                                     // Signals are checked per data unit, not per placement. The
                                     // standardIPdus set below ensures a data unit placed in
                                     // several frames is only checked the first time it is met.
-                                    if (checkSignalsInIpduSizeRange || checkOverlappingSignalInstances2
+                                    if (checkSignalsInIpduSizeRange || checkOverlappingSignalOccurrences
                                         || checkUpdateBitsOverlapping)
                                     {
                                         // Check signals inside the IPDU instances
@@ -201,7 +201,7 @@ namespace torneTec.Common.BusData.Checker
                                                     // Each pair is checked both for a shared update bit
                                                     // and for overlapping bits, so one pair can raise
                                                     // several failures.
-                                                    if (checkUpdateBitsOverlapping || checkOverlappingSignalInstances2)
+                                                    if (checkUpdateBitsOverlapping || checkOverlappingSignalOccurrences)
                                                     {
                                                         // Iterate over all combinations of signal instances and check, if they have
                                                         // the same update bit position (configurable) or if they overlap
@@ -278,7 +278,7 @@ namespace torneTec.Common.BusData.Checker
                                                                 }
                                                             }
 
-                                                            if (checkOverlappingSignalInstances2)
+                                                            if (checkOverlappingSignalOccurrences)
                                                             {
                                                                 var signalSize1InBits = GetSizeOfSignalInstance(signalInstance1);
                                                                 var signalSize2InBits = GetSizeOfSignalInstance(signalInstance2);
@@ -372,7 +372,7 @@ namespace torneTec.Common.BusData.Checker
             var sourceFormat = GetSourceFormat();
 
             var checkMultiplexerSize = enabledChecks.ContainsKey(ECheck.MultiplexerSizeCheck);
-            var checkSwitcherizeCodeLengths = enabledChecks.ContainsKey(ECheck.SwitcherCodeSizeCheck);
+            var checkSwitcherCodeSize = enabledChecks.ContainsKey(ECheck.SwitcherCodeSizeCheck);
             var checkSwitchedIPdusAssignment = enabledChecks.ContainsKey(ECheck.SwitchedIPduTriggeringCheck);
 
             var multiplexedIPdus = dataModelGateway.TargetModel.GetMultiplexedIPDUs();
@@ -514,7 +514,7 @@ namespace torneTec.Common.BusData.Checker
                         }
                     }
 
-                    if (checkSwitcherizeCodeLengths)
+                    if (checkSwitcherCodeSize)
                     {
                         var multiplexerSwitch = multiplexedIPDU.MuxSwitch;
                         if (multiplexerSwitch != null && multiplexerSwitch.BitLength_isSet)
@@ -619,11 +619,11 @@ namespace torneTec.Common.BusData.Checker
             // PayloadLength.
             if (sourceFormat == ESourceFormat.Autosar && ipdu is IStandardIPDU)
             {
-                var parentSignalIpdu = ipdu as IStandardIPDU;
+                var standardIPdu = ipdu as IStandardIPDU;
                 var signalInstancesSize = 0L;
-                if (parentSignalIpdu.SignalInstances != null)
+                if (standardIPdu.SignalInstances != null)
                 {
-                    foreach (var signalInstance in parentSignalIpdu.SignalInstances)
+                    foreach (var signalInstance in standardIPdu.SignalInstances)
                     {
                         // Only signals of the IISignal kind with a set bit length count. Any other
                         // signal adds 0 to the total.
