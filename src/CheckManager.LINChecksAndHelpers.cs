@@ -443,11 +443,9 @@ namespace torneTec.Common.BusData.Checker
                     messageSeverity = EMessageSeverity.Warning;
                 }
 
-                // The values 2 and 305 are passed the same way in both overloads and must stay in
-                // step.
                 CheckFailed.Invoke(this, new CheckFailureEventArguments(messageId,
-                                                              2,
-                                                              305,
+                                                              CheckerConstants.MainModuleNumber,
+                                                              CheckerConstants.SubModuleNumber,
                                                               messageParameters,
                                                               messageSeverity,
                                                               checkThatFailed,
@@ -479,8 +477,8 @@ namespace torneTec.Common.BusData.Checker
                 }
 
                 CheckFailed.Invoke(this, new CheckFailureEventArguments(messageId,
-                                                              2,
-                                                              305,
+                                                              CheckerConstants.MainModuleNumber,
+                                                              CheckerConstants.SubModuleNumber,
                                                               messageParameters,
                                                               messageSeverity,
                                                               checkThatFailed,
@@ -597,7 +595,7 @@ namespace torneTec.Common.BusData.Checker
             ESourceFormat sourceFormat = ESourceFormat.Unknown;
             if ((dataModelGateway != null) && (dataModelGateway.TargetModel != null))
             {
-                var metaInformations = ((IModelAccess)dataModelGateway.TargetModel).GetMetaInformations();
+                var metaInformations = dataModelGateway.TargetModel.GetMetaInformations();
                 // The source format is read only when there is exactly one meta information entry;
                 // zero entries or several entries both give Unknown.
                 if ((metaInformations != null) && (metaInformations.Count == 1))
