@@ -47,7 +47,7 @@ namespace torneTec.Common.BusData.Checker
                     // Bit order and counting policy come from the cluster, so every position
                     // comparison below uses the same numbering for all elements in it.
                     var isHighLowBitOrder = cluster.IsHighLowBitOrder;
-                    var cluster_bitCountingPolicy = cluster.BitCountingPolicy;
+                    var bitCountingPolicy = cluster.BitCountingPolicy;
 
                     // Checking IPDU instances in frames and signal instances in PDUs
 
@@ -96,7 +96,7 @@ namespace torneTec.Common.BusData.Checker
 
                                             if (( pduInstance2SizeInBits != 0 ) && CheckerHelper.ElementsOverlap(pduInstance1,
                                                     pduInstance1SizeInBits, pduInstance2, pduInstance2SizeInBits, isHighLowBitOrder,
-                                                    cluster_bitCountingPolicy))
+                                                    bitCountingPolicy))
                                             {
                                                 // The failure is still reported when the behavior is
                                                 // not MessageAndAbort. That behavior only affects
@@ -121,7 +121,7 @@ namespace torneTec.Common.BusData.Checker
                                     // every instance would count as too big.
                                     if (checkIPduSizesInFramesSizeRange && pduInstance1 != null && pduInstance1.IPDU != null
                                         && frame.PayloadLength_isSet && CheckerHelper.ElementExceedsLimits(pduInstance1,
-                                            pduInstance1SizeInBits, frameSizeInBits, isHighLowBitOrder, cluster_bitCountingPolicy))
+                                            pduInstance1SizeInBits, frameSizeInBits, isHighLowBitOrder, bitCountingPolicy))
                                     {
                                         // Check, if the PDU instance is too big to fit into the frame it is assigned to
 
@@ -182,7 +182,7 @@ namespace torneTec.Common.BusData.Checker
                                                         }
 
                                                         if (CheckerHelper.ElementExceedsLimits(signalInstance1, signalInstance1SizeInBits,
-                                                            pduInstance1SizeInBits, isHighLowBitOrder, cluster_bitCountingPolicy))
+                                                            pduInstance1SizeInBits, isHighLowBitOrder, bitCountingPolicy))
                                                         {
                                                             if (enabledChecks[ECheck.SignalsInIpduSizesRange] ==
                                                                 ECheckFailureBehavior.MessageAndAbort)
@@ -243,7 +243,7 @@ namespace torneTec.Common.BusData.Checker
                                                                     // update bit position or vice versa.
 
                                                                     if (CheckOverlappingSignalUpdateBitPositionsInternal(signalInstance1,
-                                                                        signalInstance2, isHighLowBitOrder, cluster_bitCountingPolicy))
+                                                                        signalInstance2, isHighLowBitOrder, bitCountingPolicy))
                                                                     {
                                                                         if (enabledChecks[ECheck.UpdateBitsOverlapping] ==
                                                                             ECheckFailureBehavior.MessageAndAbort)
@@ -259,7 +259,7 @@ namespace torneTec.Common.BusData.Checker
                                                                     }
 
                                                                     if (CheckOverlappingSignalUpdateBitPositionsInternal(signalInstance2,
-                                                                        signalInstance1, isHighLowBitOrder, cluster_bitCountingPolicy))
+                                                                        signalInstance1, isHighLowBitOrder, bitCountingPolicy))
                                                                     {
                                                                         if (enabledChecks[ECheck.UpdateBitsOverlapping] ==
                                                                             ECheckFailureBehavior.MessageAndAbort)
@@ -287,7 +287,7 @@ namespace torneTec.Common.BusData.Checker
                                                                 if (( signalSize1InBits != 0 ) && ( signalSize2InBits != 0 ) &&
                                                                     CheckerHelper.ElementsOverlap(signalInstance1, signalSize1InBits,
                                                                         signalInstance2, signalSize2InBits, isHighLowBitOrder,
-                                                                        cluster_bitCountingPolicy))
+                                                                        bitCountingPolicy))
                                                                 {
                                                                     if (enabledChecks[ECheck.OverlappingSignalOccurrences] ==
                                                                         ECheckFailureBehavior.MessageAndAbort)
@@ -325,7 +325,7 @@ namespace torneTec.Common.BusData.Checker
                                         var multiplexerIpdu = pduInstance1.IPDU as IMultiplexedIPDU;
 
                                         if (CheckerHelper.MultiplexerPartsOverlap(multiplexerIpdu, isHighLowBitOrder,
-                                            cluster_bitCountingPolicy))
+                                            bitCountingPolicy))
                                         {
                                             if (enabledChecks[ECheck.MultiplexerOverlap] == ECheckFailureBehavior.MessageAndAbort)
                                             {
